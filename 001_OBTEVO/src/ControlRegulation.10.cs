@@ -1,4 +1,4 @@
-using Public;
+using static OBTEVO.Public;
 using System;
 using System.IO;
 using System.IO.Ports;

@@ -3,7 +3,6 @@ using System;
 using System.Management;
 using System.Windows.Forms;
 using System.IO.Ports;
-using OBTEVO.Properties;
 using System.Threading;
 
 namespace OBTEVO

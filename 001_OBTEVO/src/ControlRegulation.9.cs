@@ -1,21 +1,13 @@
 using System;
-using STDF_Recovery;
-using STDF_Sample_Logging_V2;
 using System.IO.Ports;
 using System.Windows.Forms;
 using OBTEVO;
 using System.Threading;
-using NationalInstruments.UI;
 using System.Runtime.InteropServices;
 
-using Keysight.Visa;
-using Ivi.Visa;
 using NationalInstruments.NI4882;
-using Agilent.CommandExpert.ScpiNet.AgilentMSO_A_08_33;
-using Agilent.CommandExpert.ScpiNet.AgilentE36xx_A_02_05;
 using System.Security.Permissions;
 using System.Management;
-using Agilent.CommandExpert.ScpiNet.AgilentPSA_A_09_00;
 using System.Runtime.Remoting;
 namespace OBTEVO
 {

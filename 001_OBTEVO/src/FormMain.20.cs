@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
 using System.Management;
-using Public;
+using static OBTEVO.Public;
 
 namespace OBTEVO
 {

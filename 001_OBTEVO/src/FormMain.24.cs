@@ -56,7 +56,6 @@ namespace OBTEVO
 			On
 		}
 
-		private delegate void DelegateCallBackChartDisplay(Series Source, Series Dest);
 
 		private delegate void DelegateCallBackDeviceStatusInfo(ControlDevice.DEVICE_STATUS_INFO[] DeviceStatusInfo);
 

@@ -2,9 +2,6 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
-using GpibInstruments;
-using CsvPattern;
-using StudioCommonCode;
 
 namespace OBTEVO
 {

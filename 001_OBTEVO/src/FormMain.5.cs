@@ -21,10 +21,6 @@ namespace OBTEVO
         /// The series arrays are indexed by series combo position. The info arrays are replaced
         /// whenever a new series is selected.
         /// </summary>
-        private TablePowerSupply.TABLE_POWER_SUPPLY_SERIES_INFO[] m_TablePowerSupplySeriesInfo;
-        private TableElectronicLoad.TABLE_ELECTRONIC_LOAD_SERIES_INFO[] m_TableElectronicLoadSeriesInfo;
-        private TablePowerSupply.TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyInfo;
-        private TableElectronicLoad.TABLE_ELECTRONIC_LOAD_INFO[] m_TableElectronicLoadInfo;
 
         private ComboBox comboBoxOptionDisplayLanguage;
 
@@ -53,8 +49,6 @@ namespace OBTEVO
         private ComboBox comboBoxDeviceElectronicLoadMasterSlave;
 
 
-        private TablePowerSupply m_TablePowerSupply;
-        private TableElectronicLoad m_TableElectronicLoad;
 
 
 

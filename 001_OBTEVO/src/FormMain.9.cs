@@ -6,7 +6,7 @@ using System.Reflection;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using CANBUS.ZLGCAN;
+using static CANBUS.ZLGCAN;
 using NationalInstruments.NI4882;
 using Timer = System.Windows.Forms.Timer;
 

@@ -17,13 +17,5 @@ namespace OBTEVO
             buttonEditCANPattern.Visible = true;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -21,7 +21,6 @@ namespace OBTEVO
         ///　<summary>CSVパターンファイルのリスト</summary>
         private CsvPattern.CSV_PATTERN_INFO[] m_CsvPatternInfo;
         ///　<summary>編集CSVパターンファイルの内容</summary>
-        private CsvPattern.CSV_PATTERN_INFO m_EditCsvPatternInfo;
         /// <summary>出力監視情報</summary>
         private MONITOR_INFO[] m_MonitorInfo;
         /// <summary>測定情報</summary>

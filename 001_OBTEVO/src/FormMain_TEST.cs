@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.VisualBasic.FileIO;
 using NationalInstruments.NI4882;
-using OBTEVO.Structure;
-using OBTEVO.Constant;
 
 #endregion
 

@@ -9,24 +9,14 @@ using System.Collections;
 using System.Management;
 using CANBUS;
 using static CANBUS.ZLGCAN;
-using MDIFormMain;
-using FormDriver;
-using static Public;
-using FormDriver.DriverCommon;
-using FormDriver.T600;
-using static Localize;
-using QAProc;
-using ErrorCar;
+using static OBTEVO.Public;
+using static OBTEVO.Localize;
 using NationalInstruments.NI4882;
 using System.Diagnostics.Eventing;
-using QAProc.Device;
 using System.Globalization;
 using System.Runtime.Remoting.Messaging;
 using System.Xml.Linq;
 
-using OBTEVO.EF.EScreen;
-using ScriptLib.InfoForm;
-using ScriptLib;
 
 namespace OBTEVO
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using OBTEVO.GlobalizationResources;
 using System.Xml.Serialization;
 
 namespace OBTEVO
