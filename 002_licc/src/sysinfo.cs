@@ -43,10 +43,10 @@ namespace licc
             index = 0;
             foreach (ManagementObject drive in logicalDrives)
             {
-                HardDrive hd = localHDDs[index];
+                HardDrive hd = localHDDs.ElementAtOrDefault(index);
                 switch (drive["DriveType"].ToString())
                 {
-                    case "2":
+                    case "2" when hd != null:
                         hd.VolumnSerial = drive["VolumeSerialNumber"].ToString();
                         index++;
                         break;
