@@ -17,6 +17,13 @@ namespace OBTEVO.Properties
 		internal static Bitmap PSF { get { return Blank(165, 120); } }
 		internal static Bitmap PS_A { get { return Blank(165, 120); } }
 		internal static Bitmap PDS_A { get { return Blank(165, 120); } }
+		internal static Bitmap PSW { get { return Blank(165, 120); } }
+		internal static Bitmap PFR { get { return Blank(165, 120); } }
+		internal static Bitmap PU2U { get { return Blank(165, 120); } }
+		internal static Bitmap PSU { get { return Blank(165, 120); } }
+		internal static Bitmap PSB2K { get { return Blank(165, 120); } }
+		internal static Bitmap PHX { get { return Blank(165, 120); } }
+		internal static Bitmap PSB1K { get { return Blank(165, 120); } }
 		internal static Bitmap LW { get { return Blank(165, 120); } }
 		internal static Bitmap LSA { get { return Blank(165, 120); } }
 		internal static Bitmap LSG_165 { get { return Blank(165, 120); } }

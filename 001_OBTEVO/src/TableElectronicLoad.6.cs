@@ -212,10 +212,10 @@ namespace OBTEVO
                     comboxDispElectronicLoad.Items.Add(m_TableElectronicLoadSeriesInfo[i].SeriesName);
                 }
 
-                // -1 means nothing was stored yet, and an index above the table length also falls
-                // back to the first entry. Setting SelectedIndex raises SelectedIndexChanged on
+                // -1 means nothing was stored yet, and an index at or past the table length also
+                // falls back to the first entry. Setting SelectedIndex raises SelectedIndexChanged on
                 // the caller's handlers even though the box is still disabled.
-                if (Selectindex == -1 || Selectindex > m_TableElectronicLoadSeriesInfo.Length)  //설정되지 않았을때 기본값 채워줌
+                if (Selectindex == -1 || Selectindex >= m_TableElectronicLoadSeriesInfo.Length)  //설정되지 않았을때 기본값 채워줌
                 {
                     comboxDispElectronicLoad.SelectedIndex = 0;
                 }
@@ -313,7 +313,7 @@ namespace OBTEVO
 
                 // The bound is ItemCount rather than Items.Count, so it follows the per-series
                 // counts set in the switch.
-                if (Selectindex == -1 || Selectindex > ItemCount)  //설정되지 않았을때 기본값 채워줌
+                if (Selectindex == -1 || Selectindex >= ItemCount)  //설정되지 않았을때 기본값 채워줌
                 {
                     comboxDispElectronicLoad.SelectedIndex = 0;
                 }
@@ -413,7 +413,7 @@ namespace OBTEVO
                 }
 
                 // Items.Count includes the "-" entry, so with MasterSlave 2 the count is 3.
-                if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
+                if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
                 {
                     comboxDispElectronicLoad.SelectedIndex = 0;
                 }
@@ -475,7 +475,7 @@ namespace OBTEVO
                         comboxDispElectronicLoad.Items.Add("LAN");
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -512,7 +512,7 @@ namespace OBTEVO
                         comboxDispElectronicLoad.Items.Add("LAN");
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -569,7 +569,7 @@ namespace OBTEVO
                         comboxDispElectronicLoad.Items.Add("LAN");
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -641,7 +641,7 @@ namespace OBTEVO
 
                     // The check runs after the adjustment above, so models 15 and 16 are tested
                     // with the remapped value.
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -700,7 +700,7 @@ namespace OBTEVO
 
                     // PEL-2002 uses the same mapping as LSA: 0 to 3 keep their position, and 4
                     // selects "-".
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -757,7 +757,7 @@ namespace OBTEVO
                     }
 
                     // PEL-2004 uses the same mapping as PEL-2002.
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)  //설정되지 않았을때 기본값 채워줌
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }

@@ -40,6 +40,16 @@ namespace OBTEVO
             PEL2004 = 5,
         }
 
+        //Range list type (RangeType of DispComboBoxTableElectronicLoadRange)
+        public static class ElectronicLoadOperation
+        {
+            public enum RangeOperation
+            {
+                CURRENT = 0,
+                VOLTAGE = 1,
+            }
+        }
+
         public enum NoneModel
         {
             None = 0,

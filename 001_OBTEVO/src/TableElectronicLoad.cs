@@ -35,6 +35,7 @@ namespace OBTEVO {
                     // A false result means nothing was loaded for this series. The matching
                     // initialiser fills its field and loadXmlExport saves it. An enum value with
                     // no case below builds nothing before the export.
+                    try {
                     if ((this.loadXmlImport(s) == false)) {
                         switch (s) {
                             case OBTEVO.TableElectronicLoad.ElectronicLoadSeries.None:
@@ -65,11 +66,16 @@ namespace OBTEVO {
                     }
                     else {
                     }
+                    }
+                    catch (System.Exception ex) {
+                        // A failed import/export (e.g. a missing folder) is reported for this
+                        // series only; the tables after it are still built.
+                        Public.MessageBoxShow(ex.Message, System.Reflection.MethodInfo.GetCurrentMethod().ReflectedType.FullName + "." + System.Reflection.MethodInfo.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    }
                 }
             }
             catch (System.Exception ex) {
-                // Any failure is shown in a message box and not rethrown. The object is still
-                // constructed, and any table not yet reached stays null.
+                // Any other failure is shown in a message box and not rethrown.
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodInfo.GetCurrentMethod().ReflectedType.FullName + "." + System.Reflection.MethodInfo.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally {

@@ -40,6 +40,51 @@ namespace OBTEVO
         /// </summary>
         private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPDSAInfo;
 
+        /// <summary>
+        /// PowerSupply のPU2U/PSW/PSU/PFR/PHX/PSB1Kシリーズ (PSB2K は TablePowerSupply.7.cs)
+        /// </summary>
+        private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPU2UInfo;
+        private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPSWInfo;
+        private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPSUInfo;
+        private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPFRInfo;
+        private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPHXInfo;
+        private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPSB1KInfo;
+
+        /// <summary>
+        /// マスタースレーブ選択肢 (PSF-400L/PSF-800L/PSB2400L/PSB2800L)。i 番目の項目は Range[i + 1]。
+        /// </summary>
+        private string[] MSC400LC = new string[] {
+                "Parallel 82V/82A",
+                "Parallel 82V/123A",
+                "Parallel 82V/123A",
+                "Parallel 82V/164A",
+                "Parallel 82V/205A",
+                "Parallel 82V/246A",
+                "Parallel 82V/287A",
+                "Series 164V/41A"};
+
+        private string[] MSC800LC = new string[] {
+                "Parallel 82V/164A",
+                "Parallel 82V/246A",
+                "Parallel 82V/328A",
+                "Series 164V/82A"};
+
+        private string[] MSC2400LC = new string[] {
+                "Parallel 82V/82A",
+                "Parallel 82V/123A",
+                "Parallel 82V/123A",
+                "Parallel 82V/164A",
+                "Parallel 82V/205A",
+                "Parallel 82V/246A",
+                "Parallel 82V/287A",
+                "Series 164V/41A"};
+
+        private string[] MSC2800LC = new string[] {
+                "Parallel 82V/164A",
+                "Parallel 82V/246A",
+                "Parallel 82V/328A",
+                "Series 164V/82A"};
+
 
         /// <summary>
         /// コンストラクタ
@@ -54,14 +99,39 @@ namespace OBTEVO
 
                 //PowerSupply情報初期化
                 mInitTablePowerSupplySeriesInfo();
-                // The per-series model tables are built after the series table. Each model entry
-                // repeats its series in its own Series field, so the two tables must agree on the
-                // enum values.
-                mInitTablePowerSupplyNoneInfo();
-                mInitTablePowerSupplyPUInfo();
-                mInitTablePowerSupplyPSFInfo();
-                mInitTablePowerSupplyPSAInfo();
-                mInitTablePowerSupplyPDSAInfo();
+                // As in TableElectronicLoad: each series is read from PS_<series>.xml; when the
+                // file is missing (or this is a trial) its table is built here and exported.
+                foreach (PowerSupplySeries s in System.Enum.GetValues(typeof(PowerSupplySeries)))
+                {
+                    try
+                    {
+                        if (Public.XmlSystemInfo.SystemInfo.TrialVersion || powerXmlImport(s) == false)
+                        {
+                            switch (s)
+                            {
+                                case PowerSupplySeries.None: mInitTablePowerSupplyNoneInfo(); break;
+                                case PowerSupplySeries.PSW: mInitTablePowerSupplyPSWInfo(); break;
+                                case PowerSupplySeries.PSF: mInitTablePowerSupplyPSFInfo(); break;
+                                case PowerSupplySeries.PSA: mInitTablePowerSupplyPSAInfo(); break;
+                                case PowerSupplySeries.PDSA: mInitTablePowerSupplyPDSAInfo(); break;
+                                case PowerSupplySeries.PFR: mInitTablePowerSupplyPFRInfo(); break;
+                                case PowerSupplySeries.PU: mInitTablePowerSupplyPUInfo(); break;
+                                case PowerSupplySeries.PU2U: mInitTablePowerSupplyPU2UInfo(); break;
+                                case PowerSupplySeries.PSU: mInitTablePowerSupplyPSUInfo(); break;
+                                case PowerSupplySeries.PSB2K: mInitTablePowerSupplyPSB2KInfo(); break;
+                                case PowerSupplySeries.PHX: mInitTablePowerSupplyPHXInfo(); break;
+                                case PowerSupplySeries.PSB1K: mInitTablePowerSupplyPSB1KInfo(); break;
+                            }
+                            powerXmlExport(s);
+                        }
+                    }
+                    catch (System.Exception ex)
+                    {
+                        // A failed import/export (e.g. a missing folder) is reported for this
+                        // series only; the tables after it are still built.
+                        Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    }
+                }
 
             }
             catch (System.Exception ex)
@@ -190,6 +260,48 @@ namespace OBTEVO
                 m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PDSA].SeriesName = "PDS-A";
                 m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PDSA].SeriesImage = new PictureBox();
                 m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PDSA].SeriesImage.Image = OBTEVO.Properties.Resources.PDS_A;
+
+                //名称
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSW].Series = PowerSupplySeries.PSW;
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSW].SeriesName = "PSW";
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSW].SeriesImage = new PictureBox();
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSW].SeriesImage.Image = OBTEVO.Properties.Resources.PSW;
+
+                //名称
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PFR].Series = PowerSupplySeries.PFR;
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PFR].SeriesName = "PFR";
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PFR].SeriesImage = new PictureBox();
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PFR].SeriesImage.Image = OBTEVO.Properties.Resources.PFR;
+
+                //名称
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PU2U].Series = PowerSupplySeries.PU2U;
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PU2U].SeriesName = "PU2U";
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PU2U].SeriesImage = new PictureBox();
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PU2U].SeriesImage.Image = OBTEVO.Properties.Resources.PU2U;
+
+                //名称
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSU].Series = PowerSupplySeries.PSU;
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSU].SeriesName = "PSU";
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSU].SeriesImage = new PictureBox();
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSU].SeriesImage.Image = OBTEVO.Properties.Resources.PSU;
+
+                //名称
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB2K].Series = PowerSupplySeries.PSB2K;
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB2K].SeriesName = "PSB2K";
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB2K].SeriesImage = new PictureBox();
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB2K].SeriesImage.Image = OBTEVO.Properties.Resources.PSB2K;
+
+                //名称
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PHX].Series = PowerSupplySeries.PHX;
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PHX].SeriesName = "PHX";
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PHX].SeriesImage = new PictureBox();
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PHX].SeriesImage.Image = OBTEVO.Properties.Resources.PHX;
+
+                //名称
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB1K].Series = PowerSupplySeries.PSB1K;
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB1K].SeriesName = "PSB1K";
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB1K].SeriesImage = new PictureBox();
+                m_TablePowerSupplySeriesInfo[(int)PowerSupplySeries.PSB1K].SeriesImage.Image = OBTEVO.Properties.Resources.PSB1K;
             }
             catch (System.Exception ex)
             {

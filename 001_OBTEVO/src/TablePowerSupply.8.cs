@@ -30,7 +30,7 @@ namespace OBTEVO
                 // and so on with no gaps or repeats. A value at or above the member count makes
                 // the indexer throw, and the catch below then ends the fill early. Assigning a new
                 // array here also discards any table built by an earlier call.
-                m_TablePowerSupplyPHXInfo = new TABLE_POWER_SUPPLY_INFO[System.Enum.GetValues(type: typeof(PHXModel)).Length];
+                m_TablePowerSupplyPHXInfo = new TABLE_POWER_SUPPLY_INFO[System.Enum.GetValues(enumType: typeof(PHXModel)).Length];
 
                 // ii is reused as the slot index for every model below. Each block must set it
                 // before writing, or it writes over the previous model's entry.
@@ -717,7 +717,7 @@ namespace OBTEVO
                 // reflected class name plus the method name, for example
                 // OBTEVO.TablePowerSupply.mInitTablePowerSupplyPHXInfo, and then swallowed.
                 // Whatever entries were filled before the throw stay in the table.
-                Public.MessageBoxShow(message: err.Message, caption: MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + MethodBase.GetCurrentMethod().Name, buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Error);
+                Public.MessageBoxShow(message: err.Message, titleName: MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + MethodBase.GetCurrentMethod().Name, buttonStyle: MessageBoxButtons.OK, iconStyle: MessageBoxIcon.Error);
             }
 
             finally

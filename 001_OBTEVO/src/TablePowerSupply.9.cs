@@ -460,14 +460,11 @@ namespace OBTEVO
 				comboxDispPower.Items.Clear();
 				comboxDispPower.BeginUpdate();
 				for (int i = 0; i < m_TablePowerSupplySeriesInfo.Length; i++) {
-					// Only the first nine series entries are listed; any later entries never
-					// appear.
-					if (i < 9)
-						comboxDispPower.Items.Add(m_TablePowerSupplySeriesInfo[i].SeriesName);
+					comboxDispPower.Items.Add(m_TablePowerSupplySeriesInfo[i].SeriesName);
 				}
 
 				// -1 selects the first entry.
-				if (Selectindex == -1 || Selectindex > m_TablePowerSupplySeriesInfo.Length) {
+				if (Selectindex == -1 || Selectindex >= m_TablePowerSupplySeriesInfo.Length) {
 					comboxDispPower.SelectedIndex = 0;
 				} else {
 					comboxDispPower.SelectedIndex = Selectindex;
@@ -548,7 +545,7 @@ namespace OBTEVO
 				}
 
 				// -1 selects the first entry.
-				if (Selectindex == -1 || Selectindex > ModelList.Length) {
+				if (Selectindex == -1 || Selectindex >= ModelList.Length) {
 					comboxDispPower.SelectedIndex = 0;
 				} else {
 					comboxDispPower.SelectedIndex = Selectindex;

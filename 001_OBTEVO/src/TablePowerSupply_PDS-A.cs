@@ -142,7 +142,7 @@ namespace OBTEVO
 				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].VoltageMin = 0.0f;								// 電圧　レンジ２ 最小値（V）=0
 				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].VoltageResolution = 0.01f;						// 電圧　レンジ２ 分解能
 				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].VoltageDecimal = 3;								// 電圧　レンジ２ 小数点以下の桁数
-				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].CurrentMax = 67.5f;								// 電流　レンジ２ 出力最大値（A）
+				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].CurrentMax = 55.35f;								// 電流　レンジ２ 出力最大値（A）
 				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].CurrentMin = 0.0f;								// 電流　レンジ２ 最小値（A）=0
 				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].CurrentResolution = 0.01f;						// 電流　レンジ２ 分解能
 				m_TablePowerSupplyPDSAInfo[iIndex].Range[1].CurrentDecimal = 3;								// 電流　レンジ２ 小数点以下の桁数
