@@ -67,6 +67,8 @@ using System.Windows.Forms;
             /// </summary>
             public int RangeCurrent;
             public int RangeVoltage;
+            // 設定表示文字列（編集画面で設定、ファイルには保存しない）
+            public string OPSetup;
         }
 
         /// <summary>
@@ -204,10 +206,10 @@ using System.Windows.Forms;
                 // Defaults apply when the file is missing and also for any field the file leaves
                 // unset, for example steps when only a header exists.
                 CsvPatternInfo.RepeatCnt = 1;
-                CsvPatternInfo.PowerSupplySeries = (int)Public.EnumPowerSupplySeries.NotUse;
-                CsvPatternInfo.PowerSupplyModel = (int)Public.EnumPowerSupplyModel.NotUse;
-                CsvPatternInfo.ElectronicLoadSeries = (int)Public.EnumElectronicLoadSeries.NotUse;
-                CsvPatternInfo.ElectronicLoadModel = (int)Public.EnumElectronicLoadModel.NotUse;
+                CsvPatternInfo.PowerSupplySeries = (int)TablePowerSupply.PowerSupplySeries.None;
+                CsvPatternInfo.PowerSupplyModel = (int)TablePowerSupply.NoneModel.None;
+                CsvPatternInfo.ElectronicLoadSeries = (int)TableElectronicLoad.ElectronicLoadSeries.None;
+                CsvPatternInfo.ElectronicLoadModel = (int)TableElectronicLoad.NoneModel.None;
                 // Cleared first so that a failed read never leaves steps from an earlier pattern
                 // in the ref struct.
                 CsvPatternInfo.StepInfo = null;
@@ -561,10 +563,10 @@ using System.Windows.Forms;
                 CsvPatternInfo.PatternNo = 0;
                 CsvPatternInfo.PatternName = null;
                 CsvPatternInfo.RepeatCnt = 1;
-                CsvPatternInfo.PowerSupplySeries = (int)Public.EnumPowerSupplySeries.NotUse;
-                CsvPatternInfo.PowerSupplyModel = (int)Public.EnumPowerSupplyModel.NotUse;
-                CsvPatternInfo.ElectronicLoadSeries = (int)Public.EnumElectronicLoadSeries.NotUse;
-                CsvPatternInfo.ElectronicLoadModel = (int)Public.EnumElectronicLoadModel.NotUse;
+                CsvPatternInfo.PowerSupplySeries = (int)TablePowerSupply.PowerSupplySeries.None;
+                CsvPatternInfo.PowerSupplyModel = (int)TablePowerSupply.NoneModel.None;
+                CsvPatternInfo.ElectronicLoadSeries = (int)TableElectronicLoad.ElectronicLoadSeries.None;
+                CsvPatternInfo.ElectronicLoadModel = (int)TableElectronicLoad.NoneModel.None;
                 // Cleared so that a failed import leaves no steps from a previous pattern.
                 CsvPatternInfo.StepInfo = null;
 

@@ -225,7 +225,7 @@ namespace OBTEVO
             {
                 // Replaces any strings registered earlier rather than adding to them. Only the
                 // string and position counts are checked, so DrawFont needs at least as many
-                // entries. A null string makes Replace throw, and the call returns -1.
+                // entries. A null string (no title) is kept as null and is not printed.
                 if (AddString.Length != DrawPosition.Length) return -1;
                 m_DrawString = new string[AddString.Length];
                 m_DrawStringPosition = new DrawRectangle[DrawPosition.Length];
@@ -235,8 +235,8 @@ namespace OBTEVO
                     m_DrawString[intLoopCnt] = AddString[intLoopCnt];
                     // CRLF is replaced before a lone CR. In the other order, each CRLF would turn
                     // into two line breaks and print a blank line.
-                    m_DrawString[intLoopCnt] = m_DrawString[intLoopCnt].Replace("\r\n", "\n");
-                    m_DrawString[intLoopCnt] = m_DrawString[intLoopCnt].Replace("\r", "\n");
+                    m_DrawString[intLoopCnt] = m_DrawString[intLoopCnt]?.Replace("\r\n", "\n");
+                    m_DrawString[intLoopCnt] = m_DrawString[intLoopCnt]?.Replace("\r", "\n");
                     m_DrawStringPosition[intLoopCnt] = DrawPosition[intLoopCnt];
                     m_DrawStringFont[intLoopCnt] = DrawFont[intLoopCnt];
                 }
@@ -418,7 +418,7 @@ namespace OBTEVO
                         }
                         if (m_DrawControlPosition[intLoopCnt].Height == 0)
                         {
-                            if (intPictRestH < Convert.ToInt32(pr.Width * m_DrawControl[intLoopCnt].Size.Height / 100))
+                            if (intPictRestH < Convert.ToInt32(pr.Height * m_DrawControl[intLoopCnt].Size.Height / 100))
                             {
                                 fltHeight = intPictRestH;
                             }

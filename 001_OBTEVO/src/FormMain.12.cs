@@ -798,5 +798,18 @@ namespace OBTEVO
 				this.Refresh();
 			}
 		}
+
+		/// <summary>
+		/// 試験監視テーブルの初期化：行を作り直す時、行ごとに更新するチャンネル状態リストもチャンネルに合わせて作り直す
+		/// </summary>
+		private void mDisplayDataTestMonitorTableInit()
+		{
+			this.listViewChanTestStatus.Items.Clear();
+			this.listViewStepResult.Items.Clear();
+			if (this.m_CsvChannelInfo != null)
+			{
+				this.listViewItemInit();
+			}
+		}
 	}
 }

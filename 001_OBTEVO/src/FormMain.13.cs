@@ -17,6 +17,73 @@ namespace OBTEVO
 {
     public partial class FormMain : Form
     {
+        private void mInitMonitorInfo(
+            CsvChannel.CSV_CHANNEL_INFO[] CsvChannelInfo,
+            CsvPattern.CSV_PATTERN_INFO[] CsvPatternInfo,
+            ref MONITOR_INFO[] MonitorInfo
+            )
+        {
+            try
+            {
+                // Cleared first so a null channel list always yields a null result, not the
+                // caller's old array.
+                MonitorInfo = null;
+                if (CsvChannelInfo != null)
+                {
+                    MonitorInfo = new MONITOR_INFO[CsvChannelInfo.Length];
+                    Color[] ColorTbl = null;
+                    Public.GetColorTbl(ref ColorTbl);
+                    for (int intCnt = 0; intCnt < CsvChannelInfo.Length; intCnt++)
+                    {
+                        MonitorInfo[intCnt].ChannelNo = CsvChannelInfo[intCnt].ChannelNo;
+                        MonitorInfo[intCnt].PatternNo = CsvChannelInfo[intCnt].PatternNo;
+                        // PatternNo is 1-based and 0 means "no pattern", so PatternNo - 1 indexes
+                        // the pattern array. A number past the end of that array throws. The catch
+                        // then leaves MonitorInfo only partly filled.
+                        if ((CsvChannelInfo[intCnt].PatternNo != 0) &&
+                            (m_CsvPatternInfo[CsvChannelInfo[intCnt].PatternNo - 1].StepInfo != null))
+                        { MonitorInfo[intCnt].TestStatus = Public.TestStatus.On; }
+                        else { MonitorInfo[intCnt].TestStatus = Public.TestStatus.Off; }
+                        MonitorInfo[intCnt].TestStartTime = DateTime.MinValue;
+                        MonitorInfo[intCnt].TestTime = 0;
+                        MonitorInfo[intCnt].RepeatCnt = 0;
+                        MonitorInfo[intCnt].StepNo = 0;
+                        MonitorInfo[intCnt].StepMode = Public.StepMode.Sleep;
+                        // Step start equals test start (DateTime.MinValue), which marks "not
+                        // started" until a test run sets real times.
+                        MonitorInfo[intCnt].StepStartTime = MonitorInfo[intCnt].TestStartTime;
+                        MonitorInfo[intCnt].StepTime = 0;
+                        MonitorInfo[intCnt].Voltage = 0;
+                        MonitorInfo[intCnt].Current = 0;
+                        // Uses the same test as TestStatus, so a channel is charted by default
+                        // only when it has a pattern with steps.
+                        if ((CsvChannelInfo[intCnt].PatternNo != 0) &&
+                            (m_CsvPatternInfo[CsvChannelInfo[intCnt].PatternNo - 1].StepInfo != null))
+                        { MonitorInfo[intCnt].ChartDisplay = ChartDisplay.On; }
+                        else { MonitorInfo[intCnt].ChartDisplay = ChartDisplay.Off; }
+                        // Spreads channel colours evenly across the colour table. With 16 colours
+                        // and 4 channels the indices are 0, 4, 8 and 12. If there are more
+                        // channels than colours the step is 0 and every channel gets the first
+                        // colour.
+                        MonitorInfo[intCnt].ChartColor = ColorTbl[((ColorTbl.Length / CsvChannelInfo.Length) * intCnt)];
+                        MonitorInfo[intCnt].ChartInfo = null;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Errors are shown as Type.Method plus the message and are not rethrown, so the
+                // caller carries on with whatever state was reached.
+                Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Runs on every call, including after an error.
+                System.GC.Collect();
+                System.GC.WaitForPendingFinalizers();
+            }
+        }
+
         /// <summary>
         /// This rebuilds the test chart from scratch. It drops all series, restyles the area, sets
         /// both Y ranges from the up-down controls and saves them to SystemInfo, then adds voltage
@@ -100,8 +167,8 @@ namespace OBTEVO
                 // The normalized axis values are stored here, not the raw up-down values, so
                 // SystemInfo always gets Minimum below Maximum even when the user entered them
                 // reversed or equal.
-                SystemInfo.TestChartVoltageMax = chartTestChart.ChartAreas[0].AxisY.Maximum;
-                SystemInfo.TestChartVoltageMin = chartTestChart.ChartAreas[0].AxisY.Minimum;
+                XmlSystemInfo.SystemInfo.TestChartVoltageMax = chartTestChart.ChartAreas[0].AxisY.Maximum;
+                XmlSystemInfo.SystemInfo.TestChartVoltageMin = chartTestChart.ChartAreas[0].AxisY.Minimum;
                 //********** Current **********
                 if (numericUpDownTestChartCurrentMin.Value < numericUpDownTestChartCurrentMax.Value)
                 {
@@ -128,8 +195,8 @@ namespace OBTEVO
                     chartTestChart.ChartAreas[0].AxisY2.Maximum = Convert.ToDouble(numericUpDownTestChartCurrentMin.Value);
                     chartTestChart.ChartAreas[0].AxisY2.Minimum = Convert.ToDouble(numericUpDownTestChartCurrentMax.Value);
                 }
-                SystemInfo.TestChartCurrentMax = chartTestChart.ChartAreas[0].AxisY2.Maximum;
-                SystemInfo.TestChartCurrentMin = chartTestChart.ChartAreas[0].AxisY2.Minimum;
+                XmlSystemInfo.SystemInfo.TestChartCurrentMax = chartTestChart.ChartAreas[0].AxisY2.Maximum;
+                XmlSystemInfo.SystemInfo.TestChartCurrentMin = chartTestChart.ChartAreas[0].AxisY2.Minimum;
                 chartTestChart.ChartAreas[0].AxisY2.Maximum = (chartTestChart.ChartAreas[0].AxisY2.Maximum);
                 //********** XY Axis Lable **********
                 chartTestChart.ChartAreas[0].AxisX.TitleAlignment = StringAlignment.Center;
@@ -385,7 +452,7 @@ namespace OBTEVO
                 // After clearing, CurrentRow is null, so one empty row is added to give the batch
                 // grid a row to edit.
                 dgvTxBatch.Rows.Clear();
-                canpath = Path.Combine(SystemInfo.PatternFileFolder, "canCMD.xml");
+                canpath = Path.Combine(XmlSystemInfo.SystemInfo.PatternFileFolder, "canCMD.xml");
                 if (dgvTxBatch.CurrentRow == null) dgvTxBatch.Rows.Add();
 
                 // FileMode.Create replaces any existing log file, so each connect starts a fresh

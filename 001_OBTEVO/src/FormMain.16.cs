@@ -616,7 +616,7 @@ namespace OBTEVO
 
 
 
-        private void chartMouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void chartChart_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if( ( Control ) sender == this.chartTestChart ) {
             } else if( ( Control ) sender == this.chartAnalysisChart ) {

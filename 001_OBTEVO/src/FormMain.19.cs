@@ -8,6 +8,9 @@ namespace OBTEVO
     {
         #region "Methods"
 
+        // 菊水のシリーズ（他機種）：装置画面のシリーズ（TablePowerSupply/TableElectronicLoad）に無い番号なので、その分岐は通らない
+        private enum KikusuiSeries { Kikusui_PFX2500_Series = -1, Kikusui_KIT8700_Series = -2, Kikusui_PLZ1004W_Series = -3, Kikusui_PLZ1004W2_Series = -4, Kikusui_PLZ4W_Series = -5, Kikusui_PLZ6WA_Series = -6, Kikusui_PLZ164W_Series = -7, Kikusui_PLZ664WA_Series = -8 }
+
         /// <summary>
         /// Lays out the step editor from the current control states and the configured instruments.
         /// It decides which mode group is visible and where, which discharge modes, ranges,
@@ -172,8 +175,8 @@ namespace OBTEVO
                     {
                         // The charge power setting is shown only for the PFX2500 and KIT8700
                         // series. Every other power supply series, including None, hides it.
-                        case (int)TablePowerSupply.PowerSupplySeries.Kikusui_PFX2500_Series:
-                        case (int)TablePowerSupply.PowerSupplySeries.Kikusui_KIT8700_Series:
+                        case (int)KikusuiSeries.Kikusui_PFX2500_Series:
+                        case (int)KikusuiSeries.Kikusui_KIT8700_Series:
                             this.labelEditStepEditModeChargeParameterPower.Visible = true;
                             this.numericUpDownEditStepEditModeChargeParameterPower.Visible = true;
                             break;
@@ -388,7 +391,7 @@ namespace OBTEVO
                         // CR-SHORT and also hides the current range. PLZ4W, PLZ164W and PLZ664WA
                         // use CR-OPEN. PLZ6WA uses either option. Any other series leaves Enabled
                         // as it was.
-                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W2_Series)
+                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ1004W2_Series)
                         {
                             //CR-SHORT
                             if (this.checkBoxEditStepEditModeDischargeModeCrShort.Checked == true)
@@ -412,7 +415,7 @@ namespace OBTEVO
                                 this.numericUpDownEditStepEditModeDischargeParameterResistance.Enabled = true;
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ4W_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ4W_Series)
                         {
                             //CR-OPEN
                             if (this.checkBoxEditStepEditModeDischargeModeCrOpen.Checked == true)
@@ -428,7 +431,7 @@ namespace OBTEVO
                                 this.numericUpDownEditStepEditModeDischargeParameterResistance.Enabled = true;
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ6WA_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ6WA_Series)
                         {
                             //CR-OPEN/SHORT
                             if (this.checkBoxEditStepEditModeDischargeModeCrOpen.Checked == true | this.checkBoxEditStepEditModeDischargeModeCrShort.Checked == true)
@@ -444,7 +447,7 @@ namespace OBTEVO
                                 this.numericUpDownEditStepEditModeDischargeParameterResistance.Enabled = true;
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ164W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ664WA_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ164W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ664WA_Series)
                         {
                             //CR-OPEN
                             if (this.checkBoxEditStepEditModeDischargeModeCrOpen.Checked == true)
@@ -514,7 +517,7 @@ namespace OBTEVO
 
                         // In CR x10 only PLZ4W ties the resistance input to CR-OPEN. For other
                         // series its Enabled state is left as it was.
-                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ4W_Series)
+                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ4W_Series)
                         {
                             //CR-OPEN
                             if (this.checkBoxEditStepEditModeDischargeModeCrOpen.Checked == true)
@@ -537,7 +540,7 @@ namespace OBTEVO
                         // current range. PLZ4W and PLZ6WA show the current range alone, although
                         // the block after the mode branches shows both again for PLZ6WA. In each
                         // listed series power takes row 0.
-                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W2_Series)
+                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ1004W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ1004W2_Series)
                         {
                             this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;
@@ -565,7 +568,7 @@ namespace OBTEVO
                             this.numericUpDownEditStepEditModeDischargeParameterPower.Left = udtDischargeVisibleItem[1].X;
                             this.numericUpDownEditStepEditModeDischargeParameterPower.Top = udtDischargeVisibleItem[intIndex].Y;
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ4W_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ4W_Series)
                         {
                             this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;
@@ -593,7 +596,7 @@ namespace OBTEVO
                             this.numericUpDownEditStepEditModeDischargeParameterPower.Left = udtDischargeVisibleItem[1].X;
                             this.numericUpDownEditStepEditModeDischargeParameterPower.Top = udtDischargeVisibleItem[intIndex].Y;
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ6WA_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ6WA_Series)
                         {
                             this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;
@@ -632,7 +635,7 @@ namespace OBTEVO
                     }
                     else if (this.radioButtonEditStepEditModeDischargeModeCV.Checked == true)
                     {
-                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W2_Series)
+                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ1004W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ1004W2_Series)
                         {
                             this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;
@@ -643,7 +646,7 @@ namespace OBTEVO
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Left = udtDischargeLocationRangeItem[0].X;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Top = udtDischargeLocationRangeItem[0].Y;
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ4W_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ4W_Series)
                         {
                             // For PLZ4W in CV, neither range selector is shown. The current range
                             // is still moved to its column while it is hidden.
@@ -656,7 +659,7 @@ namespace OBTEVO
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Left = udtDischargeLocationRangeItem[0].X;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Top = udtDischargeLocationRangeItem[0].Y;
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ6WA_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ6WA_Series)
                         {
                             // For PLZ6WA in CV, the voltage range replaces the current range here;
                             // the block after the mode branches then shows both.
@@ -705,8 +708,8 @@ namespace OBTEVO
                             // other four listed series show current in the first column and
                             // voltage in the second. Any series not listed keeps its previous
                             // range visibility and position.
-                            case (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W_Series:   //菊水 PLZ1004W
-                            case (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W2_Series:  //菊水 PLZ1004W2
+                            case (int)KikusuiSeries.Kikusui_PLZ1004W_Series:   //菊水 PLZ1004W
+                            case (int)KikusuiSeries.Kikusui_PLZ1004W2_Series:  //菊水 PLZ1004W2
                                 this.labelEditStepEditModeDischargeRangeCurrent.Visible = false;
                                 this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = false;
                                 this.labelEditStepEditModeDischargeRangeVoltage.Visible = false;
@@ -723,10 +726,10 @@ namespace OBTEVO
                                 this.comboBoxEditStepEditModeDischargeRangeVoltage.Top = udtDischargeLocationRangeItem[0].Y;
                                 break;
 
-                            case (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ4W_Series:
-                            case (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ6WA_Series:
-                            case (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ164W_Series:
-                            case (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ664WA_Series:
+                            case (int)KikusuiSeries.Kikusui_PLZ4W_Series:
+                            case (int)KikusuiSeries.Kikusui_PLZ6WA_Series:
+                            case (int)KikusuiSeries.Kikusui_PLZ164W_Series:
+                            case (int)KikusuiSeries.Kikusui_PLZ664WA_Series:
                                 this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                                 this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;
                                 this.labelEditStepEditModeDischargeRangeVoltage.Visible = true;
@@ -777,7 +780,7 @@ namespace OBTEVO
                     {
                         // In CV+CR, PLZ1004W and PLZ1004W2 hide both range selectors, while PLZ4W
                         // and PLZ6WA show both.
-                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ1004W2_Series)
+                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ1004W_Series | Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ1004W2_Series)
                         {
                             this.labelEditStepEditModeDischargeRangeCurrent.Visible = false;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = false;
@@ -792,7 +795,7 @@ namespace OBTEVO
                             this.comboBoxEditStepEditModeDischargeRangeVoltage.Left = udtDischargeLocationRangeItem[1].X;
                             this.comboBoxEditStepEditModeDischargeRangeVoltage.Top = udtDischargeLocationRangeItem[0].Y;
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ4W_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ4W_Series)
                         {
                             this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;
@@ -807,7 +810,7 @@ namespace OBTEVO
                             this.comboBoxEditStepEditModeDischargeRangeVoltage.Left = udtDischargeLocationRangeItem[1].X;
                             this.comboBoxEditStepEditModeDischargeRangeVoltage.Top = udtDischargeLocationRangeItem[0].Y;
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ6WA_Series)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ6WA_Series)
                         {
                             this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                             this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;
@@ -870,7 +873,7 @@ namespace OBTEVO
                             this.checkBoxEditStepEditModeDischargeModeCrOpen.Top = udtDischargeVisibleItem2[intIndex].Y;
                         }
 
-                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ4W_Series)
+                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ4W_Series)
                         {
                             //CR-OPEN
                             if (this.checkBoxEditStepEditModeDischargeModeCrOpen.Checked == true)
@@ -890,7 +893,7 @@ namespace OBTEVO
                         // differ, so at most one of the two CR-OPEN checks applies. In CV+CR,
                         // PLZ6WA ties the resistance input to CR-OPEN alone, unlike CR mode, where
                         // either option disables it.
-                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ6WA_Series)
+                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ6WA_Series)
                         {
                             //CR-OPEN
                             if (this.checkBoxEditStepEditModeDischargeModeCrOpen.Checked == true)
@@ -914,7 +917,7 @@ namespace OBTEVO
                     // second column. It overrides what the CC, CR, CR x10, CP and CV branches set
                     // for this series, so a visibility change made for PLZ6WA inside a mode branch
                     // has no visible effect while this block follows it.
-                    if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)TableElectronicLoad.ElectronicLoadSeries.Kikusui_PLZ6WA_Series)
+                    if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)KikusuiSeries.Kikusui_PLZ6WA_Series)
                     {
                         this.labelEditStepEditModeDischargeRangeCurrent.Visible = true;
                         this.comboBoxEditStepEditModeDischargeRangeCurrent.Visible = true;

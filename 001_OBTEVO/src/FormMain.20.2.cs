@@ -78,12 +78,20 @@ namespace OBTEVO
                                 m_MonitorInfo[ChannelIdx].StepTime = DeviceStatusInfo[ChannelIdx].StepTime;
 								m_MonitorInfo[ChannelIdx].Voltage = DeviceStatusInfo[ChannelIdx].Voltage;
                                 m_MonitorInfo[ChannelIdx].Current = DeviceStatusInfo[ChannelIdx].Current;
+                                m_MonitorInfo[ChannelIdx].PE = DeviceStatusInfo[ChannelIdx].PE;
+                                m_MonitorInfo[ChannelIdx].Power = DeviceStatusInfo[ChannelIdx].Power;
+                                m_MonitorInfo[ChannelIdx].PCon = DeviceStatusInfo[ChannelIdx].PCon;
+                                m_MonitorInfo[ChannelIdx].OPSetup = DeviceStatusInfo[ChannelIdx].OPSetup;
+                                m_MonitorInfo[ChannelIdx].StepResult = DeviceStatusInfo[ChannelIdx].StepResult;
                                 // The chart point takes the elapsed test time, voltage and current
                                 // just copied above, so these assignments must stay after the
                                 // copy.
                                 m_MonitorInfo[ChannelIdx].ChartInfo[m_MonitorInfo[ChannelIdx].ChartInfo.Length - 1].Time = m_MonitorInfo[ChannelIdx].TestTime;
                                 m_MonitorInfo[ChannelIdx].ChartInfo[m_MonitorInfo[ChannelIdx].ChartInfo.Length - 1].Voltage = m_MonitorInfo[ChannelIdx].Voltage;
                                 m_MonitorInfo[ChannelIdx].ChartInfo[m_MonitorInfo[ChannelIdx].ChartInfo.Length - 1].Current = m_MonitorInfo[ChannelIdx].Current;
+                                // チャート更新用に測定結果を溜める（タイマーで描画）
+                                if (m_MonitorInfo[ChannelIdx].Samples != null)
+                                    lock (m_MonitorInfo[ChannelIdx].Samples) m_MonitorInfo[ChannelIdx].Samples.Enqueue(m_MonitorInfo[ChannelIdx].ChartInfo[m_MonitorInfo[ChannelIdx].ChartInfo.Length - 1]);
 
                                 //結果データ保存
                                 if (Public.XmlSystemInfo.TestInfo.TestResultSave == 1 &&
@@ -97,13 +105,17 @@ namespace OBTEVO
                                     // "Ch-03-20240105-142530.CSV".
                                     FileName = "\\" + ("Ch-" + m_MonitorInfo[ChannelIdx].ChannelNo.ToString("00") + "-" + m_MonitorInfo[ChannelIdx].TestStartTime.ToString("yyyyMMdd-HHmmss")) + ".CSV";
 
-                                    CsvResult.CSV_RESULT_INFO CsvResultInfo;
+                                    CsvResult.CSV_RESULT_INFO CsvResultInfo = new CsvResult.CSV_RESULT_INFO();
                                     CsvResultInfo.RepeatCnt = m_MonitorInfo[ChannelIdx].RepeatCnt;
                                     CsvResultInfo.StepNo = m_MonitorInfo[ChannelIdx].StepNo;
                                     CsvResultInfo.StepMode = (int)m_MonitorInfo[ChannelIdx].StepMode;
                                     CsvResultInfo.Time = m_MonitorInfo[ChannelIdx].TestTime;
                                     CsvResultInfo.Voltage = m_MonitorInfo[ChannelIdx].Voltage;
                                     CsvResultInfo.Current = m_MonitorInfo[ChannelIdx].Current;
+                                    CsvResultInfo.ParaSetup = DeviceStatusInfo[ChannelIdx].OPSetup;
+                                    CsvResultInfo.PE = DeviceStatusInfo[ChannelIdx].PE;
+                                    CsvResultInfo.Power = DeviceStatusInfo[ChannelIdx].Power;
+                                    CsvResultInfo.PCon = DeviceStatusInfo[ChannelIdx].PCon;
                                     blnRet = CsvResult.AppendCsvResultFile(FileFolder, FileName, CsvResultInfo);
                                     if (blnRet == false)
                                     {

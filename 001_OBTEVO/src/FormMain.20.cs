@@ -11,6 +11,31 @@ namespace OBTEVO
 	{
 		#region == Edit Step Control 제한 Range ==
 
+		// レンジ番号はレンジコンボの並び（0:"-", 1:L, 2:M または H, 3:H）。2レンジの機種は MIN/MAX で 1/2 を指す
+		private static class EDITSTEP_MODE
+		{
+			public static class STEP_MODE_DISCHARGE
+			{
+				public enum RANGE_CURRENT { AUTO = 0, LOW = 1, MEDIUM = 2, HIGH = 3, MIN = 1, MAX = 2 }
+				public enum RANGE_VOLTAGE { AUTO = 0, LOW = 1, HIGH = 2 }
+			}
+		}
+
+		// 負荷シリーズ：PEL は装置画面の PEL2002（L/H レンジ）。他機種のシリーズは装置画面に無い番号なので、その分岐は通らない
+		private static class CmdArgument
+		{
+			public static class EL
+			{
+				public static class ELECTRONIC_LOAD_SERIES
+				{
+					public const int PEL = (int)TableElectronicLoad.ElectronicLoadSeries.PEL2002;
+					public const int ITECH = -1, KIKUSUI_PLZ_F = -2, PLZ_POWERTIP = -3, DITECH = -4, PEL503 = -5;
+				}
+				public static class EL_MODEL_DT3300 { public const int EL_3075L = 1, EL_3200L = 2, EL_3300L = 3, EL_3153S = 4, EL_D31005 = 5, EL_D32005 = 6, EL_D31020 = 7, EL_D32020 = 8; }
+				public static class EL_MODEL_DT3400 { public const int EL_3075D = 9, EL_3200D = 10, EL_3300D = 11, EL_3153F = 12, EL_D31009 = 13, EL_D32009 = 14, EL_D31040 = 15, EL_D32040 = 16; }
+			}
+		}
+
 		/// <summary>
 		/// Recomputes the allowed maximum, minimum, step and decimal places for the four discharge
 		/// parameter fields: voltage, current, power and resistance. Each quantity is read from the

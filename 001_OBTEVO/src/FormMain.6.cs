@@ -418,8 +418,8 @@ namespace OBTEVO
                 chartTestChart.Series.Clear();
                 chartTestChart.BackColor = m_BackColorTestChart;
                 chartTestChart.ChartAreas[0].BackColor = m_BackColorTestChart;
-                numericUpDownTestChartVoltageMax.Value = Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax;
-                numericUpDownTestChartVoltageMin.Value = Public.XmlSystemInfo.SystemInfo.TestChartVoltageMin;
+                numericUpDownTestChartVoltageMax.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax;
+                numericUpDownTestChartVoltageMin.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMin;
 
                 // Maximum and Minimum must be set before Value. A Value outside them throws
                 // ArgumentOutOfRangeException, which the catch below turns into a message box and
@@ -443,8 +443,8 @@ namespace OBTEVO
                 chartAnalysisChart.Series.Clear();
                 chartAnalysisChart.BackColor = m_BackColorAnalysisChart;
                 chartAnalysisChart.ChartAreas[0].BackColor = m_BackColorAnalysisChart;
-                numericUpDownAnalysisChartVoltageMax.Value = Public.XmlSystemInfo.SystemInfo.AnalysisChartVoltageMax;
-                numericUpDownAnalysisChartVoltageMin.Value = Public.XmlSystemInfo.SystemInfo.AnalysisChartVoltageMin;
+                numericUpDownAnalysisChartVoltageMax.Value = (decimal)Public.XmlSystemInfo.SystemInfo.AnalysisChartVoltageMax;
+                numericUpDownAnalysisChartVoltageMin.Value = (decimal)Public.XmlSystemInfo.SystemInfo.AnalysisChartVoltageMin;
                 numericUpDownAnalysisChartCurrentMax.Value = (decimal)Public.XmlSystemInfo.SystemInfo.AnalysisChartCurrentMax;
                 numericUpDownAnalysisChartCurrentMin.Value = (decimal)Public.XmlSystemInfo.SystemInfo.AnalysisChartCurrentMin;
                 

@@ -415,7 +415,7 @@ namespace OBTEVO
                 buttonOptionImportExportExport.Text = Localize.GetResourceString("Ctr Text Export");
                 // Only Japanese gets MS UI Gothic. English and both Chinese settings use Arial.
                 // Every call creates four new Font objects for the folder text boxes.
-                if (language == (int)Public.LanguageKind.Japanese)
+                if (language == (int)Localize.Language.Japanese)
                 {
                     textBoxOptionFolderSystem.Font = new Font("MS UI Gothic", 9.0F, FontStyle.Regular);
                     textBoxOptionFolderTemp.Font = new Font("MS UI Gothic", 9.0F, FontStyle.Regular);

@@ -746,10 +746,10 @@ namespace OBTEVO
                             break;
                         case Public.TestStatus.On:
                             break;
-                        case Public.TestStatus.Pause:
+                        case Public.TestStatus.Failed:
                             m_MonitorInfo[n].TestStatus = Public.TestStatus.On;
                             break;
-                        case Public.TestStatus.Stop:
+                        case Public.TestStatus.ForceStopped:
                             m_MonitorInfo[n].TestStatus = Public.TestStatus.On;
                             break;
                         default:

@@ -182,5 +182,126 @@ namespace OBTEVO
             {
             }
         }
+
+        /// <summary>
+        /// チャート系列の作成（Kind 1:電圧 AxisY, 2:電流 AxisY2, 3:電力 AxisY2）
+        /// </summary>
+        private Series mNewChartSeries(string SeriesKey, MONITOR_INFO[] MonitorInfo, int Index, int Kind, Color PointColor, string Style, string LegendText)
+        {
+            Color[] KindColor = { this.m_ColorVoltage, this.m_ColorCurrent, this.m_ColorPower };
+            Series series = new Series(SeriesKey);
+            series.ChartType = SeriesChartType.FastLine;
+            // 複数チャンネルはチャンネル色、1チャンネルは電圧/電流/電力の色
+            series.Color = (MonitorInfo.Length > 1) ? MonitorInfo[Index].ChartColor : KindColor[Kind - 1];
+            series.MarkerColor = PointColor;
+            series.BorderWidth = 1;
+            series.BorderDashStyle = (ChartDashStyle)Enum.Parse(typeof(ChartDashStyle), Style);
+            series.YAxisType = (Kind == 1) ? AxisType.Primary : AxisType.Secondary;
+            series.LegendText = LegendText;
+            return series;
+        }
+
+        /// <summary>
+        /// チャート系列の表示（ChartInfoをPointInterval毎に間引き、最後の点は必ず描く）
+        /// </summary>
+        private void ProcessChartSeries(string SeriesKey, MONITOR_INFO[] MonitorInfo, int Index, int Kind, Color PointColor, string Style, string LegendText, int PointInterval)
+        {
+            Series series = mNewChartSeries(SeriesKey, MonitorInfo, Index, Kind, PointColor, Style, LegendText);
+            CHART_INFO[] ChartInfo = MonitorInfo[Index].ChartInfo;
+            for (int i = 0; i < ChartInfo.Length; i++)
+            {
+                if (((i + 1) % PointInterval) == 0 || i == ChartInfo.Length - 1)
+                {
+                    double Value = (Kind == 1) ? ChartInfo[i].Voltage : (Kind == 2) ? ChartInfo[i].Current : ChartInfo[i].Voltage * ChartInfo[i].Current;
+                    series.Points.AddXY(new TimeSpan(0, 0, 0, Convert.ToInt32(ChartInfo[i].Time), 0).ToString(), Value);
+                }
+            }
+            this.chartTestChart.Series.Add(series);
+        }
+
+        /// <summary>
+        /// チャート系列の更新（電圧・電流・電力）
+        /// 溜まった測定結果(Samples)をデータソース(SampleSeries)へ移し、表示長さ(SystemChartDispLength)を超えた古い点は捨てる。
+        /// 表示ありなら、表示メニューで選ばれた系列をチャートへ写す（電力は電圧・電流とも表示の時）。
+        /// </summary>
+        private void ProcessChartSeries(string[] SeriesKeys, MONITOR_INFO[] MonitorInfo, int Index, Color PointColor, string[] Style, string[] SeriesName, int LineWidth, bool IsChartDisplay)
+        {
+            for (int k = 0; k < SeriesKeys.Length; k++)
+            {
+                if (this.SampleSeries.IndexOf(SeriesKeys[k]) < 0)
+                {
+                    this.SampleSeries.Add(mNewChartSeries(SeriesKeys[k], MonitorInfo, Index, k + 1, PointColor, Style[k], SeriesName[k]));
+                }
+                this.SampleSeries[SeriesKeys[k]].BorderWidth = LineWidth;
+            }
+            if (MonitorInfo[Index].Samples != null)
+            {
+                lock (MonitorInfo[Index].Samples)
+                {
+                    while (MonitorInfo[Index].Samples.Count > 0)
+                    {
+                        CHART_INFO Sample = MonitorInfo[Index].Samples.Dequeue();
+                        string Time = new TimeSpan(0, 0, 0, Convert.ToInt32(Sample.Time), 0).ToString();
+                        double[] Value = { Sample.Voltage, Sample.Current, Sample.Voltage * Sample.Current };
+                        for (int k = 0; k < SeriesKeys.Length; k++)
+                        {
+                            DataPointCollection Points = this.SampleSeries[SeriesKeys[k]].Points;
+                            Points.AddXY(Time, Value[k]);
+                            while (Points.Count > this.SystemChartDispLength && Points.Count > 1)
+                            {
+                                Points.RemoveAt(0);
+                            }
+                        }
+                    }
+                }
+            }
+            if (IsChartDisplay)
+            {
+                bool Voltage = this.toolStripMenuItemTestChartDisplayVoltage.CheckState == CheckState.Checked;
+                bool Current = this.toolStripMenuItemTestChartDisplayCurrent.CheckState == CheckState.Checked;
+                bool[] Display = { Voltage, Current, Voltage && Current };
+                for (int k = 0; k < SeriesKeys.Length; k++)
+                {
+                    if (Display[k] && this.chartTestChart.Series.IndexOf(SeriesKeys[k]) < 0)
+                    {
+                        this.chartTestChart.Series.Add(mCopyChartSeries(this.SampleSeries[SeriesKeys[k]]));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// データソース(SampleSeries)の系列をチャート表示へ写す
+        /// </summary>
+        private void CopyBackToChartDisplay()
+        {
+            foreach (Series series in this.SampleSeries)
+            {
+                if (this.chartTestChart.Series.IndexOf(series.Name) < 0)
+                {
+                    this.chartTestChart.Series.Add(mCopyChartSeries(series));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 系列の複製（表示設定と点）
+        /// </summary>
+        private Series mCopyChartSeries(Series Source)
+        {
+            Series series = new Series(Source.Name);
+            series.ChartType = Source.ChartType;
+            series.Color = Source.Color;
+            series.MarkerColor = Source.MarkerColor;
+            series.BorderWidth = Source.BorderWidth;
+            series.BorderDashStyle = Source.BorderDashStyle;
+            series.YAxisType = Source.YAxisType;
+            series.LegendText = Source.LegendText;
+            foreach (DataPoint Point in Source.Points)
+            {
+                series.Points.AddXY(Point.AxisLabel, Point.YValues[0]);
+            }
+            return series;
+        }
     }
 }

@@ -113,7 +113,7 @@ namespace OBTEVO
                             // The discharge label and text depend on both DischargeMode and
                             // ElectronicLoadSeries. An unknown DischargeMode leaves StepMode and
                             // Parameter empty.
-                            if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.CC))
+                            if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCC))
                             {
                                 dataGridViewEditStepTable["StepMode", i].Style.ForeColor    = Color.LightGray;
                                 dataGridViewEditStepTable["StepMode", i].Style.BackColor    = m_ColorDischarge;
@@ -173,7 +173,7 @@ namespace OBTEVO
                                     }
                                 }
                             }
-                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.CR))
+                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCR))
                             {
                                 dataGridViewEditStepTable["StepMode", i].Style.ForeColor    = Color.LightGray;
                                 dataGridViewEditStepTable["StepMode", i].Style.BackColor    = m_ColorDischarge;
@@ -245,7 +245,7 @@ namespace OBTEVO
                                     }
                                 }
                             }
-                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.CRX10))
+                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCRx10))
                             {
                                 dataGridViewEditStepTable["StepMode", i].Style.ForeColor    = Color.LightGray;
                                 dataGridViewEditStepTable["StepMode", i].Style.BackColor    = m_ColorDischarge;
@@ -285,7 +285,7 @@ namespace OBTEVO
                                     }
                                 }
                             }
-                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.CV))
+                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCV))
                             {
                                 dataGridViewEditStepTable["StepMode", i].Style.ForeColor    = Color.LightGray;
                                 dataGridViewEditStepTable["StepMode", i].Style.BackColor    = m_ColorDischarge;
@@ -316,7 +316,7 @@ namespace OBTEVO
                                 dataGridViewEditStepTable["Parameter", i].Value        +=
                                 CsvPatternInfo.StepInfo[i].ParameterInfo.Voltage.ToString("0.000") + "V";
                             }
-                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.CP))
+                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCP))
                             {
                                 dataGridViewEditStepTable["StepMode", i].Style.ForeColor    = Color.LightGray;
                                 dataGridViewEditStepTable["StepMode", i].Style.BackColor    = m_ColorDischarge;
@@ -380,7 +380,7 @@ namespace OBTEVO
                                 dataGridViewEditStepTable["Parameter", i].Value        += 
                                 CsvPatternInfo.StepInfo[i].ParameterInfo.Power.ToString("0.000") + "W";
                             }
-                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.CVCC))
+                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCVCC))
                             {
                                 dataGridViewEditStepTable["StepMode", i].Style.ForeColor    = Color.LightGray;
                                 dataGridViewEditStepTable["StepMode", i].Style.BackColor    = m_ColorDischarge;
@@ -433,7 +433,7 @@ namespace OBTEVO
                                 CsvPatternInfo.StepInfo[i].ParameterInfo.Voltage.ToString("0.000") + "V, " +
                                 CsvPatternInfo.StepInfo[i].ParameterInfo.Current.ToString("0.000") + "A";
                             }
-                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.CVCR))
+                            else if (CsvPatternInfo.StepInfo[i].ParameterInfo.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCVCR))
                             {
                                 dataGridViewEditStepTable["StepMode", i].Style.ForeColor    = Color.LightGray;
                                 dataGridViewEditStepTable["StepMode", i].Style.BackColor    = m_ColorDischarge;

@@ -16,6 +16,10 @@ namespace OBTEVO
         private GuiStatus m_GuiStatus = GuiStatus.Test;
         ///　<summary>TestStatus</summary>
         private Public.TestStatus m_TestStatus = Public.TestStatus.Off;
+        ///　<summary>全チャンネルの試験状態</summary>
+        private Public.TestStatus glRunState = Public.TestStatus.Off;
+        ///　<summary>チャンネル/パターン/CAN送信リストの変更フラグ</summary>
+        private Public.OpParameterState dState;
         ///　<summary>監視パターンのリスト</summary>
         private CsvChannel.CSV_CHANNEL_INFO[] m_CsvChannelInfo;
         ///　<summary>CSVパターンファイルのリスト</summary>
@@ -301,7 +305,7 @@ namespace OBTEVO
                 // open half initialised. Inside a constructor the method name is ".ctor", giving a
                 // caption of "OBTEVO.FormMain..ctor".
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName
-                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name);
+                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -392,7 +396,7 @@ namespace OBTEVO
             catch (Exception ex)
             {
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName
-                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name);
+                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -430,7 +434,7 @@ namespace OBTEVO
             catch (Exception ex)
             {
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName
-                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name);
+                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -490,7 +494,7 @@ namespace OBTEVO
                 // An exception here leaves e.Cancel unset, so the form still closes after the
                 // message.
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName
-                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name);
+                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -536,7 +540,7 @@ namespace OBTEVO
             catch (Exception ex)
             {
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName
-                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name);
+                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -713,7 +717,7 @@ namespace OBTEVO
             catch (Exception ex)
             {
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName
-                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name);
+                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -852,7 +856,7 @@ namespace OBTEVO
             catch (Exception ex)
             {
                 Public.MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName
-                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name);
+                  + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
