@@ -11,6 +11,10 @@ namespace OBTEVO
     {
         #region "Private 전용 : EditStep"
 
+        // TableElectronicLoad に無い負荷シリーズ/PEL2004 機種。装置画面に無い番号なので、その分岐は通らない
+        private enum OtherElectronicLoadSeries { Solar = -1 }
+        private enum ElectronicLoadModel { PEL2021 = -1, PEL2022 = -2, PEL2023 = -3, PEL2031 = -4, PEL2032 = -5, PEL2033 = -6, PEL2041A = -7, PEL2041B = -8, PEL2041C = -9, PEL2042 = -10, PEL2051 = -11, PEL2052 = -12, PEL2053 = -13, PEL2054 = -14, PEL2061 = -15, PEL2062 = -16 }
+
         // EditStepMode ChargeParameter 업/다운 시 이벤트 처리.
         private void numericUpDownEdit_ValueChanged(object sender, EventArgs e)
         {
@@ -127,7 +131,7 @@ namespace OBTEVO
                                 mod = Convert.ToDecimal(tElectronicLoadInfo.Range[Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadMasterSlave].H.VoltageResolution);
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.Solar)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
                         {
                             if (comboBoxEditStepEditModeDischargeRangeVoltage.SelectedIndex == 0)
                             {
@@ -254,7 +258,7 @@ namespace OBTEVO
                             }
 
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.Solar)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
                         {
                             if (comboBoxEditStepEditModeDischargeRangeCurrent.SelectedIndex == 0)
                             {
@@ -379,7 +383,7 @@ namespace OBTEVO
                                     break;
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.Solar)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
                         {
                             if (comboBoxEditStepEditModeDischargeRangeCurrent.SelectedIndex == 0)
                             {
@@ -551,7 +555,7 @@ namespace OBTEVO
                                 }
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.Solar)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
                         {
                             // LSG and Solar read only the CR resolution here. In CR10 mode mod
                             // stays 0.
