@@ -445,8 +445,9 @@ namespace CANBUS
 				DataRow dr = CANCMD.Tables[0].Rows.Add();
 				foreach (DataGridViewCell cell in r.Cells)
 				{
-					// Empty cells are exported as "1".
-					object v = cell.Value == null ? "1" : cell.Value;
+					// Empty cells are exported as the default the grid shows for them (the
+					// column style's NullValue, e.g. step "0"), so a reload means the same.
+					object v = cell.Value ?? cell.OwningColumn.DefaultCellStyle.NullValue;
 					dr.SetField(cell.ColumnIndex, v);
 				}
 			}
@@ -552,6 +553,60 @@ namespace CANBUS
 				MessageBox.Show(err.Message, err.ToString());
 			}
 		}
+
+		/// <summary>
+		/// Builds TxSeqList from a command grid laid out as the batch list (columns SendYN,
+		/// AssociatedStep, FID, FType, FFMT, FContent, ContextMask, rptTimes, CmdType, ActionType,
+		/// dlySend). Rows without a frame ID are left out; empty cells take the defaults the grid
+		/// shows. The list is replaced whole, so the Tx thread never sees it half built.
+		/// </summary>
+		public static unsafe void TxSeqListLoad(DataGridView grid)
+		{
+			List<TxSeqPackage> list = new List<TxSeqPackage>();
+			foreach (DataGridViewRow r in grid.Rows)
+			{
+				string id = Convert.ToString(r.Cells["FID"].Value);
+				if (r.IsNewRow || id == "") continue;
+				TxSeqPackage pk = new TxSeqPackage();
+				VCI_CAN_OBJ obj = new VCI_CAN_OBJ();
+				obj.ID = Convert.ToUInt32(id, 16);
+				obj.ExternFlag = (byte)CellIndex(r, "FType");
+				obj.RemoteFlag = (byte)CellIndex(r, "FFMT");
+				byte[] data = CellBytes(r, "FContent");
+				obj.DataLen = (byte)Math.Min(data.Length, 8);
+				for (int i = 0; i < obj.DataLen; i++) obj.Data[i] = data[i];
+				pk.Obj = obj;
+				string en = Convert.ToString(r.Cells["SendYN"].Value);
+				pk.bEnbaled = en == "1" || en == "True";
+				pk.iAssoStep = UInt32.Parse(CellText(r, "AssociatedStep", "0"));
+				pk.iRptTimes = UInt32.Parse(CellText(r, "rptTimes", "1"));
+				pk.fDlySend = Decimal.Parse(CellText(r, "dlySend", "100.0"));
+				pk.brContextMask = CellBytes(r, "ContextMask");
+				pk.sCMDType = CellIndex(r, "CmdType");
+				pk.sActType = CellIndex(r, "ActionType");
+				list.Add(pk);
+			}
+			TxSeqList = list;
+		}
+
+		private static string CellText(DataGridViewRow r, string col, string empty)
+		{
+			string s = Convert.ToString(r.Cells[col].Value).Trim();
+			return s == "" ? empty : s;
+		}
+
+		// Position of the cell's value among its combo column's items; 0 when it is not one of them.
+		private static int CellIndex(DataGridViewRow r, string col)
+		{
+			return Math.Max(((DataGridViewComboBoxColumn)r.DataGridView.Columns[col]).Items.IndexOf(r.Cells[col].Value), 0);
+		}
+
+		// Hex bytes of the cell, separated as strtoHex allows.
+		private static byte[] CellBytes(DataGridViewRow r, string col)
+		{
+			string[] t = Convert.ToString(r.Cells[col].Value).Split(new char[] { ' ', ',', '.', ';' }, StringSplitOptions.RemoveEmptyEntries);
+			return Array.ConvertAll(t, b => Convert.ToByte(b, 16));
+		}
 		#endregion
 
 
@@ -629,6 +684,7 @@ namespace CANBUS
 		[ConditionalAttribute("CANBUS_EN")]
 		public static void tpCANTxSingle(ref ZLGHWCFG Xcfg, byte sendtype, ref DataGridView Log_Tx, ref VCI_CAN_OBJ obj)
 		{
+            obj.SendType = sendtype;
             try
             {
                 lock (m_CANBUS_ENLock)
@@ -711,11 +767,12 @@ namespace CANBUS
 			{
 				TxRAW.Insert(0, WriteOut);
 			}
+			CanTxLogged = true;
 		}
 
 		/// <summary>
 		/// RxLog must be a StreamWriter over a FileStream, otherwise the cast below throws. The
-		/// counters and lists are reset before the Tx thread starts.
+		/// counters, lists, locks and logs are set up before the Tx thread starts.
 		/// </summary>
 		[Conditional("CANBUS_EN")]
 		public static void CANStart(ref ZLGHWCFG ZLGCANSetIn, ref TextWriter RxLog,
@@ -744,8 +801,6 @@ namespace CANBUS
 			packageId = 0;
 			activeStep = 0;
 
-			mThCANTransfer.Start();
-
 			if (TRInterleaveLog != null) TRInterleaveLog.Close();
 
 			string pathFile = ((FileStream)((StreamWriter)RxLog).BaseStream).Name;
@@ -767,6 +822,8 @@ namespace CANBUS
 			m_RX = new object();
 			m_TX = new object();
 			TimeOut = 5;
+
+			mThCANTransfer.Start();
 		}
 
 		[Conditional("CANBUS_EN")]
@@ -947,11 +1004,12 @@ namespace CANBUS
 
 					// 监控接收
 					res = VCI_GetReceiveNum(ZLGCANSet.mCan_ap_model, ZLGCANSet.mCan_resid, ZLGCANSet.mCan_port);
-					// Pending frames are read after every state step. They go into the 512-frame
-					// buffer allocated above.
+					// Pending frames are read after every state step, up to 512 at a time into the
+					// buffer allocated above, and logged.
 					if (res == 0) continue;
 
-					res = VCI_Receive(ZLGCANSet.mCan_ap_model, ZLGCANSet.mCan_resid, ZLGCANSet.mCan_port, pt, res, 1);
+					res = VCI_Receive(ZLGCANSet.mCan_ap_model, ZLGCANSet.mCan_resid, ZLGCANSet.mCan_port, pt, Math.Min(res, 512), 1);
+					CANRxLog(pt, res);
 				}
 			}
 			catch (System.Exception ex)
@@ -961,6 +1019,37 @@ namespace CANBUS
 			{
 				System.GC.Collect();
 				System.GC.WaitForPendingFinalizers();
+			}
+		}
+
+		/// <summary>
+		/// Appends received frames to RxRAW (oldest first, under m_RX) and writes each to the Rx log
+		/// as one CSV line in TxRxData property order.
+		/// </summary>
+		private static unsafe void CANRxLog(IntPtr pt, UInt32 count)
+		{
+			VCI_CAN_OBJ* obj = (VCI_CAN_OBJ*)pt;
+			for (int n = 0; n < count; n++, obj++)
+			{
+				TxRxData ReadIn = new TxRxData();
+				ReadIn.DateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffff");
+				ReadIn.TimeStamp = obj->TimeStamp.ToString();
+				// Same unpadded hex as CANTxLog and the Read commands' FID.
+				ReadIn.FrameID = obj->ID.ToString("X");
+				string content = "";
+				for (int i = 0; i < obj->DataLen; i++)
+					content += obj->Data[i].ToString("X2") + " ";
+				ReadIn.Content = content;
+				ReadIn.pkID = ++RxPackages;
+				ReadIn.AssoStep = activeStep;
+				lock (m_RX)
+				{
+					RxRAW.Add(ReadIn);
+				}
+				foreach (var p in typeof(TxRxData).GetProperties())
+					Rxlog.Write("{0},", p.GetValue(ReadIn, null));
+				Rxlog.WriteLine();
+				CanRxLogged = true;
 			}
 		}
 
@@ -1189,9 +1278,10 @@ namespace CANBUS
 						// compare commands use this index to tell a fresh reply from an old one.
 						latest = RxRAW.FindLast(Empty);
 						iLatestIndex = RxRAW.FindLastIndex(Empty);
+						tpCANTxSingle(ref ZLGCANSet, CanTxParameter.sendtype, ref SendLog, ref obj);
 
-						// CANTxLog inserts at index 0, so First() is the most recent transmit. An
-						// empty TxRAW throws and takes the timeout path.
+						// The frame is sent, and CANTxLog inserts it at index 0, so First() is this
+						// transmit.
 						WriteOut = TxRAW.First();
 						WriteOut.TPF = true; WriteOut.Direction = "W";
 						WriteOut.pkID = ++packageId;
