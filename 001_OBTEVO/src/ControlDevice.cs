@@ -477,6 +477,7 @@ namespace OBTEVO
             double[] dblVoltage;
             double[] dblCurrent;
             int[] alert;
+            Public.TestStatus[] testStatus;
             try
             {
                 // デバイスクローズ
@@ -489,9 +490,11 @@ namespace OBTEVO
                 dblCurrent = new double[CsvChannelInfo.Length];
                 dblPE = new double[CsvChannelInfo.Length];
                 alert = new int[CsvChannelInfo.Length];
+                testStatus = new Public.TestStatus[CsvChannelInfo.Length];
                 // ハンドル取得
                 for (int i = 0; i < CsvChannelInfo.Length; i++)
                 {
+                    testStatus[i] = Public.TestStatus.On;
                     // 電源
                     iPowerSupplyDeviceHandle[i] = m_ControlRegulation.DeviceOpen(0,
                                                                                         Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries,
@@ -538,7 +541,7 @@ namespace OBTEVO
                 }
 
                 // 該当データ取得
-                m_ControlRegulation.DeviceGetMonitorPlural(iPowerSupplyDeviceHandle, iPowerSupplyChannel, ref dblPE, ref dblVoltage, ref dblCurrent);
+                m_ControlRegulation.DeviceGetMonitorPlural(iPowerSupplyDeviceHandle, iPowerSupplyChannel, testStatus, ref dblPE, ref dblVoltage, ref dblCurrent, ref alert);
                 // TickCount values are subtracted as doubles. A read that spans the TickCount wrap
                 // gives a negative difference, which is dropped rather than added. TickCount
                 // advances in timer ticks of typically 10 to 16 ms, so a fast read can measure 0.
@@ -555,7 +558,7 @@ namespace OBTEVO
                 }
 
                 // 該当データ取得
-                m_ControlRegulation.DeviceGetMonitorPlural(iElectronicLoadDeviceHandle, iElectronicLoadChannel, ref dblPE, ref dblVoltage, ref dblCurrent);
+                m_ControlRegulation.DeviceGetMonitorPlural(iElectronicLoadDeviceHandle, iElectronicLoadChannel, testStatus, ref dblPE, ref dblVoltage, ref dblCurrent, ref alert);
                 dblGetTime = Convert.ToDouble(Environment.TickCount) - dblStartTime;
                 if (0.0 < dblGetTime) { dblWatchTime += dblGetTime; }
                 // ウェイト時間
@@ -866,7 +869,7 @@ namespace OBTEVO
                                     ret = m_ControlRegulation.DeviceGetErrorStatus(dvHandle, chn, testStatus, ref defined);
                                 }
                                 // ステータス取得
-                                ret = m_ControlRegulation.DeviceGetMonitorPlural(dvHandle, chn, testStatus, ref current, ref power, ref pcon, ref errc, ref preVoltage, ref prePE, ref prePCon);
+                                ret = m_ControlRegulation.DeviceGetMonitorPlural(dvHandle, chn, testStatus, ref current, ref power, ref pcon, ref errc);
                                 // Each pre* array receives this sample's values for the next call:
                                 // prePE from current, preVoltage from power and prePCon from pcon.
                                 // Channels not read in this sample keep older values in all of
@@ -1527,7 +1530,7 @@ namespace OBTEVO
                                     ret = m_ControlRegulation.DeviceGetErrorStatus(dvHandle, chn, testStatus, ref defined);
                                 }
                                 // ステータス取得
-                                ret = m_ControlRegulation.DeviceGetMonitorPlural(dvHandle, chn, testStatus, ref current, ref power, ref pcon, ref errc, ref preVoltage, ref prePE, ref prePCon);
+                                ret = m_ControlRegulation.DeviceGetMonitorPlural(dvHandle, chn, testStatus, ref current, ref power, ref pcon, ref errc);
                                 current.CopyTo(prePE, 0);
                                 power.CopyTo(preVoltage, 0);
                                 pcon.CopyTo(prePCon, 0);

@@ -136,6 +136,43 @@ namespace OBTEVO
       Short = 0x0040
     };
 
+    // Device constants: the type/series/interface names of the named branches, valued by the
+    // numbers the numeric partials (.2 .3 .5 .8 .9 .Device) use for the same commands.
+    // Type: power supply 0, electronic load 1. Series: TablePowerSupply.PowerSupplySeries
+    // (PSW 1, PSF 2, PSA 3, PDSA 4, PFR 5, PU 6, PU2U 7, PSU 8, PSB2K 9, PHX 10, PSB1K 11) and
+    // TableElectronicLoad.ElectronicLoadSeries (LW 1, LSA 2, LSG/PEL3K 3, PEL2002 4, PEL2004 5).
+    static class CommonConst
+    {
+      public static class DEVICE_TYPE { public const int DEVTYPE_PSU = 0, DEVTYPE_EL = 1; }
+      public static class DEVICE_SERIES
+      {
+        public const int PSU_PLXE = 1, PSU_PLX70 = 2, PSU_PLX60 = 3, PSU_PLX40REV1 = 4, PSU_PLXE_PGSE = 5, PSU_PLX07 = 6,
+          PSU_GPLX07E = 7, PSU_PLXS = 8, PSU_PLXEB = 9, PSU_INSULATION = 10, PSU_PLXEA = 11;
+        public const int EL_PLZA = 1, EL_PLZ5W = 2, EL_PWZ = 3, EL_PWZA = 4, EL_PWZPOLE = 5;
+      }
+      // = Public.Interface
+      public static class DEVICE_SERIAL_INTERFACE { public const int GPIB = 1, SERIAL = 2, USB_488 = 3, LAN = 4; }
+    }
+
+    static class ResultCode { public const int ERROR = -1, NORMAL = 0; }
+
+    // mDeviceWrite: the 11-name block serves the 11 power supply series and the 5-name block the 5
+    // load series (the same split as mDeviceRead's Main/Single), so ElectricLoad is type 0.
+    static class DeviceKind { public const int ElectricLoad = 0, Power = 1; }
+
+    static class ElectronicLoadKind
+    {
+      public const int Kikusui_PELx000 = 1, Kikusui_PEL_200 = 2, Kikusui_PWR800L = 3, Kikusui_PLZ = 4, Kikusui_PAN = 5,
+        Kikusui_PEL_2022A = 6, Kikusui_PEL_2022A_1 = 7, Kikusui_IJK = 8, Kikusui_PLZ_B = 9, Kikusui_PLZ_AW = 10,
+        Kikusui_PELx000L = 11;
+    }
+
+    static class PowerSupplyKind { public const int Kikusui_PEK = 1, Kikusui_PRIMARY = 2, Kikusui_PWX = 3, Kikusui_PAN = 4, Kikusui_PMX = 5; }
+
+    static class LogFileKind { public const int Save = 1; }
+
+    static class Error { public const int ComErrCommand = -1, ComErrConnect = -2; }
+
     /// <summary>
     /// デバイスとの送受信を行う
     /// 責務#1: プロジェクトで使われる全てのデバイスの送受信を網羅し、成否の結果を返す
@@ -643,5 +680,16 @@ namespace OBTEVO
 
       }
     }
+  }
+
+  // DeviceGetModelInfo / DeviceIdentify / 5-argument DeviceGetMonitorPlural: PSY is the power
+  // supply type and IO the load type; PSY names are power supply series, IO names load series.
+  static class INST_TYPE { public const int PSY = 0, IO = 1; }
+
+  static class SERIES
+  {
+    public const int PWS = 1, PWR_K = 2, PWR_KD = 3, PWR_KH = 4, PWR_GK = 5, PLZ_XD = 6, PLZ_XH = 7, PWX = 8, PWR_01 = 9,
+      MFA = 10, PAU_6 = 11;
+    public const int API = 1, RST_LOAD_K = 2, PBGold = 3, PAU_3 = 3, RS1W003DA = 4, PBGoldI107A = 5;
   }
 }

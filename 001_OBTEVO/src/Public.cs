@@ -50,7 +50,9 @@ namespace OBTEVO
             On = 1,
             Error = 2,
             Failed = 3,
-            ForceStopped = 4
+            ForceStopped = 4,
+            Pause = 5,
+            Stop = 6
         }
 
         public enum SysRunningStates
@@ -865,6 +867,58 @@ namespace OBTEVO
                     if (destProp.CanWrite) destProp.SetValue(dest, sourceProp.GetValue(source, null), null);
                 }
             }
+        }
+
+        // Device constants
+        // Type and series numbers of ControlRegulation's named branches: power supply 0 and
+        // electronic load 1; series as TablePowerSupply.PowerSupplySeries (PSW 1 .. PSB1K 11) and
+        // TableElectronicLoad.ElectronicLoadSeries (LW 1 .. PEL2004 5), matched by the commands each
+        // branch sends. 0 reaches no branch.
+        public const int FuncResultFail = -1;
+
+        public static class DeviceType
+        {
+            public const int DCPowerSupply = 0, ElectronicLoad = 1, ProgramableLoad = 1;
+            public const int DEVICE_POWER = 0, DEVICE_LOAD = 1;
+            public const int Main = 0, Single = 1;
+        }
+
+        public static class DeviceModel_POWER
+        {
+            public const int MODEL_PCS2000_AC = 1, MODEL_DPS = 2, MODEL_DIGITAL_POWER = 3, MODEL_DIGITAL_POWER_NEW = 4,
+                MODEL_PCS4000_DC = 5, MODEL_PWS = 6, MODEL_PPS = 7, MODEL_PIXIE = 8, MODEL_AC_DC = 9, MODEL_FINEZE = 10,
+                MODEL_PCS2000_AC_3PHASE = 11;
+        }
+
+        public static class DeviceModel_LOAD
+        {
+            public const int MODEL_IF = 1, MODEL_ELECTRONIC_2042_ELS91 = 2, MODEL_ELECTRONIC_2005_IT8500 = 3,
+                MODEL_ELECTRONIC_2042_ELS61 = 4, MODEL_ELECTRONIC_2042_ELS62 = 5;
+        }
+
+        // LW models (TableElectronicLoad.2) with one channel, whose switch-off also turns the main input off
+        public static class DeviceModel_IF_LOAD
+        {
+            public const int MODEL_IF_LOAD_IF5424 = 4, MODEL_IF_LOAD_IF5425 = 5;
+        }
+
+        // OurMeasure serves the power supply branch; the load branch's LW (1) is not reached
+        public static class DeviceSeries
+        {
+            public const int None = 0, Tdk1 = 1, ThorlabsDigitalPowerMeter = 2, Zplus = 3, ZR5 = 4, Lambda = 5,
+                OurMeasure = 6, OurMeasureWithBreak = 7, AddTest1 = 8, Kikusui = 9, Keysight = 10;
+            public const int Traystar = 2, Matsusada = 3, Chroma = 4, KeysightDL = 5;
+        }
+
+        public static class MainDevice
+        {
+            public const int eFG_7000 = 1, XFR_V = 2, FG_7000 = 3, FG_8000 = 4, eFG_9000 = 5, XFC_FG0x = 6, YGF_FG0x = 7,
+                eFG_8000 = 8, SYM_10000 = 9, GS200 = 10, SYM_9000 = 11;
+        }
+
+        public static class SingleDevice
+        {
+            public const int RE_2000 = 1, AFG_3000 = 2, AFG_2000 = 3, SPD_3606 = 4, SPD_3303X_E = 5;
         }
     }
 
