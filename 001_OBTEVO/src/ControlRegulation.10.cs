@@ -346,8 +346,8 @@ namespace OBTEVO
             }
             else if (m_DeviceHandle[DeviceID].InterfaceType == Interface.LAN) { }
           }
-          //T-IF2189
-          else if (m_DeviceHandle[DeviceID].Series == (int)ElectronicLoadKind.Kikusui_IJK)
+          //T-IF2189; PAN writes here too, as its series also talks GPIB
+          else if (m_DeviceHandle[DeviceID].Series == (int)ElectronicLoadKind.Kikusui_IJK || m_DeviceHandle[DeviceID].Series == (int)ElectronicLoadKind.Kikusui_PAN)
           {
             if (m_DeviceHandle[DeviceID].InterfaceType == Interface.RS232C)
             {

@@ -251,8 +251,8 @@ namespace OBTEVO
                         {
                         }
                     }
-                    //eFG-8000
-                    else if (m_DeviceHandle[DeviceID].Series == Public.MainDevice.eFG_8000)
+                    //eFG-8000; eFG-9000 and SYM-10000 read here too, as their series also talk RS232C and GP-IB
+                    else if (m_DeviceHandle[DeviceID].Series == Public.MainDevice.eFG_8000 || m_DeviceHandle[DeviceID].Series == Public.MainDevice.eFG_9000 || m_DeviceHandle[DeviceID].Series == Public.MainDevice.SYM_10000)
                     {
                         if (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.RS232C) //RS232C Interface
                         {

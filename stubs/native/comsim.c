@@ -12,12 +12,12 @@
 
 int main(void)
 {
-	struct pollfd p[16];
+	struct pollfd p[32];
 	struct termios t;
-	char line[16][256], l[160], b[8], m[64], name[16], in[256], out[256];
-	int addr[16], len[16], n = 0, k, j, r, a, fd;
+	char line[32][256], l[160], b[8], m[64], name[16], in[256], out[256];
+	int addr[32], len[32], n = 0, k, j, r, a, fd;
 	FILE *f = fopen("instruments.txt", "r");
-	while (f && n < 16 && fgets(l, sizeof l, f)) {
+	while (f && n < 32 && fgets(l, sizeof l, f)) {
 		if (sscanf(l, "%7s %d %63s", b, &a, m) != 3 || strcmp(b, "COM")) continue;
 		if ((fd = posix_openpt(O_RDWR | O_NOCTTY)) < 0 || grantpt(fd) || unlockpt(fd)) return 1;
 		r = open(ptsname(fd), O_RDWR | O_NOCTTY);      /* held open: the port outlives the program's Close */
