@@ -50,9 +50,7 @@ namespace OBTEVO
             On = 1,
             Error = 2,
             Failed = 3,
-            ForceStopped = 4,
-            Pause = 5,
-            Stop = 6
+            ForceStopped = 4
         }
 
         public enum SysRunningStates
