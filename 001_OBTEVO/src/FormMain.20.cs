@@ -21,18 +21,21 @@ namespace OBTEVO
 			}
 		}
 
-		// 負荷シリーズ：PEL は装置画面の PEL2002（L/H レンジ）。他機種のシリーズは装置画面に無い番号なので、その分岐は通らない
+		// 負荷シリーズ：装置画面の番号（TableElectronicLoad.ElectronicLoadSeries）に、レンジの並びで対応させる。
+		// KIKUSUI_PLZ_F＝LW（電流レンジ L/H のみ）、PLZ_POWERTIP＝LSA（電圧 15V/150V、電流 L/M/H）、DITECH＝LSG/PEL3K（電流レンジは機種で L/M/H・M/H・L/H）、
+		// PEL/PEL503＝PEL2002/PEL2004（L/H）。ITECH は装置画面に無い番号なので、その分岐は通らない
 		private static class CmdArgument
 		{
 			public static class EL
 			{
 				public static class ELECTRONIC_LOAD_SERIES
 				{
-					public const int PEL = (int)TableElectronicLoad.ElectronicLoadSeries.PEL2002;
-					public const int ITECH = -1, KIKUSUI_PLZ_F = -2, PLZ_POWERTIP = -3, DITECH = -4, PEL503 = -5;
+					public const int KIKUSUI_PLZ_F = (int)TableElectronicLoad.ElectronicLoadSeries.LW, PLZ_POWERTIP = (int)TableElectronicLoad.ElectronicLoadSeries.LSA, DITECH = (int)TableElectronicLoad.ElectronicLoadSeries.LSG;
+					public const int PEL = (int)TableElectronicLoad.ElectronicLoadSeries.PEL2002, PEL503 = (int)TableElectronicLoad.ElectronicLoadSeries.PEL2004, ITECH = -1;
 				}
-				public static class EL_MODEL_DT3300 { public const int EL_3075L = 1, EL_3200L = 2, EL_3300L = 3, EL_3153S = 4, EL_D31005 = 5, EL_D32005 = 6, EL_D31020 = 7, EL_D32020 = 8; }
-				public static class EL_MODEL_DT3400 { public const int EL_3075D = 9, EL_3200D = 10, EL_3300D = 11, EL_3153F = 12, EL_D31009 = 13, EL_D32009 = 14, EL_D31040 = 15, EL_D32040 = 16; }
+				// DITECH の機種＝TableElectronicLoad.PEL3KModel の番号（DT3300 は標準型、DT3400 は H 型）
+				public static class EL_MODEL_DT3300 { public const int EL_3075L = 1, EL_3200L = 2, EL_3300L = 3, EL_D31005 = 4, EL_D32005 = 5, EL_D31020 = 6, EL_D32020 = 7, EL_3153S = 15; }
+				public static class EL_MODEL_DT3400 { public const int EL_3075D = 8, EL_3200D = 9, EL_3300D = 10, EL_D31009 = 11, EL_D32009 = 12, EL_D31040 = 13, EL_D32040 = 14, EL_3153F = 16; }
 			}
 		}
 

@@ -11,9 +11,11 @@ namespace OBTEVO
     {
         #region "Private 전용 : EditStep"
 
-        // TableElectronicLoad に無い負荷シリーズ/PEL2004 機種。装置画面に無い番号なので、その分岐は通らない
+        // TableElectronicLoad に無い負荷シリーズ。装置画面に無い番号なので、その分岐は通らない
         private enum OtherElectronicLoadSeries { Solar = -1 }
-        private enum ElectronicLoadModel { PEL2021 = -1, PEL2022 = -2, PEL2023 = -3, PEL2031 = -4, PEL2032 = -5, PEL2033 = -6, PEL2041A = -7, PEL2041B = -8, PEL2041C = -9, PEL2042 = -10, PEL2051 = -11, PEL2052 = -12, PEL2053 = -13, PEL2054 = -14, PEL2061 = -15, PEL2062 = -16 }
+        // 機種別レンジの機種番号＝LSG/PEL3K の機種（TableElectronicLoad.PEL3KModel）。電流レンジ一覧（DispComboBoxTableElectronicLoadRange）と同じ分け方：
+        // 1-3, 8-10 は L/M/H、4-7, 11-14 は M/H、15-16 は L/H。PEL2004 の機種（PEL2KModel）とレンジ一覧（L/H）には合わないので、これらの分岐は LSG で通る
+        private enum ElectronicLoadModel { PEL2021 = 1, PEL2022 = 2, PEL2023 = 3, PEL2041A = 4, PEL2041B = 5, PEL2041C = 6, PEL2042 = 7, PEL2031 = 8, PEL2032 = 9, PEL2033 = 10, PEL2051 = 11, PEL2052 = 12, PEL2053 = 13, PEL2054 = 14, PEL2061 = 15, PEL2062 = 16 }
 
         // EditStepMode ChargeParameter 업/다운 시 이벤트 처리.
         private void numericUpDownEdit_ValueChanged(object sender, EventArgs e)
@@ -187,9 +189,9 @@ namespace OBTEVO
                                 mod = Convert.ToDecimal(tElectronicLoadInfo.Range[Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadMasterSlave].H.CurrentResolution);
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG)
                         {
-                            // Under PEL2004 the layout of the range box depends on the model. The
+                            // Under LSG/PEL3K the layout of the range box depends on the model. The
                             // first group maps 1/2/3 to L/M/H, PEL2061/2062 map 1/2 to L/H, and
                             // the last group maps 1/2 to M/H. A model that is in none of these
                             // cases leaves mod at 0.
@@ -315,7 +317,7 @@ namespace OBTEVO
                                 mod = Convert.ToDecimal(tElectronicLoadInfo.Range[Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadMasterSlave].H.PowerResolution);
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG)
                         {
                             // This uses the same model grouping as the current switch above, and
                             // both switches must list the same models.
@@ -464,11 +466,11 @@ namespace OBTEVO
                                 }
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG)
                         {
                             if (radioButtonEditStepEditModeDischargeModeCR.Checked)
                             {
-                                // In CR mode, PEL2004 uses the same three model groups as for
+                                // In CR mode, LSG/PEL3K uses the same three model groups as for
                                 // current and power.
                                 switch (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadModel)
                                 {
@@ -536,7 +538,7 @@ namespace OBTEVO
                             }
                             else if (radioButtonEditStepEditModeDischargeModeCR10.Checked)
                             {
-                                // In CR10 mode, PEL2004 ignores the model and always reads 1/2/3
+                                // In CR10 mode, LSG/PEL3K ignores the model and always reads 1/2/3
                                 // as L/M/H.
                                 if (comboBoxEditStepEditModeDischargeRangeCurrent.SelectedIndex == 0)
                                 {
@@ -602,6 +604,8 @@ namespace OBTEVO
                             case ElectronicLoadSeries.PEL2004:
                                 break;
                             case ElectronicLoadSeries.LSG:
+                                // 分解能 0（レンジ "-" や CR 以外）は、下の他の項目と同じく入力値のまま（0 で割らない）
+                                if (mod == 0m) break;
                                 // This is the signed step between the old and new value. Because
                                 // it is old minus new, an up arrow gives -1 and a down arrow gives
                                 // +1. Math.Round on decimal rounds halves to even.

@@ -87,21 +87,20 @@ namespace OBTEVO
                             dataGridViewEditStepTable["Parameter", i].Style.Alignment       = DataGridViewContentAlignment.MiddleCenter;
                             dataGridViewEditStepTable["Parameter", i].ValueType             = System.Type.GetType("System.String");
                             // What the charge text contains depends on the power supply series.
-                            // Series 0 and 2 also show power, e.g. "4.200V, 1.000A, 5.000W". Any
-                            // series other than 0 to 4 leaves Parameter empty.
+                            // Series 0, 2 (PSF) and 9 (PSB2K), the supplies with a power setting, also
+                            // show power, e.g. "4.200V, 1.000A, 5.000W".
                             if (Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 0 ||  // GPD-2303S
-                                Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 2)    // N8768
+                                Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 2 ||  // N8768
+                                Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 9)    // PSB2K（PSF と同じく電力設定あり）
                             {
                                     dataGridViewEditStepTable["Parameter", i].Value             =
                                     CsvPatternInfo.StepInfo[i].ParameterInfo.Voltage.ToString("0.000") + "V, " +
                                     CsvPatternInfo.StepInfo[i].ParameterInfo.Current.ToString("0.000") + "A, "      +
                                     CsvPatternInfo.StepInfo[i].ParameterInfo.Power.ToString("0.000")   + "W";
                             }
-                            else if (Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 1 ||  // E36234A
-                                     Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 3 ||  // EA-PS-8360/8360-12/8750-15T
-                                     Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 4)    // PAN35-10A
+                            else    // E36234A, EA-PS-8360/8360-12/8750-15T, PAN35-10A
                             {
-                                    // Series 1, 3 and 4 show only voltage and current, e.g.
+                                    // Every other series (all but PSF and PSB2K) shows only voltage and current, e.g.
                                     // "4.200V, 1.000A".
                                     dataGridViewEditStepTable["Parameter", i].Value             =
                                     CsvPatternInfo.StepInfo[i].ParameterInfo.Voltage.ToString("0.000") + "V, " +
@@ -182,8 +181,8 @@ namespace OBTEVO
                                 dataGridViewEditStepTable["Parameter", i].ReadOnly          = true;
                                 dataGridViewEditStepTable["Parameter", i].Style.Alignment   = DataGridViewContentAlignment.MiddleCenter;
                                 dataGridViewEditStepTable["Parameter", i].ValueType         = System.Type.GetType("System.String");
-                                // Only load series 1 and 2 produce CR text. For any other series,
-                                // Parameter stays empty.
+                                // Only load series 1 and 2 produce CR text here;
+                                // series 3 to 5 get theirs after the mode branches.
                                 if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 1)
                                 {   // 3711A
                                     // For series 1, CrShort replaces the whole text with "Short",
@@ -254,8 +253,8 @@ namespace OBTEVO
                                 dataGridViewEditStepTable["Parameter", i].ReadOnly          = true;
                                 dataGridViewEditStepTable["Parameter", i].Style.Alignment   = DataGridViewContentAlignment.MiddleCenter;
                                 dataGridViewEditStepTable["Parameter", i].ValueType         = System.Type.GetType("System.String");
-                                // CRx10 is shown only for load series 2; other series leave
-                                // Parameter empty.
+                                // CRx10 is shown only for load series 2; other series are left
+                                // to the text after the mode branches (3 to 5).
                                 if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 2)
                                 {   // PLZ664W
                                     if (CsvPatternInfo.StepInfo[i].ParameterInfo.RangeCurrent == 0)     // Auto
@@ -442,8 +441,8 @@ namespace OBTEVO
                                 dataGridViewEditStepTable["Parameter", i].ReadOnly          = true;
                                 dataGridViewEditStepTable["Parameter", i].Style.Alignment   = DataGridViewContentAlignment.MiddleCenter;
                                 dataGridViewEditStepTable["Parameter", i].ValueType         = System.Type.GetType("System.String");
-                                // CVCR text is built only for load series 2; other series leave
-                                // Parameter empty.
+                                // CVCR text is built only for load series 2; other series are left
+                                // to the text after the mode branches (3 to 5).
                                 if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 2)
                                 {   // PLZ664W
                                     if (CsvPatternInfo.StepInfo[i].ParameterInfo.RangeCurrent == 0)     // Auto
@@ -493,6 +492,17 @@ namespace OBTEVO
                                         CsvPatternInfo.StepInfo[i].ParameterInfo.Resistance.ToString("0.000") + "Ω";
                                     }
                                 }
+                            }
+                            // 負荷シリーズ 3～5（LSG/PEL3K・PEL2002・PEL2004）で上の分岐が文字を作らないモード（CC・CR・CRx10・CVCR）は、
+                            // 試験モニタ（FormMain.10.cs）と同じく composeELoadSetup のレンジ表示に設定値を付ける。例："CR H 10.000Ω"
+                            if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries >= 3 && dataGridViewEditStepTable["Parameter", i].Value == null)
+                            {
+                                CsvPattern.PARAMETER_INFO parameter = CsvPatternInfo.StepInfo[i].ParameterInfo;
+                                dataGridViewEditStepTable["Parameter", i].Value         = composeELoadSetup((Public.DischargeMode)parameter.DischargeMode,
+                                    Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries, Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadModel, parameter.RangeCurrent, parameter.RangeVoltage) +
+                                    (parameter.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCC) ? parameter.Current.ToString("0.000") + "A" :
+                                    (parameter.DischargeMode == Convert.ToInt32(Public.DischargeMode.DischargeCVCR) ? parameter.Voltage.ToString("0.000") + "V, " : "") +
+                                    (parameter.CrOpen ? "Open" : parameter.Resistance.ToString("0.000") + "Ω"));
                             }
                         }
 
