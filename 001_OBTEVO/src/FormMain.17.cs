@@ -12,6 +12,11 @@ namespace OBTEVO
     public partial class FormMain : Form
     {
         #region 【メソッド】
+        // ステップの設定値（float）は、他の画面と同じく decimal を経て double にする（4.2f が 4.19999980926514 のまま入り、分解能の切り捨てで 4.199 にならないように）
+        private void mSetNumericUpDownValue(NumericUpDown SetCntrol, float SetValue)
+        {
+            mSetNumericUpDownValue(SetCntrol, Convert.ToDouble(Convert.ToDecimal(SetValue)));
+        }
 
         /// <summary>
         /// Fills the step editor from the step numbered StepNo, which is 1-based and is read at

@@ -787,7 +787,7 @@ namespace OBTEVO
 									break;
 							}
 						}
-						if (dblLimitResistanceMax < XmlSystemInfo.ElectronicLoadInfo.ElectronicLimit.Resistance)
+						if (dblLimitResistanceMax > XmlSystemInfo.ElectronicLoadInfo.ElectronicLimit.Resistance)
 						{
 							dblLimitResistanceMax = XmlSystemInfo.ElectronicLoadInfo.ElectronicLimit.Resistance;
 						}
