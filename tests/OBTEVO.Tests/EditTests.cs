@@ -164,7 +164,7 @@ namespace OBTEVO.Tests
 			});
 		}
 
-		// Each load the Device screen offers gets its discharge limits from its own table and range list
+		// Each load the Device screen offers gets its range list and its discharge limits from its own table
 		// (the highest range is chosen first): LW, LSA, LSG (a model with M/H ranges), PEL2002, PEL2004.
 		[Fact]
 		public void EveryLoadGetsItsDischargeLimits()
@@ -176,21 +176,26 @@ namespace OBTEVO.Tests
 					Bench.Get<TableElectronicLoad>(f, "m_TableElectronicLoad").GetTableElectronicLoad(load.Item1, load.Item2, ref info);
 					Mode(f, "Discharge");
 					Mode(f, "DischargeModeCC");
+					Assert.Equal("H", Bench.Get<ComboBox>(f, "comboBoxEditStepEditModeDischargeRangeCurrent").Text);
 					Assert.Equal((decimal)info.Range[0].H.CurrentMax, Num(f, "DischargeParameterCurrent").Maximum);
 					Mode(f, "DischargeModeCR");
 					Assert.Equal((decimal)info.Range[0].H.ResistanceMax, Num(f, "DischargeParameterResistance").Maximum);
 				}, load: load.Item1, loadModel: load.Item2);
 		}
 
-		// Only the supplies with a power setting (PSF, PSB2K) show the charge power, and their steps list it.
+		// Only the supplies with a power setting (PSF, PSB2K) show the charge power, and their steps list it;
+		// the others' steps list voltage and current (PU).
 		[Fact]
 		public void ChargePowerOnlyForSuppliesWithAPowerSetting()
 		{
-			foreach (var supply in new[] { 1, 2 })
+			foreach (var supply in new[] { 6, 9 })
 				With(f =>
 				{
+					Pattern(f, 1);
 					Mode(f, "Charge");
-					Assert.Equal(supply == 2, Num(f, "ChargeParameterPower").Visible);
+					Assert.Equal(supply == 9, Num(f, "ChargeParameterPower").Visible);
+					Assert.Empty(Bench.Messages(() => Button(f, "StepInsert")));
+					Assert.Equal(supply == 9 ? "0.000V, 0.000A, 0.000W" : "0.000V, 0.000A", Steps(f)["Parameter", 0].Value);
 				}, supply: supply);
 		}
 
