@@ -347,8 +347,8 @@ namespace OBTEVO
                     TableElectronicLoad.TABLE_ELECTRONIC_LOAD_INFO pTableElectronicLoad = new TableElectronicLoad.TABLE_ELECTRONIC_LOAD_INFO();
                     m_TableElectronicLoad.GetTableElectronicLoad(comboBoxDeviceElectronicLoadSeries.SelectedIndex, comboBoxDeviceElectronicLoadModel.SelectedIndex, ref pTableElectronicLoad);
 
-                    // Electronic load resolutions are always taken from the H entry of the
-                    // selected range.
+                    // Electronic load voltage, current and power resolutions are taken from the
+                    // H entry of the selected range, as mSetDeviceLimit does.
                     increment = Convert.ToDecimal(pTableElectronicLoad.Range[comboBoxDeviceElectronicLoadMasterSlave.SelectedIndex].H.VoltageResolution);
 
 
@@ -377,9 +377,11 @@ namespace OBTEVO
                     TableElectronicLoad.TABLE_ELECTRONIC_LOAD_INFO pTableElectronicLoad = new TableElectronicLoad.TABLE_ELECTRONIC_LOAD_INFO();
                     m_TableElectronicLoad.GetTableElectronicLoad(comboBoxDeviceElectronicLoadSeries.SelectedIndex, comboBoxDeviceElectronicLoadModel.SelectedIndex, ref pTableElectronicLoad);
 
-                    // The resistance step is the table resolution rounded down to the model's
-                    // ResistanceDecimal places.
-                    increment = Convert.ToDecimal(Public.ToRoundDown(pTableElectronicLoad.Range[comboBoxDeviceElectronicLoadMasterSlave.SelectedIndex].H.ResistanceResolution, pTableElectronicLoad.Range[comboBoxDeviceElectronicLoadMasterSlave.SelectedIndex].H.ResistanceDecimal));
+                    // The resistance step is the resolution of the range mSetDeviceLimit gives the
+                    // box: M for LSG models 4 to 7 and 11 to 14, L otherwise.
+                    var range = pTableElectronicLoad.Range[comboBoxDeviceElectronicLoadMasterSlave.SelectedIndex];
+                    bool lsgM = pTableElectronicLoad.Series == TableElectronicLoad.ElectronicLoadSeries.LSG && (pTableElectronicLoad.Model >= 4 && pTableElectronicLoad.Model <= 7 || pTableElectronicLoad.Model >= 11 && pTableElectronicLoad.Model <= 14);
+                    increment = Convert.ToDecimal(lsgM ? range.M.ResistanceResolution : range.L.ResistanceResolution);
                     nElectronicLoadSeries = pTableElectronicLoad.Series;
                     nElectronicLoadModel = pTableElectronicLoad.Model;
                 }

@@ -477,7 +477,7 @@ namespace OBTEVO
                     // channel N selected (stored at N - 1), the entry goes to index N, directly
                     // after it. With no selection, it goes to index Length, after the last entry.
                     // With an empty or null table, it goes to index 0. mCheckDataDeviceChannel
-                    // receives intChannelNo + 1, the 1-based number the new channel will carry.
+                    // receives 0, a number no channel carries, so every channel is compared.
                     int intChannelNo = 0;
 
                     // チャンネル管理表が最高位置か
@@ -519,7 +519,7 @@ namespace OBTEVO
                     }
 
                     // 編集されたデータに誤りがないか
-                    if (this.mCheckDataDeviceChannel(intChannelNo + 1))
+                    if (this.mCheckDataDeviceChannel(0))
                     {
                         // チャンネル管理ファイル情報を配列に挿入
                         this.mInsertDataDeviceChannel(intChannelNo);
