@@ -146,10 +146,10 @@ namespace OBTEVO
 									System.IO.File.Copy(source, target, true);
 								}
 
-								// Only pattern files 000.CSV to 099.CSV are copied; for example, 7
+								// Pattern files 001.CSV to 100.CSV are copied; for example, 7
 								// gives 007.CSV. Numbers missing from the source are skipped.
 								// Target files with those numbers are left in place, not deleted.
-								for (int i = 0; i < 100; i++)
+								for (int i = 1; i <= 100; i++)
                                 {
                                     source = fbd.SelectedPath + "\\" + i.ToString("000") + ".CSV";
                                     target = Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\" + i.ToString("000") + ".CSV";
@@ -251,7 +251,7 @@ namespace OBTEVO
 									target = targetDir + "\\canCMD.xml";
 									System.IO.File.Copy(source, target, true);
 								}
-								for (int i = 0; i < 100; i++)
+								for (int i = 1; i <= 100; i++)
                                 {
                                     source = Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\" + i.ToString("000") + ".CSV";
                                     target = targetDir + "\\" + i.ToString("000") + ".CSV";

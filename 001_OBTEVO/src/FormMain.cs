@@ -694,23 +694,23 @@ namespace OBTEVO
                     // The manual is opened by a relative file name, so it is looked up in the
                     // current working directory and opened through its file association. Both
                     // Chinese settings open the English manual, and any other language value opens
-                    // nothing. Process.Start throws when the file is missing, which ends in the
-                    // catch message.
+                    // nothing. On Windows Process.Start throws when the file is missing, which ends
+                    // in the catch message.
                     if (Public.XmlSystemInfo.SystemInfo.Language == Convert.ToInt32(Localize.Language.Japanese))
                     {
-                        Process pr = Process.Start("OBTEVO_JP.pdf");
+                        Process pr = mShellOpen("OBTEVO_JP.pdf");
                     }
                     else if(Public.XmlSystemInfo.SystemInfo.Language == Convert.ToInt32(Localize.Language.English))
                     {
-                        Process pr = Process.Start("OBTEVO_EN.pdf");
+                        Process pr = mShellOpen("OBTEVO_EN.pdf");
                     }
                     else if (Public.XmlSystemInfo.SystemInfo.Language == Convert.ToInt32(Localize.Language.ChineseSimplified))
                     {
-                        Process pr = Process.Start("OBTEVO_EN.pdf");
+                        Process pr = mShellOpen("OBTEVO_EN.pdf");
                     }
                     else if (Public.XmlSystemInfo.SystemInfo.Language == Convert.ToInt32(Localize.Language.ChineseTraditional))
                     {
-                        Process pr = Process.Start("OBTEVO_EN.pdf");
+                        Process pr = mShellOpen("OBTEVO_EN.pdf");
                     }
                 }
             }
@@ -726,6 +726,15 @@ namespace OBTEVO
                 GC.WaitForPendingFinalizers();
                 this.Cursor = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// Opens a document with the system's viewer. Mono's shell execute gives any document
+        /// "Access denied" instead of handing it to the desktop, so off Windows xdg-open is called.
+        /// </summary>
+        private static Process mShellOpen(string fileName)
+        {
+            return Environment.OSVersion.Platform == PlatformID.Unix ? Process.Start("xdg-open", fileName) : Process.Start(fileName);
         }
 
         //****************************************************************************************
