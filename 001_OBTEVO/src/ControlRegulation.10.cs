@@ -375,7 +375,7 @@ namespace OBTEVO
             }
             else if (m_DeviceHandle[DeviceID].InterfaceType == Interface.LAN) { }
           }
-          //PAN500W/1000W
+          //PAN500W/1000W (not reached: PAN writes in the T-IF2189 branch above)
           else if (m_DeviceHandle[DeviceID].Series == (int)ElectronicLoadKind.Kikusui_PAN)
           {
             if (m_DeviceHandle[DeviceID].InterfaceType == Interface.RS232C)

@@ -299,8 +299,7 @@ namespace OBTEVO
                     //eFG-9000
                     else if (m_DeviceHandle[DeviceID].Series == Public.MainDevice.eFG_9000)
                     {
-                        // For this series only USB reads anything. RS232C, GP-IB and LAN return
-                        // ComErrCommand with ReturnData empty.
+                        // Not reached: this series reads in the eFG-8000 branch above.
                         if (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.RS232C) //RS232C Interface
                         {
                         }
@@ -326,8 +325,7 @@ namespace OBTEVO
                     //SYM-10000
                     else if (m_DeviceHandle[DeviceID].Series == Public.MainDevice.SYM_10000)
                     {
-                        // For this series only USB reads anything. The other interfaces return
-                        // ComErrCommand with ReturnData empty.
+                        // Not reached: this series reads in the eFG-8000 branch above.
                         if (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.RS232C) //RS232C Interface
                         {  }
                         else if (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.GP_IB) //GP-IB Interface
