@@ -384,6 +384,8 @@ namespace OBTEVO
             if (ZLGCANSet.mCan_Open)
             {
                 ZLGCANSet.mCan_Open = false;
+                CANStop();
+                exportCANContext(ref dgvTxBatch, canpath);
             }
             else
             {
@@ -402,6 +404,7 @@ namespace OBTEVO
                 vci_config.Timing0 = (byte)numTimer0.Value;
                 vci_config.Timing1 = (byte)numTimer1.Value;
             }
+            CAN_Connect(ref ZLGCANSet, ref vci_config);
             // While open, the button shows the "Disconnected" resource, and while closed it shows
             // the "Connected" one.
             btCAN_connect.Text = ZLGCANSet.mCan_Open ? Localize.GetResourceString("Ctr Text Disconnected") : Localize.GetResourceString("Ctr Text Connected");
@@ -453,11 +456,13 @@ namespace OBTEVO
                 // grid a row to edit.
                 dgvTxBatch.Rows.Clear();
                 canpath = Path.Combine(XmlSystemInfo.SystemInfo.PatternFileFolder, "canCMD.xml");
+                importCANContext(ref dgvTxBatch, canpath);
                 if (dgvTxBatch.CurrentRow == null) dgvTxBatch.Rows.Add();
 
                 // FileMode.Create replaces any existing log file, so each connect starts a fresh
                 // receive log.
                 canRecv = CANRxLog(System.IO.FileMode.Create);
+                CANStart(ref ZLGCANSet, ref canRecv, ref dataGridViewLog_Rx, ref dataGridViewLog_Tx, 10);
 
                 toolStripButtonAuto.CheckState = CheckState.Checked;
                 toolStripButtonAuto.Image = imageListAutoManual.Images[1];

@@ -61,6 +61,7 @@ namespace OBTEVO
                     break;
             }
             //フレームを最新のフレームに調整し、待つことができませんパケットを削除します
+            CANBUS.ZLGCAN.TxSeqListLoad(dgvTxBatch);
             CANBUS.ZLGCAN.TxSeqList.RemoveAll(x => this.Empty(x));
             //CAN
             switch (this.sTxmode)
@@ -128,7 +129,7 @@ namespace OBTEVO
 
         private bool Empty(CANBUS.ZLGCAN.TxSeqPackage s)
         {
-            return true;
+            return !s.bEnbaled;
         }
 
         #region "=====DevState State State=====;"

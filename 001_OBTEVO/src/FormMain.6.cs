@@ -437,6 +437,7 @@ namespace OBTEVO
                 numericUpDownTestChartCurrentMin.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartCurrentMin;
 
                 mInitGuiTestMonitor();
+                CAN_UI_Init();
                 #endregion
 
                 #region <<Analysis>>

@@ -157,6 +157,7 @@ namespace OBTEVO
                 // The static transmit sequence list is replaced on each construction, dropping any
                 // entries queued before.
                 CANBUS.ZLGCAN.TxSeqList = new List<CANBUS.ZLGCAN.TxSeqPackage>();
+                CANExtenddedUI();
                 // The status label is published through a static field so code outside this form
                 // can write to it.
                 Vx = toolStripLableActiveState;

@@ -333,7 +333,7 @@ namespace OBTEVO
 		private void dataGridViewLog_Rx_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if(e.RowIndex<0)return;
-			if(pauseRx>0){
+			if(pauseRx>=0){
 				pauseRx = -1;
 			}
 			else{
@@ -355,6 +355,7 @@ namespace OBTEVO
 			// Create return null.
 			string fName = string.Format("{0}\\{1}.csv", XmlSystemInfo.SystemInfo.TempFileFolder, DateTime.Now.ToString("yyyy_MM_dd"));
 
+			Directory.CreateDirectory(XmlSystemInfo.SystemInfo.TempFileFolder);
 			StreamWriter stmWr = null;
 			FileStream stm = null;
 			switch (mode) {
@@ -771,7 +772,7 @@ namespace OBTEVO
 		private void dataGridViewLog_Tx_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if(e.RowIndex<0)return;
-			if(pauseTx>0){
+			if(pauseTx>=0){
 				pauseTx = -1;
 			}
 			else{
@@ -819,7 +820,7 @@ namespace OBTEVO
 		private void dataGridViewMixedTest_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if(e.RowIndex<0)return;
-			if(pauseRTx>0){
+			if(pauseRTx>=0){
 				pauseRTx = -1;
 			}
 			else{

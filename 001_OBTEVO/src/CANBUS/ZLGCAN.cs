@@ -452,6 +452,7 @@ namespace CANBUS
 				}
 			}
 
+			Directory.CreateDirectory(Path.GetDirectoryName(FileToSave));
 			XmlTextWriter WriteXml = new XmlTextWriter(FileToSave, Encoding.UTF8);
 			CANCMD.WriteXml(WriteXml);
 			WriteXml.Close();
@@ -557,8 +558,9 @@ namespace CANBUS
 		/// <summary>
 		/// Builds TxSeqList from a command grid laid out as the batch list (columns SendYN,
 		/// AssociatedStep, FID, FType, FFMT, FContent, ContextMask, rptTimes, CmdType, ActionType,
-		/// dlySend). Rows without a frame ID are left out; empty cells take the defaults the grid
-		/// shows. The list is replaced whole, so the Tx thread never sees it half built.
+		/// dlySend). Rows without a hex frame ID are left out (the grid's CellEndEdit has already said
+		/// so); empty cells take the defaults the grid shows. The list is replaced whole, so the Tx
+		/// thread never sees it half built.
 		/// </summary>
 		public static unsafe void TxSeqListLoad(DataGridView grid)
 		{
@@ -566,10 +568,11 @@ namespace CANBUS
 			foreach (DataGridViewRow r in grid.Rows)
 			{
 				string id = Convert.ToString(r.Cells["FID"].Value);
-				if (r.IsNewRow || id == "") continue;
+				UInt32 fid;
+				if (r.IsNewRow || !UInt32.TryParse(id, System.Globalization.NumberStyles.HexNumber, null, out fid)) continue;
 				TxSeqPackage pk = new TxSeqPackage();
 				VCI_CAN_OBJ obj = new VCI_CAN_OBJ();
-				obj.ID = Convert.ToUInt32(id, 16);
+				obj.ID = fid;
 				obj.ExternFlag = (byte)CellIndex(r, "FType");
 				obj.RemoteFlag = (byte)CellIndex(r, "FFMT");
 				byte[] data = CellBytes(r, "FContent");

@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CANBUS;
+using Xunit;
+
+namespace OBTEVO.Tests
+{
+	// The CAN tab on the loopback adapter stand-in (libcontrolcan.so beside the test assembly).
+	public class CanTests
+	{
+		static void Click(FormMain form, string handler) { Bench.Call(form, handler, null, EventArgs.Empty); }
+
+		// Opens the main window on the CAN tab, connected (batch list read from canCMD.xml) and started.
+		static FormMain Connected()
+		{
+			Bench.Settings();
+			var form = new FormMain();
+			form.Show();
+			Bench.Get<TabControl>(form, "tabControl1").SelectedTab = Bench.Get<TabPage>(form, "tabPage3");
+			Click(form, "btCAN_connect_Click");
+			Click(form, "btCAN_START_Click");
+			return form;
+		}
+
+		static void Disconnect(FormMain form) { Click(form, "btCAN_Stop_Click"); Click(form, "btCAN_connect_Click"); form.Dispose(); }
+
+		static void Batch(FormMain form, int id, string data)
+		{
+			Bench.Get<NumericUpDown>(form, "numCAN_FRAMEID").Value = id;
+			Bench.Get<TextBox>(form, "textBox_Data").Text = data;
+			Click(form, "btBatch_Click");
+		}
+
+		static void Wait(Func<bool> done)
+		{
+			for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+		}
+
+		[Fact]
+		public void SentFramesReachTheTxAndRxLogsAndTheReceiveCsvAndTheBatchListIsKept()
+		{
+			File.Delete("C:/NORRIRIX/OBTEVO2/Pattern/canCMD.xml");
+			var form = Connected();
+			Batch(form, 0x123, "11 22 33");
+			Batch(form, 0x456, "AA BB");
+			Bench.Get<NumericUpDown>(form, "numericUpDownCycleCounts").Value = 1;
+			Click(form, "btCAN_Send_Click");
+			var rx = Bench.Get<DataGridView>(form, "dataGridViewLog_Rx");
+			var tx = Bench.Get<DataGridView>(form, "dataGridViewLog_Tx");
+			Wait(() => rx.Rows.Count == 2 && tx.Rows.Count == 2);
+			Assert.Equal(new[] { "123:11 22 33 ", "456:AA BB " }, ZLGCAN.RxRAW.Select(f => f.FrameID + ":" + f.Content));
+			Assert.Equal(new[] { "456", "123" }, tx.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FrameIDTx"].Value));
+			Click(form, "btCAN_Send_Click");
+			Disconnect(form);
+			string csv = File.ReadAllText("C:/NORRIRIX/OBTEVO2/Temp/" + DateTime.Now.ToString("yyyy_MM_dd") + ".csv");
+			Assert.Contains(",123,,,11 22 33 ,", csv);
+			Assert.Contains(",456,,,AA BB ,", csv);
+
+			form = Connected();   // after a restart the batch list comes back from canCMD.xml
+			var batch = Bench.Get<DataGridView>(form, "dgvTxBatch");
+			Assert.Equal(new object[] { "123", "456" }, batch.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["FID"].Value));
+			Disconnect(form);
+		}
+
+		// A pause on the first row (index 0) is released by the next double-click.
+		[Fact]
+		public void PauseOnTheFirstRowIsReleased()
+		{
+			Bench.Settings();
+			using (var form = new FormMain())
+			{
+				form.Show();
+				Bench.Get<DataGridView>(form, "dataGridViewLog_Rx").DataSource = new[] { new ZLGCAN.TxRxData() };
+				foreach (string log in new[] { "Rx", "Tx", "RTx" })
+				{
+					string handler = log == "RTx" ? "dataGridViewMixedTest_CellClick" : "dataGridViewLog_" + log + "_CellClick";
+					var pause = typeof(FormMain).GetField("pause" + log, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+					Bench.Call(form, handler, null, new DataGridViewCellEventArgs(0, 0));
+					Assert.Equal(0, pause.GetValue(form));
+					Bench.Call(form, handler, null, new DataGridViewCellEventArgs(0, 0));
+					Assert.Equal(-1, pause.GetValue(form));
+				}
+			}
+		}
+
+		// Non-hex data or frame IDs show the program's own message; Send then leaves out the bad and
+		// the disabled rows.
+		[Fact]
+		public void BadInputShowsTheMessageAndSendKeepsOnlyGoodEnabledRows()
+		{
+			File.Delete("C:/NORRIRIX/OBTEVO2/Pattern/canCMD.xml");
+			var form = Connected();
+			var data = Bench.Get<TextBox>(form, "textBox_Data");
+			data.Text = "ZZ";
+			Assert.Single(Bench.Messages(() => Bench.Call(form, "textBox_Data_Leave", data, EventArgs.Empty)));
+			Assert.Equal("", data.Text);
+
+			var batch = Bench.Get<DataGridView>(form, "dgvTxBatch");
+			Batch(form, 0x100, "01");
+			Batch(form, 0x200, "02");
+			Batch(form, 0x300, "03");
+			batch.Rows[0].Cells["FID"].Value = "XYZ";
+			Assert.Single(Bench.Messages(() => Bench.Call(form, "dgvTxBatch_CellEndEdit", batch, new DataGridViewCellEventArgs(batch.Columns["FID"].Index, 0))));
+			batch.Rows[2].Cells["SendYN"].Value = "0";
+			Click(form, "btCAN_Send_Click");
+			Assert.Equal(new uint[] { 0x200 }, ZLGCAN.TxSeqList.Select(p => p.Obj.ID));
+			Click(form, "btCAN_Send_Click");
+			Disconnect(form);
+		}
+	}
+}
