@@ -17,7 +17,6 @@ namespace OBTEVO
 		private System.Windows.Forms.Label labelPassword;
 
 		private string m_Password = null;
-		private bool m_IsCancel = false;
 		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
@@ -79,11 +78,10 @@ namespace OBTEVO
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				// Set by a wrong password. Cancelling here keeps the dialog open, and clearing the
-				// flag lets the next close go through.
-				if (m_IsCancel)
+				// A close by OK with a wrong password is refused, which keeps the dialog open. The
+				// password is compared here, since Mono raises FormClosing before OK's Click.
+				if (DialogResult == DialogResult.OK && m_Password != textBoxPassword.Text)
 				{
-					m_IsCancel = false;
 					e.Cancel = true;
 				}
 			}
@@ -117,9 +115,7 @@ namespace OBTEVO
 					if (m_Password != textBoxPassword.Text)
 					{
 						Console.Beep();
-						// OK's DialogResult still starts a close; this flag makes FormClosing
-						// refuse it.
-						m_IsCancel = true;
+						// OK's DialogResult still starts a close, which FormClosing refuses.
 						return;
 					}
 				}
