@@ -48,6 +48,7 @@ namespace OBTEVO.Tests
 			string saved = File.ReadAllText(ConfigFile);
 			try
 			{
+				Public.XmlSystemInfo.TestInfo.ChartAutoOff = 4;
 				using (var form = new FormMain())
 				{
 					Bench.Get<NumericUpDown>(form, "numericUpDownOptionTestDataSamplingInterval").Value = 7;
@@ -78,6 +79,7 @@ namespace OBTEVO.Tests
 					Assert.Equal("pw", Bench.Get<TextBox>(form, "textBoxOptionUserPassword").Text);
 					Assert.Equal(0, Bench.Get<ComboBox>(form, "comboBoxOptionDisplayLanguage").SelectedIndex);
 					Assert.Equal("オプション", Bench.Get<ToolStripButton>(form, "toolStripButtonOption").Text);
+					Assert.Equal(4 * 60 * 1000, form.iChartSwitchOutDuration);
 				}
 			}
 			finally
@@ -95,7 +97,7 @@ namespace OBTEVO.Tests
 			Bench.Settings();
 			string saved = File.ReadAllText(ConfigFile);
 			string patterns = Public.XmlSystemInfo.SystemInfo.PatternFileFolder, temp = Public.XmlSystemInfo.SystemInfo.TempFileFolder;
-			string fresh = patterns + "-fresh";
+			string fresh = patterns + "-fresh", export = null;
 			Directory.CreateDirectory(patterns);
 			File.WriteAllText(patterns + "\\Channel.CSV", "1,CH01,5,,0,1,6,,0,1,1,-65536\r\n");
 			File.WriteAllText(patterns + "\\canCMD.xml", "<canCMD/>");
@@ -111,7 +113,7 @@ namespace OBTEVO.Tests
 				{
 					string[] before = Directory.Exists(temp) ? Directory.GetDirectories(temp) : new string[0];
 					Answering(f => Click(f, "OK"), () => Bench.Call(form, "buttonOption_Click", Bench.Get<Button>(form, "buttonOptionImportExportExport"), EventArgs.Empty));
-					string export = Assert.Single(System.Linq.Enumerable.Except(Directory.GetDirectories(temp), before));
+					export = Assert.Single(System.Linq.Enumerable.Except(Directory.GetDirectories(temp), before));
 					Assert.Matches(@"\d{8}-\d{6}$", export);
 
 					Public.XmlSystemInfo.SystemInfo.PatternFileFolder = fresh;
@@ -132,6 +134,7 @@ namespace OBTEVO.Tests
 				Bench.Settings();
 				foreach (string file in new[] { "Channel.CSV", "canCMD.xml", "001.CSV", "100.CSV" }) File.Delete(patterns + "\\" + file);
 				if (Directory.Exists(fresh)) Directory.Delete(fresh, true);
+				if (export != null) Directory.Delete(export, true);
 			}
 		}
 
