@@ -487,7 +487,7 @@ namespace OBTEVO
                 TreeNode sS;
                 foreach (string dir in Directory.GetDirectories(path))
                 {
-                    string[] fn = dir.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] fn = dir.Split(new char[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
                     // The directory node is labelled with the last path segment. The recursion
                     // depth follows the directory depth on disk.
                     sS = new TreeNode(fn[fn.Length - 1]);
@@ -638,7 +638,7 @@ namespace OBTEVO
                 for (int i = 0; i < AnalysisInfo.Length; i++)
                 {
                     string files = this.listBox1.Items[i].ToString();
-                    string[] fns = files.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] fns = files.Split(new char[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
                     CsvResult.CSV_RESULT_INFO[] CsvResultInfo = null;
                     bool ret = CsvResult.ReadCsvResultFile(files, ref CsvResultInfo);
                     if (!ret)
