@@ -48,9 +48,7 @@ namespace OBTEVO
                 // is reset per file before use.
                 double dbTimeStep = double.MinValue;
                 double dbTimeMax = double.MinValue;
-                // These maxima are never reset between files. Each file row's VMax, IMax and PMax
-                // therefore show the largest value in that file and in every file before it, and
-                // the maximum row shows the largest over all files.
+                // These maxima run over all files for the maximum row; each file row shows its own.
                 double dbVoltageMax = double.MinValue;
                 double dbCurrentMax = double.MinValue;
                 double dbPowerMax = double.MinValue;
@@ -99,6 +97,7 @@ namespace OBTEVO
 
                         // datagridViewAnalysisResultの値を計算
                         double dbPowerChartPoint = 0;
+                        double dbVoltageFileMax = double.MinValue, dbCurrentFileMax = double.MinValue, dbPowerFileMax = double.MinValue;
                         // This point is reached only when ChartInfo is non-null. Files without it
                         // keep a row holding only CH, file name and index, and their entries in
                         // the total arrays stay 0.
@@ -121,7 +120,10 @@ namespace OBTEVO
                             if( dbVoltageMax < AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Voltage ) dbVoltageMax = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Voltage;
                             if( dbCurrentMax < AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Current ) dbCurrentMax = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Current;
                             if( dbPowerMax < dbPowerChartPoint ) dbPowerMax = dbPowerChartPoint;
-                            if( dbPowerTotalMax < dbPowerIVStep ) dbPowerTotalMax = dbPowerIVStep;
+                            if( dbPowerTotalMax < dbPowerTotal[ iArrayCnt ] ) dbPowerTotalMax = dbPowerTotal[ iArrayCnt ];
+                            if( dbVoltageFileMax < AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Voltage ) dbVoltageFileMax = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Voltage;
+                            if( dbCurrentFileMax < AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Current ) dbCurrentFileMax = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Current;
+                            if( dbPowerFileMax < dbPowerChartPoint ) dbPowerFileMax = dbPowerChartPoint;
                         }
                         // 平均計算
                         dbVoltageTotal[ iArrayCnt ] = dbVoltageTotal[ iArrayCnt ] / AnalysisInfo[ iArrayCnt ].ChartInfo.Length;
@@ -172,20 +174,20 @@ namespace OBTEVO
                         dataGridViewAnalysisResult[ "VMax", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         dataGridViewAnalysisResult[ "VMax", iReclutArry ].ValueType = Type.GetType( "System.String" );
                         dataGridViewAnalysisResult[ "VMax", iReclutArry ].Style.Format = "0.000";
-                        dataGridViewAnalysisResult[ "VMax", iReclutArry ].Value = dbVoltageMax;
+                        dataGridViewAnalysisResult[ "VMax", iReclutArry ].Value = dbVoltageFileMax;
                         // 最大電流
                         dataGridViewAnalysisResult[ "IMax", iReclutArry ].ReadOnly = true;
                         dataGridViewAnalysisResult[ "IMax", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         dataGridViewAnalysisResult[ "IMax", iReclutArry ].ValueType = Type.GetType( "System.String" );
                         dataGridViewAnalysisResult[ "IMax", iReclutArry ].Style.Format = "0.000";
-                        dataGridViewAnalysisResult[ "IMax", iReclutArry ].Value = dbCurrentMax;
+                        dataGridViewAnalysisResult[ "IMax", iReclutArry ].Value = dbCurrentFileMax;
                         // 最大ワット
                         dataGridViewAnalysisResult[ "PMax", iReclutArry ].ReadOnly = true;
                         dataGridViewAnalysisResult[ "PMax", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         dataGridViewAnalysisResult[ "PMax", iReclutArry ].ValueType = Type.GetType( "System.String" );
                         dataGridViewAnalysisResult[ "PMax", iReclutArry ].Style.Format = "0.000";
-                        dataGridViewAnalysisResult[ "PMax", iReclutArry ].Value = dbPowerMax;
-                        dataGridViewAnalysisResult.Columns[ "PMAX" ].Visible = true;
+                        dataGridViewAnalysisResult[ "PMax", iReclutArry ].Value = dbPowerFileMax;
+                        dataGridViewAnalysisResult.Columns[ "PMax" ].Visible = true;
                         // グラフ
                         dataGridViewAnalysisResult[ "Chart", iReclutArry ].ReadOnly = true;
                         dataGridViewAnalysisResult[ "Chart", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -206,7 +208,7 @@ namespace OBTEVO
                         // ステップ表示オプションがチェックされていたら
                         if( checkBoxAnalysisChartStep.CheckState == CheckState.Checked ) {
                             // Per-step maxima start at MinValue for the first step; later steps
-                            // restart from 0.0 after each row is written.
+                            // restart from their first sample after each row is written.
                             double dbVoltageStepMax = double.MinValue;
                             double dbCurrentStepMax = double.MinValue;
                             double dbPowerStepMax = double.MinValue;
@@ -363,9 +365,9 @@ namespace OBTEVO
                                         dbPowerIVStep = dbCurrentStep * dbVoltageStep;
                                     }
                                     // 最終チェック用
-                                    dbVoltageStepMax = 0.0f;
-                                    dbPowerStepMax = 0.0f;
-                                    dbCurrentStepMax = 0.0f;
+                                    dbVoltageStepMax = dbVoltageStep;
+                                    dbPowerStepMax = dbPowerIVStep;
+                                    dbCurrentStepMax = dbCurrentStep;
                                 }   // 値表示
                             }   // ステップごとの値
                         }   // ステップ表示
