@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace OBTEVO.Tests
+{
+	/// <summary>Analysis screen: result tree, chart and grid from result files, rename/delete, print.</summary>
+	public class AnalysisTests
+	{
+		static string Results => Public.XmlSystemInfo.SystemInfo.TestResultFileFolder;
+
+		// Rows of one result file, written as the Test screen's callback writes them (FormMain.20.2.cs).
+		static void Write(int ch, string name, params (int step, Public.StepMode mode, float t, float v, float i)[] rows)
+		{
+			foreach (var r in rows)
+				CsvResult.AppendCsvResultFile(Results + "\\Ch-" + ch.ToString("00"), "\\" + name + ".CSV", new CsvResult.CSV_RESULT_INFO
+					{ RepeatCnt = 1, StepNo = r.step, StepMode = (int)r.mode, Time = r.t, Voltage = r.v, Current = r.i });
+		}
+
+		static FormMain Open(Action writeResults)
+		{
+			Bench.Settings();
+			if (Directory.Exists(Results)) Directory.Delete(Results, true);
+			writeResults();
+			var form = new FormMain();
+			form.Show();
+			Application.DoEvents();
+			Bench.Call(form, "toolStripButton_Click", Bench.Get<ToolStripButton>(form, "toolStripButtonAnalysis"), EventArgs.Empty);
+			return form;
+		}
+
+		static TreeView Tree(FormMain form) => Bench.Get<TreeView>(form, "treeViewAnalysisChannelFile");
+
+		// Ticks the node's box and clicks it, as the user does; then Update.
+		static DataGridView Choose(FormMain form, params TreeNode[] nodes)
+		{
+			foreach (var node in nodes)
+			{
+				node.Checked = true;
+				Bench.Call(form, "treeViewAnalysisChannelFile_NodeMouseClick", Tree(form), new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+			}
+			Bench.Call(form, "buttonAnalysis_Click", Bench.Get<Button>(form, "buttonAnalysisChartUpdate"), EventArgs.Empty);
+			return Bench.Get<DataGridView>(form, "dataGridViewAnalysisResult");
+		}
+
+		static double Cell(DataGridView grid, string column, int row) => Convert.ToDouble(grid[column, row].Value);
+
+		// Runs the action while answering each dialog it opens through answer (false: not handled yet).
+		static void Answer(Action action, Func<Form, bool> answer)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 200 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !(f is FormMain)).ToList())
+					if (answer(form)) { }
+			};
+			timer.Start();
+			try { action(); } finally { timer.Stop(); timer.Dispose(); }
+		}
+
+		// Message box text (Mono's message box paints it; no control holds it).
+		static string Message(Form form) => form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string;
+
+		static bool ClickOk(Form form)
+		{
+			var ok = All(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+			ok?.PerformClick();
+			return ok != null;
+		}
+
+		static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+		// Two channels' results: the tree lists them, the chart draws them and the grid holds the
+		// averages, maxima and Ah that follow from the samples (Ah = sum of dt/3600 * I).
+		[Fact]
+		public void ListsResultsAndComputesChartAndGrid()
+		{
+			using (var form = Open(() =>
+			{
+				Write(1, "Ch-01-20240101-100000", (1, Public.StepMode.Charge, 0, 4, 1), (1, Public.StepMode.Charge, 1800, 3, 2), (2, Public.StepMode.Discharge, 3600, 2, 3));
+				Write(2, "Ch-02-20240101-110000", (1, Public.StepMode.Charge, 0, 5, 2), (1, Public.StepMode.Charge, 3600, 5, 2));
+				File.WriteAllText(Results + "\\Ch-02\\a_b_c.CSV", "");
+				File.WriteAllText(Results + "\\Ch-02\\notes.xml", "");
+			}))
+			{
+				var ch1 = Tree(form).Nodes["Ch-01"];
+				var ch2 = Tree(form).Nodes["Ch-02"];
+				Assert.Equal(new[] { "Ch-01-20240101-100000" }, ch1.Nodes.Cast<TreeNode>().Select(n => n.Text));
+				Assert.Equal(new[] { "Ch-02-20240101-110000" }, ch2.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+				var grid = Choose(form, ch1, ch2);
+				var chart = Bench.Get<Control>(form, "chartAnalysisChart");
+				Assert.Equal(6, ((System.Collections.ICollection)chart.GetType().GetProperty("Series").GetValue(chart)).Count);
+				Assert.Equal(4, grid.RowCount);
+				Assert.Equal("Ch-01-20240101-100000.CSV", grid["FileName", 0].Value);
+				Assert.Equal("01:00:00", grid["Time", 0].Value);
+				var expected = new[]
+				{
+					// Voltage, Current, PowerIV, VMax, IMax, PMax, Ah
+					new[] { 3.0, 2.0, 6.0, 4.0, 3.0, 6.0, 2.5 },
+					new[] { 5.0, 2.0, 10.0, 5.0, 2.0, 10.0, 2.0 },
+				};
+				string[] columns = { "Voltage", "Current", "PowerIV", "VMax", "IMax", "PMax", "Power" };
+				for (int row = 0; row < 2; row++)
+					for (int c = 0; c < columns.Length; c++)
+						Assert.Equal(expected[row][c], Cell(grid, columns[c], row), 3);
+				// Average row, then the maximum row (its Ah is the largest file Ah)
+				Assert.Equal(new[] { 4.0, 2.0, 2.25 }, new[] { "Voltage", "Current", "Power" }.Select(c => Math.Round(Cell(grid, c, 2), 3)));
+				Assert.Equal(new[] { 5.0, 3.0, 2.5 }, new[] { "Voltage", "Current", "Power" }.Select(c => Math.Round(Cell(grid, c, 3), 3)));
+			}
+		}
+
+		// Step rows average each step; a step's maxima include its first sample.
+		[Fact]
+		public void StepRowsSummariseEachStep()
+		{
+			using (var form = Open(() => Write(1, "Ch-01-20240102-090000",
+				(1, Public.StepMode.Charge, 0, 4.0f, 1), (1, Public.StepMode.Charge, 600, 4.2f, 1),
+				(2, Public.StepMode.Discharge, 1200, 4.1f, 2), (2, Public.StepMode.Discharge, 1800, 3.9f, 2), (2, Public.StepMode.Discharge, 2400, 3.7f, 2),
+				(3, Public.StepMode.Sleep, 3000, 3.8f, 0), (3, Public.StepMode.Sleep, 3600, 3.8f, 0))))
+			{
+				Bench.Get<CheckBox>(form, "checkBoxAnalysisChartStep").Checked = true;
+				var grid = Choose(form, Tree(form).Nodes["Ch-01"]);
+				Assert.Equal(new object[] { "Charge", "Discharge", "Sleep" }, new[] { 1, 2, 3 }.Select(r => grid["FileName", r].Value));
+				Assert.Equal(new object[] { "00:10:00", "00:30:00", "00:20:00" }, new[] { 1, 2, 3 }.Select(r => grid["Time", r].Value));
+				Assert.Equal(0.167, Cell(grid, "Power", 1), 3);
+				Assert.Equal(new[] { 3.9, 2.0, 1.0, 4.1, 8.2 }, new[] { "Voltage", "Current", "Power", "VMax", "PMax" }.Select(c => Math.Round(Cell(grid, c, 2), 3)));
+			}
+		}
+
+		// A row of the wrong width is reported with its row number.
+		[Fact]
+		public void BadResultRowIsReported()
+		{
+			using (var form = Open(() =>
+			{
+				Directory.CreateDirectory(Results + "\\Ch-01");
+				File.WriteAllText(Results + "\\Ch-01\\Ch-01-bad.CSV", "RepeatCnt,StepNo,StepMode,Time,Para Setup,Voltage(V),Current(A),AmpHour(Ah),Comsumed(Ah),Power(W)\r\n1,1,Charge,0,,4,1,0,0\r\n");
+			}))
+			{
+				var texts = new List<string>();
+				Answer(() => Choose(form, Tree(form).Nodes["Ch-01"]), f => { if (Message(f) != null && !texts.Contains(Message(f))) texts.Add(Message(f)); return ClickOk(f); });
+				Assert.Contains(texts, t => t.Contains("Failed to read the file.") && t.Contains("Row : 1"));
+			}
+		}
+
+		// Rename (VB InputBox) refuses a name in use, then renames; Delete removes a checked file,
+		// and a checked folder's files (the folder stays).
+		[Fact]
+		public void RenamesAndDeletesResults()
+		{
+			using (var form = Open(() =>
+			{
+				Write(1, "Ch-01-a", (1, Public.StepMode.Charge, 0, 4, 1));
+				Write(1, "Ch-01-b", (1, Public.StepMode.Charge, 0, 4, 1));
+				Write(2, "Ch-02-a", (1, Public.StepMode.Charge, 0, 4, 1));
+			}))
+			{
+				var rename = Bench.Get<ToolStripMenuItem>(form, "toolStripMenuItemAnalysisChannelFileRename");
+				var delete = Bench.Get<ToolStripMenuItem>(form, "toolStripMenuItemAnalysisChannelFileDelete");
+				string newName = "Ch-01-b";
+				var shown = new List<string>();
+				Func<Form, bool> answer = f =>
+				{
+					var box = All(f).OfType<TextBox>().FirstOrDefault();
+					if (Message(f) != null && !shown.Contains(Message(f))) shown.Add(Message(f));
+					else if (box != null) box.Text = newName;
+					return ClickOk(f);
+				};
+				Tree(form).SelectedNode = Tree(form).Nodes["Ch-01"].Nodes.Cast<TreeNode>().First(n => n.Text == "Ch-01-a");
+				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer);
+				Assert.Contains(shown, t => t.Contains("A file with that name already exists."));
+				newName = "Ch-01-renamed";
+				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer);
+				Assert.Equal(new[] { "Ch-01-b.CSV", "Ch-01-renamed.CSV" }, Directory.GetFiles(Results + "\\Ch-01").Select(Path.GetFileName).OrderBy(n => n));
+
+				Tree(form).Nodes["Ch-01"].Nodes.Cast<TreeNode>().First(n => n.Text == "Ch-01-b").Checked = true;
+				Tree(form).Nodes["Ch-02"].Checked = true;
+				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", delete, EventArgs.Empty), answer);
+				Assert.Equal(new[] { "Ch-01-renamed.CSV" }, Directory.GetFiles(Results + "\\Ch-01").Select(Path.GetFileName));
+				Assert.Empty(Directory.GetFiles(Results + "\\Ch-02"));
+				Assert.Single(Tree(form).Nodes["Ch-01"].Nodes);
+			}
+		}
+
+		// Print with a title: the print dialog, then the preview, on the cups-pdf printer
+		// (stubs/printer.sh sets it up; without CUPS the test returns at once).
+		[Fact]
+		public void PrintsTitleChartAndTableToPdf()
+		{
+			string setup = Enumerable.Range(0, 8).Select(n => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Concat(Enumerable.Repeat("../", n)), "stubs/printer.sh")).FirstOrDefault(File.Exists);
+			if (setup == null || Run("sh", setup) == null || !(Run("lpstat", "-d") ?? "").Contains("PDF")) return;
+			string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+			using (var form = Open(() => Write(1, "Ch-01-print", (1, Public.StepMode.Charge, 0, 4, 1), (1, Public.StepMode.Charge, 1800, 3, 2))))
+			{
+				var grid = Choose(form, Tree(form).Nodes["Ch-01"]);
+				Bench.Get<TextBox>(form, "textBoxAnalysisPrintTitle").Text = "Analysis print title";
+				var start = DateTime.Now.AddSeconds(-1);
+				var seen = new Dictionary<Form, DateTime>();
+				Answer(() => Bench.Call(form, "buttonAnalysis_Click", Bench.Get<Button>(form, "buttonAnalysisChartPrint"), EventArgs.Empty), f =>
+				{
+					if (!(f is PrintPreviewDialog)) return ClickOk(f);
+					if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
+					if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(3)) f.Close();
+					return true;
+				});
+				string pdf = null;
+				for (int i = 0; i < 60 && pdf == null; i++, Thread.Sleep(500))
+					pdf = Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) >= start) : null;
+				Assert.NotNull(pdf);
+				string text = Run("pdftotext", "\"" + pdf + "\" -");
+				Assert.Contains("Analysis print title", text);
+				Assert.Contains("3.500", text);
+			}
+		}
+
+		static string Run(string file, string args)
+		{
+			try
+			{
+				using (var p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true }))
+				{
+					string output = p.StandardOutput.ReadToEnd();
+					p.WaitForExit();
+					return p.ExitCode == 0 ? output : null;
+				}
+			}
+			catch (Exception) { return null; }
+		}
+	}
+}
