@@ -164,9 +164,10 @@ namespace OBTEVO
                                     else
                                     {
                                         File.Move(Public.XmlSystemInfo.SystemInfo.TestResultFileFolder + "\\" + this.treeViewAnalysisChannelFile.SelectedNode.Parent.Name + "\\" + strOldName + ".CSV", Public.XmlSystemInfo.SystemInfo.TestResultFileFolder + "\\" + this.treeViewAnalysisChannelFile.SelectedNode.Parent.Name + "\\" + strNewName + ".CSV");
-                                        // Only the node text is changed, so the tree keeps its
-                                        // expansion and selection without a rebuild.
+                                        // Only the node text and path (its Name, which choosing the file reads) are
+                                        // changed, so the tree keeps its expansion and selection without a rebuild.
                                         this.treeViewAnalysisChannelFile.SelectedNode.Text = strNewName;
+                                        this.treeViewAnalysisChannelFile.SelectedNode.Name = Public.XmlSystemInfo.SystemInfo.TestResultFileFolder + "\\" + this.treeViewAnalysisChannelFile.SelectedNode.Parent.Name + "\\" + strNewName + ".CSV";
                                     }
                                 }
                             }

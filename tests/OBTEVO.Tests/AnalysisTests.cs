@@ -149,8 +149,8 @@ namespace OBTEVO.Tests
 			}
 		}
 
-		// Rename (VB InputBox) refuses a name in use, then renames; Delete removes a checked file,
-		// and a checked folder's files (the folder stays).
+		// Rename (VB InputBox) refuses a name in use, then renames the file and its node (which keeps
+		// the path that choosing it reads); Delete removes a checked file, and a checked folder's files.
 		[Fact]
 		public void RenamesAndDeletesResults()
 		{
@@ -178,6 +178,7 @@ namespace OBTEVO.Tests
 				newName = "Ch-01-renamed";
 				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer);
 				Assert.Equal(new[] { "Ch-01-b.CSV", "Ch-01-renamed.CSV" }, Directory.GetFiles(Results + "\\Ch-01").Select(Path.GetFileName).OrderBy(n => n));
+				Assert.True(File.Exists(Tree(form).SelectedNode.Name));
 
 				Tree(form).Nodes["Ch-01"].Nodes.Cast<TreeNode>().First(n => n.Text == "Ch-01-b").Checked = true;
 				Tree(form).Nodes["Ch-02"].Checked = true;
