@@ -50,14 +50,14 @@ namespace OBTEVO.Tests
 
 		static double Cell(DataGridView grid, string column, int row) => Convert.ToDouble(grid[column, row].Value);
 
-		// Runs the action while answering each dialog it opens through answer (false: not handled yet).
-		static void Answer(Action action, Func<Form, bool> answer)
+		// Runs the action while answering each dialog it opens.
+		static void Answer(Action action, Action<Form> answer)
 		{
 			var timer = new System.Windows.Forms.Timer { Interval = 200 };
 			timer.Tick += (s, e) =>
 			{
 				foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !(f is FormMain)).ToList())
-					if (answer(form)) { }
+					answer(form);
 			};
 			timer.Start();
 			try { action(); } finally { timer.Stop(); timer.Dispose(); }
@@ -66,12 +66,7 @@ namespace OBTEVO.Tests
 		// Message box text (Mono's message box paints it; no control holds it).
 		static string Message(Form form) => form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string;
 
-		static bool ClickOk(Form form)
-		{
-			var ok = All(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK");
-			ok?.PerformClick();
-			return ok != null;
-		}
+		static void ClickOk(Form form) => All(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK")?.PerformClick();
 
 		static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
@@ -144,7 +139,7 @@ namespace OBTEVO.Tests
 			}))
 			{
 				var texts = new List<string>();
-				Answer(() => Choose(form, Tree(form).Nodes["Ch-01"]), f => { if (Message(f) != null && !texts.Contains(Message(f))) texts.Add(Message(f)); return ClickOk(f); });
+				Answer(() => Choose(form, Tree(form).Nodes["Ch-01"]), f => { if (Message(f) != null && !texts.Contains(Message(f))) texts.Add(Message(f)); ClickOk(f); });
 				Assert.Contains(texts, t => t.Contains("Failed to read the file.") && t.Contains("Row : 1"));
 			}
 		}
@@ -165,12 +160,12 @@ namespace OBTEVO.Tests
 				var delete = Bench.Get<ToolStripMenuItem>(form, "toolStripMenuItemAnalysisChannelFileDelete");
 				string newName = "Ch-01-b";
 				var shown = new List<string>();
-				Func<Form, bool> answer = f =>
+				Action<Form> answer = f =>
 				{
 					var box = All(f).OfType<TextBox>().FirstOrDefault();
 					if (Message(f) != null && !shown.Contains(Message(f))) shown.Add(Message(f));
 					else if (box != null) box.Text = newName;
-					return ClickOk(f);
+					ClickOk(f);
 				};
 				Tree(form).SelectedNode = Tree(form).Nodes["Ch-01"].Nodes.Cast<TreeNode>().First(n => n.Text == "Ch-01-a");
 				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer);
@@ -199,16 +194,15 @@ namespace OBTEVO.Tests
 			string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 			using (var form = Open(() => Write(1, "Ch-01-print", (1, Public.StepMode.Charge, 0, 4, 1), (1, Public.StepMode.Charge, 1800, 3, 2))))
 			{
-				var grid = Choose(form, Tree(form).Nodes["Ch-01"]);
+				Choose(form, Tree(form).Nodes["Ch-01"]);
 				Bench.Get<TextBox>(form, "textBoxAnalysisPrintTitle").Text = "Analysis print title";
 				var start = DateTime.Now.AddSeconds(-1);
 				var seen = new Dictionary<Form, DateTime>();
 				Answer(() => Bench.Call(form, "buttonAnalysis_Click", Bench.Get<Button>(form, "buttonAnalysisChartPrint"), EventArgs.Empty), f =>
 				{
-					if (!(f is PrintPreviewDialog)) return ClickOk(f);
-					if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
-					if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(3)) f.Close();
-					return true;
+					if (!(f is PrintPreviewDialog)) ClickOk(f);
+					else if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
+					else if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(3)) f.Close();
 				});
 				string pdf = null;
 				for (int i = 0; i < 60 && pdf == null; i++, Thread.Sleep(500))
