@@ -793,7 +793,6 @@ namespace OBTEVO
                     if (m_GuiStatus != GuiStatus.Test)
                     {
                         m_GuiStatus = GuiStatus.Test;
-                        this.toolStripButtonTest.CheckState = CheckState.Checked;
                         this.toolStripButtonAnalysis.CheckState = CheckState.Unchecked;
                         this.toolStripButtonEdit.CheckState = CheckState.Unchecked;
                         this.toolStripButtonDevice.CheckState = CheckState.Unchecked;
@@ -804,7 +803,8 @@ namespace OBTEVO
                         this.splitContainerDevice.Visible = false;
                         this.panelOption.Visible = false;
                         // Choosing operator mode from another view always switches back to the
-                        // Test view.
+                        // Test view, which the Test button rereads (it returns at once when
+                        // already checked, so the check is left to it).
                         toolStripButtonTest.PerformClick();
                     }
                 }

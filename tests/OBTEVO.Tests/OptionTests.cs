@@ -139,21 +139,27 @@ namespace OBTEVO.Tests
 		}
 
 		// With a password set, Administrator refuses a wrong one (the dialog stays open) and takes the right one;
-		// Operator hides Edit, Device and Option again.
+		// Operator (chosen on another screen) hides Edit, Device and Option and shows the Test screen reread.
 		[Fact]
 		public void AdministratorNeedsThePasswordOperatorHidesScreens()
 		{
 			Bench.Settings();
 			string saved = File.ReadAllText(ConfigFile);
 			Public.XmlSystemInfo.UserInfo.AdministratorPassword = "pw";
+			string channels = Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\Channel.CSV";
+			Directory.CreateDirectory(Public.XmlSystemInfo.SystemInfo.PatternFileFolder);
 			try
 			{
 				using (var form = new FormMain())
 				{
 					var admin = Bench.Get<ToolStripMenuItem>(form, "toolStripMenuItemUserAdministrator");
 					var edit = Bench.Get<ToolStripButton>(form, "toolStripButtonEdit");
+					Bench.Call(form, "toolStripButton_Click", edit, EventArgs.Empty);
+					File.WriteAllText(channels, "1,CHX,5,,0,1,6,,0,1,1,-65536\r\n");
 					Bench.Call(form, "toolStripMenuItem_Click", Bench.Get<ToolStripMenuItem>(form, "toolStripMenuItemUserOperator"), EventArgs.Empty);
 					Assert.False(edit.Available || Bench.Get<ToolStripButton>(form, "toolStripButtonDevice").Available || Bench.Get<ToolStripButton>(form, "toolStripButtonOption").Available);
+					Assert.Equal(CheckState.Checked, Bench.Get<ToolStripButton>(form, "toolStripButtonTest").CheckState);
+					Assert.Equal("CHX", Bench.Get<CsvChannel.CSV_CHANNEL_INFO[]>(form, "m_CsvChannelInfo")[0].ChannelName);
 
 					int tries = 0; bool stayedOpen = false;
 					Action<Form, string> login = (f, last) =>
@@ -178,6 +184,7 @@ namespace OBTEVO.Tests
 			finally
 			{
 				File.WriteAllText(ConfigFile, saved);
+				File.Delete(channels);
 				Bench.Settings();
 			}
 		}
