@@ -876,6 +876,7 @@ namespace OBTEVO {
             0,
             0});
             this.numericUpDownOptionTestDataSamplingInterval.ValueChanged += new System.EventHandler(this.numericUpDownOption_ValueChanged);
+            this.numericUpDownOptionTestDataSamplingInterval.KeyUp += new System.Windows.Forms.KeyEventHandler(this.numericUpDownOption_Value);
             // 
             // testoptionRepetitiveTestRound
             // 
