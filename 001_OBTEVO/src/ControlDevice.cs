@@ -957,6 +957,8 @@ namespace OBTEVO
                                             }
                                             if (m_DeviceStatusInfo[i].StepNo != 0)
                                             {
+                                                // 設定表示文字列（編集画面で設定）を通知する
+                                                befDeviceStatusInfoCopy[i].OPSetup = m_DeviceStatusInfo[i].CsvPatternInfo.StepInfo[m_DeviceStatusInfo[i].StepNo - 1].ParameterInfo.OPSetup;
                                                 // A read error (errc -1) replaces all limit, jump,
                                                 // stop and end handling for this sample, so the step
                                                 // neither ends nor advances; the channel is marked
@@ -3679,7 +3681,7 @@ namespace OBTEVO
                     }
                 }
                 // Copies setup, status, times and readings. PE, PCon, OPSetup and StepResult are
-                // not copied, which is why the watch thread writes PE and PCon into its snapshot
+                // not copied, which is why the watch thread writes PE, PCon and OPSetup into its snapshot
                 // directly. Exceptions are swallowed, so a failed copy leaves the target partly
                 // updated.
                 for (i = 0; i < BaseDeviceStatusInfo.Length; i++)

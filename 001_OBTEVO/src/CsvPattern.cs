@@ -231,7 +231,8 @@ using System.Windows.Forms;
                 if (line != null)
                 {
                     //指定したパターン番号の情報を設定する
-                    CsvPatternInfo.PatternNo = Convert.ToInt32(Path.GetFileNameWithoutExtension(sFileName));
+                    // Mono（IOMAP なし）では '\' が区切りにならないので、区切りを環境のものにしてから名前を取る（Windows では同じ）
+                    CsvPatternInfo.PatternNo = Convert.ToInt32(Path.GetFileNameWithoutExtension(sFileName.Replace('\\', Path.DirectorySeparatorChar)));
 
                     //文字列の存在チェック
                     if (1 <= line.Length)

@@ -212,7 +212,7 @@ namespace OBTEVO
 								{
 									Conversions.ToString(monitor.RepeatCnt),
 									" / ",
-									Conversions.ToString(CsvPatternInfo[monitor.PatternNo - 1].RepeatCnt)
+									Conversions.ToString(CsvPatternInfo[monitor.PatternNo - 1].RepeatCnt * Public.XmlSystemInfo.TestInfo.FullTestRound)
 								});
 								this.dataGridViewTestMonitor["RepeatCnt", row].Value = cellText;
 							}

@@ -727,15 +727,14 @@ namespace OBTEVO
                     if (m_MonitorInfo[n].PatternNo > 0)
                     {
                         int n_pattern = m_MonitorInfo[n].PatternNo - 1;
+                        arrDeviceStatusInfo[n].CsvPatternInfo = m_CsvPatternInfo[n_pattern];         // 모니터정보 하위패턴번호 [-1] & [반복 횟수]
                         if (Public.XmlSystemInfo.TestInfo.FullTestRound != 1)
                         {
                             // The repeat count sent to the device is the pattern's count times
                             // FullTestRound. A pattern with RepeatCnt 5 and FullTestRound 3 is
-                            // sent as 15.
-                            m_CsvPatternInfo[n_pattern].RepeatCnt *= Public.XmlSystemInfo.TestInfo.FullTestRound;
+                            // sent as 15; the pattern itself keeps 5.
+                            arrDeviceStatusInfo[n].CsvPatternInfo.RepeatCnt *= Public.XmlSystemInfo.TestInfo.FullTestRound;
                         }
-
-                        arrDeviceStatusInfo[n].CsvPatternInfo = m_CsvPatternInfo[n_pattern];         // 모니터정보 하위패턴번호 [-1] & [반복 횟수]
                     }
 
                     // Pause and Stop restart as On, while Off stays Off. The resulting status is
@@ -810,6 +809,8 @@ namespace OBTEVO
                     }
                     else
                         Public.XmlSystemInfo.TestInfo.CurPatTestRound += 1;
+                    // Creates the folder of the day, so the next start today counts on and a stop copies the CAN logs into it.
+                    Directory.CreateDirectory(sResultFolderRoot);
 
                     // The round is written to the system file before the devices are started, so
                     // the new value is kept even when StartTest returns false.

@@ -659,7 +659,7 @@ namespace OBTEVO
                                     case Public.TestStatus.Off:
                                         info.TestStatus = Public.TestStatus.On;
                                         info.TestStartTime = DateTime.Now;
-                                        info.StepStartTime = m_MonitorInfo[e.RowIndex].TestStartTime;
+                                        info.StepStartTime = info.TestStartTime;
                                         // A start from a double click turns the channel's chart on
                                         // and ticks its list item, whereas the bulk start keeps
                                         // the chart off.
