@@ -61,6 +61,7 @@ namespace OBTEVO
                     break;
             }
             //フレームを最新のフレームに調整し、待つことができませんパケットを削除します
+            CANBUS.ZLGCAN.TxSeqListLoad(dgvTxBatch);
             CANBUS.ZLGCAN.TxSeqList.RemoveAll(x => this.Empty(x));
             //CAN
             switch (this.sTxmode)
@@ -128,7 +129,7 @@ namespace OBTEVO
 
         private bool Empty(CANBUS.ZLGCAN.TxSeqPackage s)
         {
-            return true;
+            return !s.bEnbaled;
         }
 
         #region "=====DevState State State=====;"
@@ -487,7 +488,7 @@ namespace OBTEVO
                 TreeNode sS;
                 foreach (string dir in Directory.GetDirectories(path))
                 {
-                    string[] fn = dir.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] fn = dir.Split(new char[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
                     // The directory node is labelled with the last path segment. The recursion
                     // depth follows the directory depth on disk.
                     sS = new TreeNode(fn[fn.Length - 1]);
@@ -638,7 +639,7 @@ namespace OBTEVO
                 for (int i = 0; i < AnalysisInfo.Length; i++)
                 {
                     string files = this.listBox1.Items[i].ToString();
-                    string[] fns = files.Split(new char[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] fns = files.Split(new char[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
                     CsvResult.CSV_RESULT_INFO[] CsvResultInfo = null;
                     bool ret = CsvResult.ReadCsvResultFile(files, ref CsvResultInfo);
                     if (!ret)
