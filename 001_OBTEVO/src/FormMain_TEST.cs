@@ -772,7 +772,7 @@ namespace OBTEVO
                 if (this.m_MonitorInfo != null)
                 {
                     // 測定結果が溜まっていて描画中でなければグラフを更新する
-                    if (this.m_MonitorInfo[0].Samples.Count > 0 &&  drawing==false)
+                    if (Array.Exists(this.m_MonitorInfo, m => m.Samples != null && m.Samples.Count > 0) &&  drawing==false)
                     {
                         this.chartTestChart.Series.ResumeUpdates();
                         this.chartTestChart.ChartAreas.SuspendUpdates();
