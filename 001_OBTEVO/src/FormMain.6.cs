@@ -418,6 +418,8 @@ namespace OBTEVO
                 chartTestChart.Series.Clear();
                 chartTestChart.BackColor = m_BackColorTestChart;
                 chartTestChart.ChartAreas[0].BackColor = m_BackColorTestChart;
+                // Setting a box redraws the axes and stores them back, so the product is taken first.
+                value = ((decimal)Public.XmlSystemInfo.SystemInfo.TestChartCurrentMax * (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax);
                 numericUpDownTestChartVoltageMax.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax;
                 numericUpDownTestChartVoltageMin.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMin;
 
@@ -426,10 +428,9 @@ namespace OBTEVO
                 // which skips all remaining initialization.
                 numericUpDownTestChartCurrentMax.Maximum = (decimal)ushort.MaxValue;
                 numericUpDownTestChartCurrentMax.Minimum = 0.01m;
-                // The box is set to the product of current max and voltage max, clamped to its
-                // range. For example, 10 × 5 gives 50; 20000 × 5 gives 100000 and is cut to 65535;
+                // The box is set to the product of current max and voltage max taken above, clamped
+                // to its range. For example, 10 × 5 gives 50; 20000 × 5 gives 100000 and is cut to 65535;
                 // a zero in either gives 0.01.
-                value = ((decimal)Public.XmlSystemInfo.SystemInfo.TestChartCurrentMax * (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax);
                 if (value >= numericUpDownTestChartCurrentMax.Maximum) value = numericUpDownTestChartCurrentMax.Maximum;
                 else if (value <= numericUpDownTestChartCurrentMax.Minimum) value = numericUpDownTestChartCurrentMax.Minimum;
                 numericUpDownTestChartCurrentMax.Value = value;
