@@ -146,10 +146,10 @@ namespace OBTEVO
 									System.IO.File.Copy(source, target, true);
 								}
 
-								// Only pattern files 000.CSV to 099.CSV are copied; for example, 7
+								// Pattern files 001.CSV to 100.CSV are copied; for example, 7
 								// gives 007.CSV. Numbers missing from the source are skipped.
 								// Target files with those numbers are left in place, not deleted.
-								for (int i = 0; i < 100; i++)
+								for (int i = 1; i <= 100; i++)
                                 {
                                     source = fbd.SelectedPath + "\\" + i.ToString("000") + ".CSV";
                                     target = Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\" + i.ToString("000") + ".CSV";
@@ -251,7 +251,7 @@ namespace OBTEVO
 									target = targetDir + "\\canCMD.xml";
 									System.IO.File.Copy(source, target, true);
 								}
-								for (int i = 0; i < 100; i++)
+								for (int i = 1; i <= 100; i++)
                                 {
                                     source = Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\" + i.ToString("000") + ".CSV";
                                     target = targetDir + "\\" + i.ToString("000") + ".CSV";
@@ -418,6 +418,8 @@ namespace OBTEVO
                 chartTestChart.Series.Clear();
                 chartTestChart.BackColor = m_BackColorTestChart;
                 chartTestChart.ChartAreas[0].BackColor = m_BackColorTestChart;
+                // Setting a box redraws the axes and stores them back, so the product is taken first.
+                value = ((decimal)Public.XmlSystemInfo.SystemInfo.TestChartCurrentMax * (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax);
                 numericUpDownTestChartVoltageMax.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax;
                 numericUpDownTestChartVoltageMin.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMin;
 
@@ -426,10 +428,9 @@ namespace OBTEVO
                 // which skips all remaining initialization.
                 numericUpDownTestChartCurrentMax.Maximum = (decimal)ushort.MaxValue;
                 numericUpDownTestChartCurrentMax.Minimum = 0.01m;
-                // The box is set to the product of current max and voltage max, clamped to its
-                // range. For example, 10 × 5 gives 50; 20000 × 5 gives 100000 and is cut to 65535;
+                // The box is set to the product of current max and voltage max taken above, clamped
+                // to its range. For example, 10 × 5 gives 50; 20000 × 5 gives 100000 and is cut to 65535;
                 // a zero in either gives 0.01.
-                value = ((decimal)Public.XmlSystemInfo.SystemInfo.TestChartCurrentMax * (decimal)Public.XmlSystemInfo.SystemInfo.TestChartVoltageMax);
                 if (value >= numericUpDownTestChartCurrentMax.Maximum) value = numericUpDownTestChartCurrentMax.Maximum;
                 else if (value <= numericUpDownTestChartCurrentMax.Minimum) value = numericUpDownTestChartCurrentMax.Minimum;
                 numericUpDownTestChartCurrentMax.Value = value;
@@ -437,6 +438,7 @@ namespace OBTEVO
                 numericUpDownTestChartCurrentMin.Value = (decimal)Public.XmlSystemInfo.SystemInfo.TestChartCurrentMin;
 
                 mInitGuiTestMonitor();
+                CAN_UI_Init();
                 #endregion
 
                 #region <<Analysis>>
