@@ -19,6 +19,10 @@ namespace OBTEVO
     public partial class FormMain : System.Windows.Forms.Form
     {
 
+        /// <summary>
+        /// The analysis chart is a separate Chart instance from the live test chart, so settings on
+        /// one do not carry over to the other.
+        /// </summary>
         private System.Windows.Forms.DataVisualization.Charting.Chart chartAnalysisChart;
         private System.Windows.Forms.DataGridView dataGridViewAnalysisResult;
         private System.Windows.Forms.TextBox textBoxAnalysisPrintTitle;

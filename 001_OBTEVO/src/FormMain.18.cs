@@ -44,6 +44,10 @@ namespace OBTEVO
 
         private NumericUpDown numericUpDownEditStepEditModeChargeParameterCurrent;
 
+        /// <summary>
+        /// Each discharge mode has its own RadioButton. Only buttons sharing a parent container
+        /// clear one another when checked.
+        /// </summary>
         private RadioButton radioButtonEditStepEditModeDischargeModeCR;
 
         private RadioButton radioButtonEditStepEditModeDischargeModeCC;

@@ -12,40 +12,6 @@ namespace OBTEVO
     [DesignerGenerated]
     public partial class FormMain : Form
     {
-        /// <summary>
-        /// Test and GUI state live on the form instance, so every handler in this partial class
-        /// shares one copy of each.
-        /// </summary>
-        /// <summary>
-        /// One array of channel records and one of pattern records. Both stay null until assigned,
-        /// so code that walks them must check for null or run only after they are filled.
-        /// </summary>
-
-        /// <summary>
-        /// A single pattern record, kept apart from the m_CsvPatternInfo array, so edits on it can
-        /// be held without touching the stored set.
-        /// </summary>
-        /// <summary>
-        /// MONITOR_INFO and ANALYSIS_INFO are nested in FormMain, so the FormMain. prefix names
-        /// this class's own types.
-        /// </summary>
-        /// <summary>
-        /// DataGridView reuses its editing control from one cell edit to the next, so a reference
-        /// held here can point at a control now editing a different cell.
-        /// </summary>
-        /// <summary>
-        /// Series-level and model-level tables are kept in separate arrays for power supplies and
-        /// for electronic loads. The two kinds have different record types and cannot share an
-        /// array.
-        /// </summary>
-        /// <summary>
-        /// A single flag at form scope, seen by every handler in the class.
-        /// </summary>
-
-        /// <summary>
-        /// A plain int with no null state. Any "nothing selected" case has to be shown by a chosen
-        /// value rather than by null.
-        /// </summary>
         private ToolStrip toolStripMain;
         private GroupBox groupBoxEditPatternTable;
         private GroupBox groupBoxEditStepEdit;
@@ -99,10 +65,6 @@ namespace OBTEVO
         /// handlers can touch controls directly, and a slow handler holds up the UI.
         /// </summary>
         private System.Windows.Forms.Timer timerTestDisplay;
-        /// <summary>
-        /// Fully qualified because this file has no using for
-        /// System.Windows.Forms.DataVisualization.Charting.
-        /// </summary>
         private GroupBox groupBoxOptionFolder;
         private Label labelOptionFolderTemp;
         private TextBox textBoxOptionFolderTemp;
@@ -175,10 +137,6 @@ namespace OBTEVO
         private Label labelEditStepTableErrorDetectionVoltageHi;
         private Button buttonAnalysisChartPrint;
         private SplitContainer splitContainerAnalysisChart;
-        /// <summary>
-        /// The analysis chart is a separate Chart instance from the live test chart, so settings on
-        /// one do not carry over to the other.
-        /// </summary>
         private Button buttonOptionFolderTestResult;
         private Label labelOptionFolderTestResult;
         private TextBox textBoxOptionFolderTestResult;
@@ -220,10 +178,6 @@ namespace OBTEVO
         private Label labelEditStepEditModeChargeParameterPower;
         private Label labelEditStepEditModeChargeParameterCurrent;
         private Label labelEditStepEditModeChargeParameterVoltage;
-        /// <summary>
-        /// Each discharge mode has its own RadioButton. Only buttons sharing a parent container
-        /// clear one another when checked.
-        /// </summary>
         private Label labelEditStepEditModeDischargeParameterResistance;
         private Label labelEditStepEditModeDischargeParameterPower;
         private Label labelEditStepEditModeDischargeParameterCurrent;
@@ -238,11 +192,6 @@ namespace OBTEVO
         private Label labelEditStepEditModeDischargeErrorDetection;
         private Label labelEditStepEditModeSleepErrorDetection;
         private Label labelEditStepEditModeChargeErrorDetection;
-        /// <summary>
-        /// The x10 resistance limit has its own input, separate from
-        /// numericUpDownDeviceElectronicLoadLimitResistance, so the two values are stored and
-        /// checked independently.
-        /// </summary>
         private Label labelDeviceElectronicLoadLimitResistanceX10;
         private Button buttonDeviceChannelTimeTest;
         private Label labelAnalysisPrintTitle;

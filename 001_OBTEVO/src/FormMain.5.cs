@@ -17,10 +17,6 @@ namespace OBTEVO
 {
     public partial class FormMain : Form
     {
-        /// <summary>
-        /// The series arrays are indexed by series combo position. The info arrays are replaced
-        /// whenever a new series is selected.
-        /// </summary>
 
         private ComboBox comboBoxOptionDisplayLanguage;
 
@@ -44,6 +40,11 @@ namespace OBTEVO
 
         private ComboBox comboBoxDevicePowerSupplyInterface;
         private ComboBox comboBoxDeviceElectronicLoadInterface;
+        /// <summary>
+        /// The x10 resistance limit has its own input, separate from
+        /// numericUpDownDeviceElectronicLoadLimitResistance, so the two values are stored and
+        /// checked independently.
+        /// </summary>
         private NumericUpDown numericUpDownDeviceElectronicLoadLimitResistanceX10;
         private ComboBox comboBoxDevicePowerSupplyMasterSlave;
         private ComboBox comboBoxDeviceElectronicLoadMasterSlave;

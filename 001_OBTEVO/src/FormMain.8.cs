@@ -737,8 +737,8 @@ namespace OBTEVO
                         }
                     }
 
-                    // Pause and Stop restart as On, while Off stays Off. The resulting status is
-                    // what the device receives for the channel.
+                    // Failed and ForceStopped restart as On, while Off stays Off. The resulting status
+                    // is what the device receives for the channel.
                     switch (m_MonitorInfo[n].TestStatus)
                     {
                         case Public.TestStatus.Off:

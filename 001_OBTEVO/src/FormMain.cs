@@ -24,7 +24,6 @@ namespace OBTEVO
         private CsvChannel.CSV_CHANNEL_INFO[] m_CsvChannelInfo;
         ///　<summary>CSVパターンファイルのリスト</summary>
         private CsvPattern.CSV_PATTERN_INFO[] m_CsvPatternInfo;
-        ///　<summary>編集CSVパターンファイルの内容</summary>
         /// <summary>出力監視情報</summary>
         private MONITOR_INFO[] m_MonitorInfo;
         /// <summary>測定情報</summary>

@@ -7,11 +7,6 @@ namespace OBTEVO
 {
     public partial class TablePowerSupply : IDisposable
     {
-        /// <summary>
-        /// One entry per PDSAModel member, indexed by the member's integer value. The array is
-        /// sized by the number of enum members, so every member must have a value from 0 to that
-        /// count minus 1. A gap or a larger value makes the index step throw.
-        /// </summary>
 		/// <summary>
 		/// Fills the PDS-A table with the placeholder entry and eight models. A PDSAModel member
 		/// with no block here keeps the default values the array was created with. Adding an enum

@@ -16,6 +16,5 @@ class Program
 		Console.WriteLine("Licence file: {0}", string.IsNullOrEmpty(file) ? "(none)" : file);
 		var validator = new sysinfo.LicenseValidator { LicFilename = file };
 		Console.WriteLine("Licence valid: {0}, type {1}", validator.licresult, validator.license);
-		Console.WriteLine("Licence info: command {0}, serial {1}, product {2}", validator.licinfo.Command, validator.licinfo.lSerial_Num, validator.licinfo.lProduct_ID);
 	}
 }

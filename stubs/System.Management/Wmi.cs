@@ -1,7 +1,7 @@
 // Stand-in for System.Management (WMI) under Mono: answers the Win32_DiskDrive, Win32_PhysicalMedia and
 // Win32_LogicalDisk queries of 002_licc from this machine: disks from /sys/block (virtual ones left out), their
-// mounts from /proc/mounts (mount point as DeviceID). Folders stand in for removable drives: OBTEVO_REMOVABLE_DRIVES
-// lists folder[=VolumeSerial[=InterfaceType]] joined by ':' (default serial from the path, interface USB).
+// mounts from /proc/mounts (mount point as DeviceID). Folders stand in for removable USB drives: OBTEVO_REMOVABLE_DRIVES
+// lists them joined by ':'; a folder's volume serial comes from the folder itself (its device and inode numbers).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -45,6 +45,7 @@ namespace System.Management
 	static class Wmi
 	{
 		[DllImport("libc")] static extern IntPtr readlink(string path, byte[] buf, IntPtr size);
+		[DllImport("libc")] static extern int stat(string path, byte[] buf);
 
 		static string Serial(string s) => s.Aggregate(17u, (h, c) => h * 31 + c).ToString("X8");
 
@@ -72,10 +73,11 @@ namespace System.Management
 			}
 			foreach (string entry in (Environment.GetEnvironmentVariable("OBTEVO_REMOVABLE_DRIVES") ?? "").Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries))
 			{
-				string[] f = entry.Split('=');
-				string dir = Path.GetFullPath(f[0]).TrimEnd('/');
-				Disk("Folder drive " + dir, f.Length > 2 ? f[2] : "USB");
-				logical.Add(new ManagementObject("DeviceID", dir, "DriveType", 2u, "VolumeSerialNumber", f.Length > 1 ? f[1] : Serial(dir),
+				string dir = Path.GetFullPath(entry).TrimEnd('/');
+				var st = new byte[256];   // struct stat: st_dev at 0, st_ino at 8
+				stat(dir, st);
+				Disk("Folder drive " + dir, "USB");
+				logical.Add(new ManagementObject("DeviceID", dir, "DriveType", 2u, "VolumeSerialNumber", Serial(BitConverter.ToUInt64(st, 0) + "." + BitConverter.ToUInt64(st, 8)),
 					"FileSystem", mounts.Where(m => (dir + "/").StartsWith(m[1].TrimEnd('/') + "/")).OrderBy(m => m[1].Length).Last()[2]));
 			}
 			var all = new Dictionary<string, List<ManagementObject>>(StringComparer.OrdinalIgnoreCase) { ["Win32_DiskDrive"] = disks, ["Win32_PhysicalMedia"] = media, ["Win32_LogicalDisk"] = logical };

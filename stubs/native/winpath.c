@@ -1,9 +1,9 @@
 /*
  * Stand-in for Windows path rules under Mono on Linux (LD_PRELOAD shim).
- * The program joins paths with '\' and names C:\NORRIRIX\OBTEVO2\...; Mono 6.8 maps '\' (MONO_IOMAP) for
+ * The program joins paths with '\' and names its C:\ folders; Mono 6.8 maps '\' (MONO_IOMAP) for
  * FileStream only, not for Directory/File.Exists, so a folder made by one call is not found by another.
- * This library turns every '\' in a path handed to the C library into '/', so "C:\NORRIRIX\X" is the folder
- * C:/NORRIRIX/X under the working folder for every call alike. Paths without '\' pass unchanged.
+ * This library turns every '\' in a path handed to the C library into '/', so the program's C:\ folders are
+ * folders under C: in the working folder for every call alike. Paths without '\' pass unchanged.
  * Build: gcc -shared -fPIC -O2 -o libwinpath.so winpath.c -ldl
  */
 #define _GNU_SOURCE

@@ -50,26 +50,6 @@ namespace OBTEVO.Tests
 
 		static double Cell(DataGridView grid, string column, int row) => Convert.ToDouble(grid[column, row].Value);
 
-		// Runs the action while answering each dialog it opens.
-		static void Answer(Action action, Action<Form> answer)
-		{
-			var timer = new System.Windows.Forms.Timer { Interval = 200 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !(f is FormMain)).ToList())
-					answer(form);
-			};
-			timer.Start();
-			try { action(); } finally { timer.Stop(); timer.Dispose(); }
-		}
-
-		// Message box text (Mono's message box paints it; no control holds it).
-		static string Message(Form form) => form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form) as string;
-
-		static void ClickOk(Form form) => All(form).OfType<Button>().FirstOrDefault(b => b.Text == "OK")?.PerformClick();
-
-		static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
 		// Two channels' results: the tree lists them, the chart draws them and the grid holds the
 		// averages, maxima and Ah that follow from the samples (Ah = sum of dt/3600 * I).
 		[Fact]
@@ -138,9 +118,7 @@ namespace OBTEVO.Tests
 				File.WriteAllText(Results + "\\Ch-01\\Ch-01-bad.CSV", "RepeatCnt,StepNo,StepMode,Time,Para Setup,Voltage(V),Current(A),AmpHour(Ah),Comsumed(Ah),Power(W)\r\n1,1,Charge,0,,4,1,0,0\r\n");
 			}))
 			{
-				var texts = new List<string>();
-				Answer(() => Choose(form, Tree(form).Nodes["Ch-01"]), f => { if (Message(f) != null && !texts.Contains(Message(f))) texts.Add(Message(f)); ClickOk(f); });
-				Assert.Contains(texts, t => t.Contains("Failed to read the file.") && t.Contains("Row : 1"));
+				Assert.Contains(Bench.Messages(() => Choose(form, Tree(form).Nodes["Ch-01"])), t => t.Contains("Failed to read the file.") && t.Contains("Row : 1"));
 			}
 		}
 
@@ -159,38 +137,32 @@ namespace OBTEVO.Tests
 				var rename = Bench.Get<ToolStripMenuItem>(form, "toolStripMenuItemAnalysisChannelFileRename");
 				var delete = Bench.Get<ToolStripMenuItem>(form, "toolStripMenuItemAnalysisChannelFileDelete");
 				string newName = "Ch-01-b";
-				var shown = new List<string>();
 				Action<Form> answer = f =>
 				{
-					var box = All(f).OfType<TextBox>().FirstOrDefault();
-					if (Message(f) != null && !shown.Contains(Message(f))) shown.Add(Message(f));
-					else if (box != null) box.Text = newName;
-					ClickOk(f);
+					foreach (var box in Bench.All(f).OfType<TextBox>()) box.Text = newName;
+					Bench.Click(f, "OK");
 				};
 				Tree(form).SelectedNode = Tree(form).Nodes["Ch-01"].Nodes.Cast<TreeNode>().First(n => n.Text == "Ch-01-a");
-				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer);
-				Assert.Contains(shown, t => t.Contains("A file with that name already exists."));
+				Assert.Contains(Bench.Messages(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer), t => t.Contains("A file with that name already exists."));
 				newName = "Ch-01-renamed";
-				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer);
+				Bench.Messages(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", rename, EventArgs.Empty), answer);
 				Assert.Equal(new[] { "Ch-01-b.CSV", "Ch-01-renamed.CSV" }, Directory.GetFiles(Results + "\\Ch-01").Select(Path.GetFileName).OrderBy(n => n));
 				Assert.True(File.Exists(Tree(form).SelectedNode.Name));
 
 				Tree(form).Nodes["Ch-01"].Nodes.Cast<TreeNode>().First(n => n.Text == "Ch-01-b").Checked = true;
 				Tree(form).Nodes["Ch-02"].Checked = true;
-				Answer(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", delete, EventArgs.Empty), answer);
+				Bench.Messages(() => Bench.Call(form, "toolStripMenuItemAnalysis_Click", delete, EventArgs.Empty), answer);
 				Assert.Equal(new[] { "Ch-01-renamed.CSV" }, Directory.GetFiles(Results + "\\Ch-01").Select(Path.GetFileName));
 				Assert.Empty(Directory.GetFiles(Results + "\\Ch-02"));
 				Assert.Single(Tree(form).Nodes["Ch-01"].Nodes);
 			}
 		}
 
-		// Print with a title: the print dialog, then the preview, on the cups-pdf printer
-		// (stubs/printer.sh sets it up; without CUPS the test returns at once).
+		// Print with a title: the print dialog, then the preview, on the cups-pdf printer (.ci/run sets it up).
 		[Fact]
 		public void PrintsTitleChartAndTableToPdf()
 		{
-			string setup = Enumerable.Range(0, 8).Select(n => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, string.Concat(Enumerable.Repeat("../", n)), "stubs/printer.sh")).FirstOrDefault(File.Exists);
-			if (setup == null || Run("sh", setup) == null || !(Run("lpstat", "-d") ?? "").Contains("PDF")) return;
+			Assert.Contains("PDF", Run("lpstat", "-d"));
 			string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 			using (var form = Open(() => Write(1, "Ch-01-print", (1, Public.StepMode.Charge, 0, 4, 1), (1, Public.StepMode.Charge, 1800, 3, 2))))
 			{
@@ -198,9 +170,9 @@ namespace OBTEVO.Tests
 				Bench.Get<TextBox>(form, "textBoxAnalysisPrintTitle").Text = "Analysis print title";
 				var start = DateTime.Now.AddSeconds(-1);
 				var seen = new Dictionary<Form, DateTime>();
-				Answer(() => Bench.Call(form, "buttonAnalysis_Click", Bench.Get<Button>(form, "buttonAnalysisChartPrint"), EventArgs.Empty), f =>
+				Bench.Messages(() => Bench.Call(form, "buttonAnalysis_Click", Bench.Get<Button>(form, "buttonAnalysisChartPrint"), EventArgs.Empty), f =>
 				{
-					if (!(f is PrintPreviewDialog)) ClickOk(f);
+					if (!(f is PrintPreviewDialog)) Bench.Click(f, "OK");
 					else if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
 					else if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(3)) f.Close();
 				});

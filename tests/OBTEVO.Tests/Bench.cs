@@ -36,8 +36,11 @@ namespace OBTEVO.Tests
 			return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
 		}
 
-		/// <summary>Runs the action and closes each message box it shows, returning their texts.</summary>
-		public static List<string> Messages(Action action)
+		/// <summary>
+		/// Runs the action, handing each dialog it opens to answer (without one, each message box is closed), and
+		/// returns "title: text" of each message box (Mono's message box paints its text; no control holds it).
+		/// </summary>
+		public static List<string> Messages(Action action, Action<Form> answer = null)
 		{
 			var texts = new List<string>();
 			var timer = new Timer { Interval = 100 };
@@ -47,9 +50,11 @@ namespace OBTEVO.Tests
 				foreach (Form open in Application.OpenForms) forms.Add(open);
 				foreach (Form form in forms)
 				{
-					if (form.GetType().Name != "MessageBoxForm") continue;
-					texts.Add(form.Text + ": " + string.Join(" ", AllTexts(form)));
-					form.Close();
+					if (form is FormMain || !form.Visible) continue;
+					bool box = form.GetType().Name == "MessageBoxForm";
+					if (box) texts.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+					if (answer != null) answer(form);
+					else if (box) form.Close();
 				}
 			};
 			timer.Start();
@@ -57,12 +62,18 @@ namespace OBTEVO.Tests
 			return texts;
 		}
 
-		static IEnumerable<string> AllTexts(Control control)
+		/// <summary>Presses the dialog's button with that text.</summary>
+		public static void Click(Form form, string text)
+		{
+			foreach (Control c in All(form)) if (c is Button && c.Text == text) { ((Button)c).PerformClick(); return; }
+		}
+
+		public static IEnumerable<Control> All(Control control)
 		{
 			foreach (Control child in control.Controls)
 			{
-				yield return child.Text;
-				foreach (string text in AllTexts(child)) yield return text;
+				yield return child;
+				foreach (Control c in All(child)) yield return c;
 			}
 		}
 	}

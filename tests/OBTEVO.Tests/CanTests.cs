@@ -41,7 +41,8 @@ namespace OBTEVO.Tests
 		[Fact]
 		public void SentFramesReachTheTxAndRxLogsAndTheReceiveCsvAndTheBatchListIsKept()
 		{
-			File.Delete("C:/NORRIRIX/OBTEVO2/Pattern/canCMD.xml");
+			Bench.Settings();
+			File.Delete(Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\canCMD.xml");
 			var form = Connected();
 			Batch(form, 0x123, "11 22 33");
 			Batch(form, 0x456, "AA BB");
@@ -54,7 +55,7 @@ namespace OBTEVO.Tests
 			Assert.Equal(new[] { "456", "123" }, tx.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FrameIDTx"].Value));
 			Click(form, "btCAN_Send_Click");
 			Disconnect(form);
-			string csv = File.ReadAllText("C:/NORRIRIX/OBTEVO2/Temp/" + DateTime.Now.ToString("yyyy_MM_dd") + ".csv");
+			string csv = File.ReadAllText(Public.XmlSystemInfo.SystemInfo.TempFileFolder + "\\" + DateTime.Now.ToString("yyyy_MM_dd") + ".csv");
 			Assert.Contains(",123,,,11 22 33 ,", csv);
 			Assert.Contains(",456,,,AA BB ,", csv);
 
@@ -90,7 +91,8 @@ namespace OBTEVO.Tests
 		[Fact]
 		public void BadInputShowsTheMessageAndSendKeepsOnlyGoodEnabledRows()
 		{
-			File.Delete("C:/NORRIRIX/OBTEVO2/Pattern/canCMD.xml");
+			Bench.Settings();
+			File.Delete(Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\canCMD.xml");
 			var form = Connected();
 			var data = Bench.Get<TextBox>(form, "textBox_Data");
 			data.Text = "ZZ";

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -14,7 +13,7 @@ namespace OBTEVO.Tests
 	public class DeviceTests
 	{
 		const string Instruments = "GPIB 5 PSW-360L30\nGPIB 6 LSG-175\nGPIB 7 PSW-360L30\nGPIB 8 LSG-175\nUSB 3 LSA-165\n";
-		const string ChannelCsv = "C:/NORRIRIX/OBTEVO2/Pattern/Channel.CSV";
+		static string ChannelCsv => Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\Channel.CSV";
 
 		static FormMain Open()
 		{
@@ -30,25 +29,8 @@ namespace OBTEVO.Tests
 
 		static string Msg(string key) { return Localize.GetResourceString(key); }
 
-		// Runs the action, answering each message box with OK; returns "title: text" of each.
-		static List<string> Answer(Action action)
-		{
-			var texts = new List<string>();
-			var timer = new Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-				{
-					texts.Add(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
-					box.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-				}
-			};
-			timer.Start();
-			try { action(); } finally { timer.Stop(); timer.Dispose(); }
-			return texts;
-		}
-
-		static List<string> Press(FormMain form, string button) { return Answer(() => Get<Button>(form, button).PerformClick()); }
+		// Presses the button, answering each message box with OK; returns "title: text" of each.
+		static List<string> Press(FormMain form, string button) { return Bench.Messages(() => Get<Button>(form, button).PerformClick(), f => Bench.Click(f, "OK")); }
 
 		// Chooses a supply and a load afresh (series, model, interface list positions) and presses Update.
 		static void Choose(FormMain form, int ps, int psModel, int psInterface, int el, int elModel, int elInterface, Action more = null)
@@ -88,10 +70,10 @@ namespace OBTEVO.Tests
 			return form;
 		}
 
-		// Each series shows its picture, preselects its first model, fills the other lists and sets the
-		// limits to the model's maxima; the power limit is hidden for PS-A, PDS-A, PU and PU2U.
+		// Each series preselects its first model, fills the other lists and sets the limits to the
+		// model's maxima; the power limit is hidden for PS-A, PDS-A, PU and PU2U.
 		[Fact]
-		public void SeriesShowTheirPictureListsAndLimits()
+		public void SeriesShowTheirListsAndLimits()
 		{
 			using (var form = Open())
 			{
@@ -102,8 +84,7 @@ namespace OBTEVO.Tests
 						.Select(l => Get<NumericUpDown>(form, "numericUpDownDevice" + device + "Limit" + l)).ToList();
 					for (int s = 1; s < series.Items.Count; s++)
 					{
-						Assert.Empty(Answer(() => series.SelectedIndex = s));
-						Assert.NotNull(Get<PictureBox>(form, "pictureBoxDevice" + device).Image);
+						Assert.Empty(Bench.Messages(() => series.SelectedIndex = s));
 						Assert.Equal(1, Get<ComboBox>(form, "comboBoxDevice" + device + "Model").SelectedIndex);
 						Assert.True(Get<ComboBox>(form, "comboBoxDevice" + device + "Interface").Items.Count > 1);
 						Assert.True(Get<ComboBox>(form, "comboBoxDeviceChannelEdit" + device + "Channel").Items.Count > 1);

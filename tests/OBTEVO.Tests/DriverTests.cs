@@ -11,8 +11,8 @@ namespace OBTEVO.Tests
 
         public DriverTests()
         {
-            Directory.CreateDirectory("C:/NORRIRIX/OBTEVO2/System");
-            File.WriteAllText("instruments.txt", "GPIB 5 PU6-100\nGPIB 6 LSG-175\nLW 2 LW75-151D\nGPIB 7 PFR-100L50\n");
+            Bench.Settings("GPIB 5 PU6-100\nGPIB 6 LSG-175\nLW 2 LW75-151D\nGPIB 7 PFR-100L50\n");
+            Directory.CreateDirectory(Public.XmlSystemInfo.SystemInfo.SystemFileFolder);
         }
 
         [Fact]

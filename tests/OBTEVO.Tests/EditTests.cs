@@ -210,24 +210,13 @@ namespace OBTEVO.Tests
 					Pattern(f, 1);
 					Name(f).Text = "Cycle2";
 					bool asked = false;
-					var timer = new Timer { Interval = 100 };
-					timer.Tick += (s, e) =>
+					Bench.Messages(() => Button(f, "PatternSave"), open =>
 					{
-						foreach (Form open in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
-						{
-							if (open.GetType().Name == "MessageBoxForm")
-								foreach (Control c in open.Controls) if (c.Text == "Yes") ((Button)c).PerformClick();
-							if (open is FormPassword)
-							{
-								asked = true;
-								Bench.Get<TextBox>(open, "textBoxPassword").Text = typed ?? "";
-								Bench.Get<Button>(open, typed == null ? "buttonCancel" : "buttonOK").PerformClick();
-							}
-						}
-					};
-					timer.Start();
-					Button(f, "PatternSave");
-					timer.Dispose();
+						if (!(open is FormPassword)) { Bench.Click(open, "Yes"); return; }
+						asked = true;
+						Bench.Get<TextBox>(open, "textBoxPassword").Text = typed ?? "";
+						Bench.Get<Button>(open, typed == null ? "buttonCancel" : "buttonOK").PerformClick();
+					});
 					Assert.True(asked);
 					Assert.StartsWith(typed == null ? "Cycle1" : "Cycle2", File.ReadAllText(PatternFile(1)).TrimStart('\uFEFF'));
 				}, password: "pw", restart: true);

@@ -10,35 +10,9 @@ namespace OBTEVO.Tests
 	{
 		static string ConfigFile { get { return Public.gstrSystemFolderName + "\\OBTEVO.Config"; } }
 
-		// Runs the action, handing each dialog it opens to answer, and returns the texts of its message boxes.
-		static List<string> Answering(Action<Form> answer, Action action)
-		{
-			var texts = new List<string>();
-			var timer = new Timer { Interval = 150 };
-			timer.Tick += (s, e) =>
-			{
-				var forms = new List<Form>();
-				foreach (Form open in Application.OpenForms) forms.Add(open);
-				foreach (Form form in forms)
-				{
-					if (form is FormMain || !form.Visible) continue;
-					if (form.GetType().Name == "MessageBoxForm" && !texts.Contains(form.Text)) texts.Add(form.Text);
-					answer(form);
-				}
-			};
-			timer.Start();
-			try { action(); return texts; } finally { timer.Stop(); timer.Dispose(); }
-		}
+		static void Answering(Action<Form> answer, Action action) { Bench.Messages(action, answer); }
 
-		static void Click(Form form, string text)
-		{
-			foreach (Control c in All(form)) if (c is Button && c.Text == text) { ((Button)c).PerformClick(); return; }
-		}
-
-		static IEnumerable<Control> All(Control parent)
-		{
-			foreach (Control c in parent.Controls) { yield return c; foreach (Control d in All(c)) yield return d; }
-		}
+		static void Click(Form form, string text) { Bench.Click(form, text); }
 
 		// Every option of the Option screen is written to OBTEVO.Config and shown again after a restart.
 		[Fact]

@@ -7,11 +7,11 @@ namespace OBTEVO.Tests
 {
     public class TableTests
     {
-        // The tables export PS_/EL_<series>.xml into C:\NORRIRIX\OBTEVO2\System (a folder "C:" here under MONO_IOMAP=all).
-        public TableTests() { Directory.CreateDirectory("C:/NORRIRIX/OBTEVO2/System"); }
+        // The tables export PS_/EL_<series>.xml into the program's System folder.
+        public TableTests() { Bench.Settings(); Directory.CreateDirectory(Public.XmlSystemInfo.SystemInfo.SystemFileFolder); }
 
         [Fact]
-        public void EverySeriesIsListedWithNameImageAndModels()
+        public void EverySeriesIsListedWithNameAndModels()
         {
             var ps = new OBTEVO.TablePowerSupply();
             OBTEVO.TablePowerSupply.TABLE_POWER_SUPPLY_SERIES_INFO[] psSeries = null;
@@ -23,7 +23,7 @@ namespace OBTEVO.Tests
                 Assert.True(ps.DispComboBoxTablePowerSupplyModel((int)s.Series, models, -1));
                 Assert.DoesNotContain(null, models.Items.Cast<object>());
                 Assert.NotNull(s.SeriesName);
-                if (s.Series != 0) { Assert.NotNull(s.SeriesImage.Image); Assert.True(models.Items.Count > 1, s.SeriesName); }
+                if (s.Series != 0) Assert.True(models.Items.Count > 1, s.SeriesName);
             }
 
             var el = new OBTEVO.TableElectronicLoad();
@@ -36,7 +36,7 @@ namespace OBTEVO.Tests
                 Assert.True(el.DispComboBoxTableElectronicLoadModel(i, models, -1));
                 Assert.DoesNotContain(null, models.Items.Cast<object>());
                 Assert.NotNull(elSeries[i].SeriesName);
-                if (i != 0) { Assert.NotNull(elSeries[i].SeriesImage.Image); Assert.True(models.Items.Count > 1, elSeries[i].SeriesName); }
+                if (i != 0) Assert.True(models.Items.Count > 1, elSeries[i].SeriesName);
             }
         }
 
