@@ -41,8 +41,7 @@ namespace OBTEVO
         {
             try
             {
-                // Stays null when the file does not exist, and the method still returns true in
-                // that case.
+                // Stays null when the file does not exist, and the method then returns false.
                 CsvResultInfo = null;
 
                 if (File.Exists(FileName))
@@ -93,6 +92,10 @@ namespace OBTEVO
                             }
                         }
                     }
+                }
+                else
+                {
+                    return false;
                 }
             }
             catch (Exception Ex)

@@ -648,7 +648,7 @@ namespace OBTEVO
                                                       Localize.GetResourceString("Ctr Text TestResultFile"),//試験結果ファイル
                                                       MessageBoxButtons.OK,
                                                       MessageBoxIcon.Error);
-                        return;
+                        continue;
                     }
 
                     AnalysisInfo[i].ChartInfo = new CHART_INFO[CsvResultInfo.Length];
@@ -672,6 +672,8 @@ namespace OBTEVO
                         AnalysisInfo[i].ChartInfo[k].Current = CsvResultInfo[k].Current;
                     }
                 }
+                // A file that could not be read is left out, so the chart and the table show the others.
+                AnalysisInfo = Array.FindAll(AnalysisInfo, a => a.ChartInfo != null);
             }
             catch (Exception ex)
             {

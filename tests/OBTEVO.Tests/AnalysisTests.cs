@@ -144,6 +144,28 @@ namespace OBTEVO.Tests
 			}
 		}
 
+		// A file with a short row and the empty day folder a test start makes, ticked with a good file:
+		// after the program's messages Update shows the good file, with no exception.
+		[Fact]
+		public void UpdateShowsTheFilesItCouldRead()
+		{
+			using (var form = Open(() =>
+			{
+				Write(1, "Ch-01-good", (1, Public.StepMode.Charge, 0, 4, 1));
+				Write(2, "Ch-02-short", (1, Public.StepMode.Charge, 0, 4, 1));
+				File.AppendAllText(Results + "\\Ch-02\\Ch-02-short.CSV", "1,1,Charge\r\n");
+				Directory.CreateDirectory(Results + "\\" + DateTime.Now.ToString("yyyy-MM-dd"));
+			}))
+			{
+				var texts = new List<string>();
+				DataGridView grid = null;
+				Answer(() => grid = Choose(form, Tree(form).Nodes.Cast<TreeNode>().ToArray()), f => { texts.Add(Message(f)); ClickOk(f); });
+				Assert.Contains(texts, t => t != null && t.Contains("Row : 2"));
+				Assert.DoesNotContain(texts, t => t != null && t.Contains("Object reference"));
+				Assert.Equal(new object[] { "Ch-01-good.CSV" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FileName"].Value));
+			}
+		}
+
 		// Rename (VB InputBox) refuses a name in use, then renames the file and its node (which keeps
 		// the path that choosing it reads); Delete removes a checked file, and a checked folder's files.
 		[Fact]
