@@ -173,6 +173,8 @@ namespace OBTEVO
                 Public.DeleteLogFileMaintenanceDays();
                 // 試験結果フォルダチェック
                 if (!Directory.Exists(Public.XmlSystemInfo.SystemInfo.TestResultFileFolder)) Directory.CreateDirectory(Public.XmlSystemInfo.SystemInfo.TestResultFileFolder);
+                // パターンフォルダチェック
+                if (!Directory.Exists(Public.XmlSystemInfo.SystemInfo.PatternFileFolder)) Directory.CreateDirectory(Public.XmlSystemInfo.SystemInfo.PatternFileFolder);
                 // 電源情報テーブルのインスタンス化
                 m_TablePowerSupply = new TablePowerSupply();
                 // 電子負荷情報テーブルのインスタンス化

@@ -119,7 +119,11 @@ namespace OBTEVO.Tests
 					Public.XmlSystemInfo.SystemInfo.PatternFileFolder = fresh;
 					Public.XmlSystemInfo.SystemInfo.TempFileFolder = export;
 					Public.XmlSystemInfo.PowerSupplyInfo.PowerLimit.Voltage = 0;
-					Directory.CreateDirectory(fresh);
+				}
+				// A fresh install: no Pattern folder until the program starts.
+				Answering(f => Click(f, "OK"), () => form = new FormMain());
+				using (form)
+				{
 					Answering(f => Click(f, "OK"), () => Bench.Call(form, "buttonOption_Click", Bench.Get<Button>(form, "buttonOptionImportExportImport"), EventArgs.Empty));
 					foreach (string file in new[] { "Channel.CSV", "canCMD.xml", "001.CSV", "100.CSV" })
 						Assert.Equal(File.ReadAllText(patterns + "\\" + file), File.ReadAllText(fresh + "\\" + file));
