@@ -131,8 +131,8 @@ namespace OBTEVO
                             // Series 6 and 7 store list indices 0 to 2 as they are. Any other
                             // index leaves the previously stored interface in place. The branches
                             // below follow the same rule: series 2 and 3 accept 0 to 3, and series
-                            // 1, 4, 5, 8, 9 and 11 accept 0 to 4. A series that no branch names
-                            // keeps its old interface value.
+                            // 1, 4, 5, 8, 9 and 11 accept 0 to 4; series 10 (PHX) stores 0, or 2
+                            // for its only interface RS232C at index 1.
                             if (this.comboBoxDevicePowerSupplyInterface.SelectedIndex == 0)
                             {
                                 Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplyInterface = 0;
@@ -215,6 +215,18 @@ namespace OBTEVO
                             else if (this.comboBoxDevicePowerSupplyInterface.SelectedIndex == 4)
                             {
                                 Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplyInterface = 4;
+                            }
+                        }
+                        // PHX は、RS232C のみ（一覧の 1 番目を RS232C として格納）
+                        else if (Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplySeries == 10)
+                        {
+                            if (this.comboBoxDevicePowerSupplyInterface.SelectedIndex == 0)
+                            {
+                                Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplyInterface = 0;
+                            }
+                            else if (this.comboBoxDevicePowerSupplyInterface.SelectedIndex == 1)
+                            {
+                                Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplyInterface = 2;
                             }
                         }
 
@@ -694,6 +706,11 @@ namespace OBTEVO
                         {
                             intTmpPowerSupplyTesterInterface = 2;
                         }
+                    }
+                    // PHX は RS232C のみ（一覧の 1 番目）
+                    else if (this.comboBoxDevicePowerSupplySeries.SelectedIndex == System.Convert.ToInt32(TablePowerSupply.PowerSupplySeries.PHX) && this.comboBoxDevicePowerSupplyInterface.SelectedIndex == 1)
+                    {
+                        intTmpPowerSupplyTesterInterface = 2;
                     }
 
                     // プログラム内部で使用するポートID（0：電源 固定値）

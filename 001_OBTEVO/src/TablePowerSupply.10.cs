@@ -854,6 +854,8 @@ namespace OBTEVO
                     {
                         comboxDispPower.Items.Add("LAN");
                     }
+                    // PHX stores its only interface, RS232C, as 2; the list shows it at 1.
+                    if (Selectindex == 2) Selectindex = 1;
 
                     if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {

@@ -140,6 +140,19 @@ namespace OBTEVO.Tests
 			}
 		}
 
+		// PHX lists only RS232C: Update stores it as RS232C and it comes back after a restart.
+		[Fact]
+		public void PhxOnRs232cIsStoredAndComesBack()
+		{
+			using (var form = Open())
+				Choose(form, 10, 1, 1, 3, 1, 1);
+			using (var form = Open())
+			{
+				Assert.Equal((int)Public.Interface.RS232C, Public.XmlSystemInfo.PowerSupplyInfo.PowerSupplyInterface);
+				Assert.Equal("RS232C", Get<ComboBox>(form, "comboBoxDevicePowerSupplyInterface").Text);
+			}
+		}
+
 		[Fact]
 		public void UpdateWithoutAnInterfaceNamesItAndStoresNothing()
 		{
