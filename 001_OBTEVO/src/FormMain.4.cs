@@ -14,7 +14,7 @@ namespace OBTEVO
         // TableElectronicLoad に無い負荷シリーズ。装置画面に無い番号なので、その分岐は通らない
         private enum OtherElectronicLoadSeries { Solar = -1 }
         // 機種別レンジの機種番号＝LSG/PEL3K の機種（TableElectronicLoad.PEL3KModel）。電流レンジ一覧（DispComboBoxTableElectronicLoadRange）と同じ分け方：
-        // 1-3, 8-10 は L/M/H、4-7, 11-14 は M/H、15-16 は L/H。PEL2004 の機種（PEL2KModel）とレンジ一覧（L/H）には合わないので、これらの分岐は LSG で通る
+        // 1-3, 8-10 は L/M/H、4-7, 11-14 は M/H、15-16 は L/H。PEL2004 の機種（PEL2KModel）とレンジ一覧（L/H）には合わないので、これらの分岐は LSG で通る。PEL2002/PEL2004 はその後の L/H の分岐で通る
         private enum ElectronicLoadModel { PEL2021 = 1, PEL2022 = 2, PEL2023 = 3, PEL2041A = 4, PEL2041B = 5, PEL2041C = 6, PEL2042 = 7, PEL2031 = 8, PEL2032 = 9, PEL2033 = 10, PEL2051 = 11, PEL2052 = 12, PEL2053 = 13, PEL2054 = 14, PEL2061 = 15, PEL2062 = 16 }
 
         // EditStepMode ChargeParameter 업/다운 시 이벤트 처리.
@@ -119,7 +119,7 @@ namespace OBTEVO
                                 mod = Convert.ToDecimal(tElectronicLoadInfo.Range[Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadMasterSlave].H.VoltageResolution);
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2002 || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004)
                         {
                             if (comboBoxEditStepEditModeDischargeRangeVoltage.SelectedIndex == 0)
                             {
@@ -260,7 +260,7 @@ namespace OBTEVO
                             }
 
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2002 || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004 || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
                         {
                             if (comboBoxEditStepEditModeDischargeRangeCurrent.SelectedIndex == 0)
                             {
@@ -385,7 +385,7 @@ namespace OBTEVO
                                     break;
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2002 || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004 || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
                         {
                             if (comboBoxEditStepEditModeDischargeRangeCurrent.SelectedIndex == 0)
                             {
@@ -557,9 +557,9 @@ namespace OBTEVO
                                 }
                             }
                         }
-                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.LSG || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
+                        else if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2002 || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)ElectronicLoadSeries.PEL2004 || Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == (int)OtherElectronicLoadSeries.Solar)
                         {
-                            // LSG and Solar read only the CR resolution here. In CR10 mode mod
+                            // PEL2002, PEL2004 and Solar read only the CR resolution here. In CR10 mode mod
                             // stays 0.
                             if (radioButtonEditStepEditModeDischargeModeCR.Checked)
                             {

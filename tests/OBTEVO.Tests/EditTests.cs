@@ -183,6 +183,22 @@ namespace OBTEVO.Tests
 				}, load: load.Item1, loadModel: load.Item2);
 		}
 
+		// PEL2002 and PEL2004 round typed discharge values down to the step of the chosen range (H).
+		[Fact]
+		public void PelLoadsRoundToTheirRangeStep()
+		{
+			foreach (int load in new[] { 4, 5 })
+				With(f =>
+				{
+					Mode(f, "Discharge");
+					Mode(f, "DischargeModeCC");
+					Type(Num(f, "DischargeParameterCurrent"), "1.2345");
+					Assert.Equal(1.23m, Num(f, "DischargeParameterCurrent").Value);
+					Type(Num(f, "DischargeParameterVoltage"), "10.05");
+					Assert.Equal(10.04m, Num(f, "DischargeParameterVoltage").Value);
+				}, load: load, loadModel: 2);
+		}
+
 		// Only the supplies with a power setting (PSF, PSB2K) show the charge power, and their steps list it;
 		// the others' steps list voltage and current (PU).
 		[Fact]
