@@ -507,7 +507,8 @@ namespace OBTEVO
 
         private void btCAN_Stop_Click(object sender, EventArgs e)
         {
-
+            // A running send is stopped first; its next frame would start the channel again.
+            if (btCAN_Send.DialogResult == DialogResult.Yes) btCAN_Send_Click(btCAN_Send, e);
             btCAN_connect.Enabled = true;
             btCAN_Send.Enabled = false;
             btCAN_START.BackColor = Color.LightGray;

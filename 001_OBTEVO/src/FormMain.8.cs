@@ -630,9 +630,6 @@ namespace OBTEVO
                 // Clearing the current cell leaves no cell selected or in edit when the grid first
                 // shows.
                 dataGridViewTestMonitor.CurrentCell = null;
-
-                splitContainerCANZLG.Visible = false;
-                dataGridViewMixedTest.Visible= false;  
             }
             catch (Exception er)
             {

@@ -484,9 +484,9 @@ namespace OBTEVO
                 //CAN受信してたら停止
                 if (ZLGCANSet.mCan_Open)
                 {
-                    // The click handlers are reused here: the send handler runs first, while the
+                    // The click handlers are reused here: a running send is stopped first, while the
                     // device is still open, and then the connect handler closes the connection.
-                    this.btCAN_Send_Click(btCAN_Send, e); // txが動いていたら止める
+                    if (btCAN_Send.DialogResult == DialogResult.Yes) this.btCAN_Send_Click(btCAN_Send, e); // txが動いていたら止める
                     btCAN_connect_Click(btCAN_connect, e);
                 }
             }

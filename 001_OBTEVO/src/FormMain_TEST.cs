@@ -293,12 +293,11 @@ namespace OBTEVO
                 {
                     if (this.m_TestStatus == Public.TestStatus.On)
                     {
-                        // The CAN send handler runs before the CAN stop handler, and both run
-                        // before mStopTest. This happens only when the link is open; otherwise the
+                        // The CAN stop handler (which stops a running send) runs before
+                        // mStopTest. This happens only when the link is open; otherwise the
                         // test is stopped without touching CAN.
                         if (ZLGCANSet.mCan_Open == true)
                         {
-                            btCAN_Send_Click(btCAN_Send, new System.EventArgs());
                             btCAN_Stop_Click(btCAN_Stop, new System.EventArgs());
                         }
                         this.mStopTest();

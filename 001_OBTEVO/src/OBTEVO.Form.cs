@@ -698,8 +698,8 @@ namespace OBTEVO
 				case "tabPage3": //Rx
 					if (CanRxLogged || CanTxLogged) {
 						if (pauseRx < 0) {
-							// The lock is held while RxRAW is trimmed and rebound. Code that
-							// writes RxRAW must take the same lock for this to keep it out.
+							// The lock is held while RxRAW is trimmed and copied for the grid.
+							// Code that writes RxRAW must take the same lock for this to keep it out.
 							lock(m_RX)
 							{
 								dataGridViewLog_Rx.SuspendLayout();
@@ -708,7 +708,7 @@ namespace OBTEVO
 								if (CANBUS.ZLGCAN.RxRAW.Count > 4000) {
 									CANBUS.ZLGCAN.RxRAW.RemoveRange(0, 2000);
 								}
-								dataGridViewLog_Rx.DataSource = new BindingSource(CANBUS.ZLGCAN.RxRAW, null);
+								dataGridViewLog_Rx.DataSource = new BindingSource(CANBUS.ZLGCAN.RxRAW.ToList(), null);
 								int rowCount = dataGridViewLog_Rx.Rows.Count;
 								if (rowCount > 1) {
 									dataGridViewLog_Rx.CurrentCell = dataGridViewLog_Rx.Rows[rowCount - 1].Cells[0];
@@ -725,7 +725,7 @@ namespace OBTEVO
 								// Over 4000 entries, indices 2000 to 3999 are removed, keeping the
 								// first 2000 and anything past 4000. A count of 4100 leaves 2100.
 								if (CANBUS.ZLGCAN.TxRAW.Count > 4000) CANBUS.ZLGCAN.TxRAW.RemoveRange(2000, 2000);
-								dataGridViewLog_Tx.DataSource = new BindingSource(CANBUS.ZLGCAN.TxRAW, null);
+								dataGridViewLog_Tx.DataSource = new BindingSource(CANBUS.ZLGCAN.TxRAW.ToList(), null);
 								dataGridViewLog_Tx.ResumeLayout();
 								CanTxLogged = false;
 

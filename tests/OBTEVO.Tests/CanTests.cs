@@ -109,5 +109,85 @@ namespace OBTEVO.Tests
 			Click(form, "btCAN_Send_Click");
 			Disconnect(form);
 		}
+
+		// After another screen and back to Test, the CAN panel and the Status grid show as at start.
+		[Fact]
+		public void CanPanelAndStatusGridShowAfterReturningToTest()
+		{
+			Bench.Settings();
+			using (var form = new FormMain())
+			{
+				form.Show();
+				foreach (string screen in new[] { "toolStripButtonAnalysis", "toolStripButtonTest" })
+					Bench.Messages(() => Bench.Call(form, "toolStripButton_Click", Bench.Get<ToolStripButton>(form, screen), EventArgs.Empty));
+				var tabs = Bench.Get<TabControl>(form, "tabControl1");
+				tabs.SelectedTab = Bench.Get<TabPage>(form, "tabPage3");
+				Assert.True(Bench.Get<SplitContainer>(form, "splitContainerCANZLG").Visible);
+				tabs.SelectedTab = Bench.Get<TabPage>(form, "tabPage4");
+				Assert.True(Bench.Get<DataGridView>(form, "dataGridViewMixedTest").Visible);
+			}
+		}
+
+		// Loop Count 2 sends the whole list twice, then stops.
+		[Fact]
+		public void LoopCountTwoSendsTheListTwice()
+		{
+			Bench.Settings();
+			File.Delete(Path.Combine(Public.XmlSystemInfo.SystemInfo.PatternFileFolder, "canCMD.xml"));
+			var form = Connected();
+			Batch(form, 0x100, "01");
+			Batch(form, 0x200, "02");
+			Bench.Get<NumericUpDown>(form, "numericUpDownCycleCounts").Value = 2;
+			Click(form, "btCAN_Send_Click");
+			Wait(() => ZLGCAN.TxRAW.Count >= 4);
+			System.Threading.Thread.Sleep(1000);
+			Assert.Equal(4, ZLGCAN.TxRAW.Count);
+			Click(form, "btCAN_Send_Click");
+			Disconnect(form);
+		}
+
+		// Reset CAN stops a running send: no frame follows and the button reads Send again.
+		[Fact]
+		public void ResetCanStopsARunningSend()
+		{
+			var form = Connected();
+			Batch(form, 0x100, "01");
+			Click(form, "btCAN_Send_Click");
+			Wait(() => ZLGCAN.TxRAW.Count > 0);
+			Click(form, "btCAN_Stop_Click");
+			int sent = ZLGCAN.TxRAW.Count;
+			System.Threading.Thread.Sleep(1000);
+			Assert.Equal(sent, ZLGCAN.TxRAW.Count);
+			Assert.Equal(Localize.GetResourceString("Ctr Text DataSend"), Bench.Get<Button>(form, "btCAN_Send").Text);
+			Disconnect(form);
+		}
+
+		// Exit (answered OK) with CAN connected but not sending closes it without arming a send.
+		[Fact]
+		public void ExitLeavesAnIdleSendIdle()
+		{
+			var form = Connected();
+			var ok = new Timer { Interval = 100, Enabled = true };
+			ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
+				.ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
+			form.Close();
+			ok.Dispose();
+			Assert.Equal(DialogResult.No, Bench.Get<Button>(form, "btCAN_Send").DialogResult);
+		}
+
+		// During a long send the log grids hold what they show while the send thread logs more frames.
+		[Fact]
+		public void LogGridsKeepShowingFramesDuringALongSend()
+		{
+			var form = Connected();
+			Batch(form, 0x100, "01");
+			Click(form, "btCAN_Send_Click");
+			var grids = new[] { Bench.Get<DataGridView>(form, "dataGridViewLog_Tx"), Bench.Get<DataGridView>(form, "dataGridViewLog_Rx") };
+			Wait(() => grids.All(g => g.Rows.Count > 1));
+			foreach (var grid in grids)
+				foreach (object frame in (BindingSource)grid.DataSource) System.Threading.Thread.Sleep(300);
+			Click(form, "btCAN_Send_Click");
+			Disconnect(form);
+		}
 	}
 }

@@ -900,7 +900,7 @@ namespace CANBUS
 							// the thread waits PackListDelayTime in TxListRound.
 							if (TxLength <= 0)
 							{
-								rptCnt = CANTXPrc.RepeatCount; iTxIndex = 0;
+								iTxIndex = 0;
 								if (rptCnt == 0)
 								{
 									stage = CANTxStage.InterFrameTime;
@@ -962,7 +962,7 @@ namespace CANBUS
 							}
 							break;
 						case CANTxStage.TxListRound:
-							rptCnt = CANTXPrc.RepeatCount; iTxIndex = 0;
+							iTxIndex = 0;
 							if (CANTXPrc.InterUp) CANStage = CANTxStage.ListRoundTime;
 							break;
 						case CANTxStage.RstInterTime:
@@ -987,11 +987,9 @@ namespace CANBUS
 							}
 							else
 							{
-								// rptCnt was reloaded from RepeatCount in TxListRound, so
-								// RepeatCount 1 reaches zero here and ends in StandBy. With
-								// TxListRdy already cleared, the next InterFrameTime also returns
-								// to StandBy.
-								CANTXPrc.TxListRdy = false;
+								// rptCnt counts the rounds left, from RepeatCount in StandBy. The
+								// list is dropped only after the last one; a stop meanwhile stands.
+								if (rptCnt == 1) CANTXPrc.TxListRdy = false;
 
 								TxLength = TxSeqList.Count;
 								CanTxTimer.Interval = (double)CANTXPrc.FrameDelayTime;
