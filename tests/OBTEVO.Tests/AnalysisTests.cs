@@ -135,11 +135,10 @@ namespace OBTEVO.Tests
 				Directory.CreateDirectory(Results + "\\" + DateTime.Now.ToString("yyyy-MM-dd"));
 			}))
 			{
-				var texts = new List<string>();
 				DataGridView grid = null;
-				Answer(() => grid = Choose(form, Tree(form).Nodes.Cast<TreeNode>().ToArray()), f => { texts.Add(Message(f)); ClickOk(f); });
-				Assert.Contains(texts, t => t != null && t.Contains("Row : 2"));
-				Assert.DoesNotContain(texts, t => t != null && t.Contains("Object reference"));
+				var texts = Bench.Messages(() => grid = Choose(form, Tree(form).Nodes.Cast<TreeNode>().ToArray()));
+				Assert.Contains(texts, t => t.Contains("Row : 2"));
+				Assert.DoesNotContain(texts, t => t.Contains("Object reference"));
 				Assert.Equal(new object[] { "Ch-01-good.CSV" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FileName"].Value));
 			}
 		}

@@ -169,11 +169,7 @@ namespace OBTEVO.Tests
 		public void ExitLeavesAnIdleSendIdle()
 		{
 			var form = Connected();
-			var ok = new Timer { Interval = 100, Enabled = true };
-			ok.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()
-				.ForEach(f => f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick());
-			form.Close();
-			ok.Dispose();
+			Bench.Messages(form.Close, f => Bench.Click(f, "OK"));
 			Assert.Equal(DialogResult.No, Bench.Get<Button>(form, "btCAN_Send").DialogResult);
 		}
 
