@@ -167,8 +167,9 @@ namespace OBTEVO
 										this.dataGridViewTestMonitor["StepResult", row].Style.BackColor = Color.Green;
 										cellText = Localize.GetResourceString("Ctr Text On");
 										// This runs after the Test cell for the same row. A row
-										// whose test status is Off but whose step result is On
-										// therefore leaves glRunState as On.
+										// that ended before the others keeps step result On, and
+										// so counts as running, until the last update of the
+										// round brings it to Off.
 										this.glRunState = Public.TestStatus.On;
 									}
 								}

@@ -443,6 +443,9 @@ namespace OBTEVO
             try
             {
                 // 현재 DATAGRID에 로우(Row)와 컬럼(Column)이 있으면 비우기
+                // A Pattern cell still in edit is left first, as at the end of its edit (its choice is
+                // already taken); the grid can't be cleared under it.
+                if (dataGridViewTestMonitor.IsCurrentCellInEditMode && dataGridViewTestMonitor.CancelEdit()) dataGridViewTest_CellEndEdit(dataGridViewTestMonitor, null);
                 dataGridViewTestMonitor.Rows.Clear();
                 // Rows and columns are rebuilt from scratch on each call, so the pattern combo
                 // lists m_CsvPatternInfo as it stands at this call.
@@ -712,6 +715,9 @@ namespace OBTEVO
 
                 //ControlDevice.DEVICE_STATUS_INFO = 기기 상태 정보
                 ControlDevice.DEVICE_STATUS_INFO[] arrDeviceStatusInfo = new ControlDevice.DEVICE_STATUS_INFO[m_MonitorInfo.Length];
+                // Each step's Para Setup is made from the Edit step table as the Edit screen makes it; its own pattern is then put back.
+                string editNo = textBoxEditPatternEditNo.Text, editName = textBoxEditPatternEditName.Text;
+                decimal editRepeat = numericUpDownEditPatternEditRepeatCnt.Value;
 
                 // 채널에 따른 선택된 패턴, 경과시간, 테스트 상태 설정
                 for (int n = 0; n < arrDeviceStatusInfo.Length; n++)
@@ -727,6 +733,9 @@ namespace OBTEVO
                     if (m_MonitorInfo[n].PatternNo > 0)
                     {
                         int n_pattern = m_MonitorInfo[n].PatternNo - 1;
+                        mDisplayDataEditStepTable(m_CsvPatternInfo[n_pattern]);
+                        for (int k = 0; k < dataGridViewEditStepTable.RowCount; k++)
+                            m_CsvPatternInfo[n_pattern].StepInfo[k].ParameterInfo.OPSetup = string.Join(" ", Convert.ToString(dataGridViewEditStepTable["Parameter", k].Value).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries)) + " ";
                         arrDeviceStatusInfo[n].CsvPatternInfo = m_CsvPatternInfo[n_pattern];         // 모니터정보 하위패턴번호 [-1] & [반복 횟수]
                         if (Public.XmlSystemInfo.TestInfo.FullTestRound != 1)
                         {
@@ -765,6 +774,8 @@ namespace OBTEVO
                     arrDeviceStatusInfo[n].Voltage = 0;
                     arrDeviceStatusInfo[n].Current = 0;
                 }
+                if (m_EditCsvPatternInfo.StepInfo != null) mDisplayDataEditStepTable(m_EditCsvPatternInfo); else dataGridViewEditStepTable.Rows.Clear();
+                textBoxEditPatternEditNo.Text = editNo; textBoxEditPatternEditName.Text = editName; numericUpDownEditPatternEditRepeatCnt.Value = editRepeat;
                 // Index 0 always exists here, because an empty m_MonitorInfo leaves flag false and
                 // returns earlier. The loop count comes from the first entry only, after the
                 // FullTestRound multiplication.

@@ -26,6 +26,7 @@ namespace OBTEVO
                 glRunState = m_TestStatus;
                 toolStripMain.Enabled = true;
                 dataGridViewTestMonitor.Columns["PatternNo"].ReadOnly = false;
+                foreach (DataGridViewRow row in dataGridViewTestMonitor.Rows) row.Cells["PatternNo"].ReadOnly = false;
                 toolStripMenuItemTestMonitorPattern.Visible = true;
                 toolStripMenuItemTestMonitorTest.Visible = true;
                 timerTestDisplay.Enabled = false;
