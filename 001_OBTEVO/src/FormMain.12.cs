@@ -62,6 +62,8 @@ namespace OBTEVO
 					// below reports it.
 					checked
 					{
+						// The round runs while any row runs; rows that don't run leave it as it is.
+						this.glRunState = Public.TestStatus.Off;
 						for (int row = 0; row < MonitorInfo.Length; row++)
 						{
 							FormMain.MONITOR_INFO monitor = MonitorInfo[row];
@@ -109,11 +111,6 @@ namespace OBTEVO
 								case Public.TestStatus.Off:
 									this.dataGridViewTestMonitor["Test", row].Style.BackColor = Color.Gray;
 									cellText = Localize.GetResourceString("Ctr Text Off");
-									// glRunState is overwritten by each row in turn, so after the
-									// loop it reflects the last row that set it. Error rows leave
-									// it unchanged. With row 0 On and row 1 Off, the result is
-									// Off.
-									this.glRunState = Public.TestStatus.Off;
 									break;
 								case Public.TestStatus.On:
 									this.dataGridViewTestMonitor["Test", row].Style.BackColor = Color.DarkBlue;
@@ -167,10 +164,9 @@ namespace OBTEVO
 										this.dataGridViewTestMonitor["StepResult", row].Style.BackColor = Color.Green;
 										cellText = Localize.GetResourceString("Ctr Text On");
 										// This runs after the Test cell for the same row. A row
-										// that ended before the others keeps step result On, and
-										// so counts as running, until the last update of the
-										// round brings it to Off.
-										this.glRunState = Public.TestStatus.On;
+										// that ended keeps the On of its last step and is not
+										// running.
+										if (monitor.TestStatus != Public.TestStatus.Off) this.glRunState = Public.TestStatus.On;
 									}
 								}
 								else

@@ -39,12 +39,11 @@ namespace OBTEVO
                         // order.
                         for (int ChannelIdx = 0; ChannelIdx < m_MonitorInfo.Length; ChannelIdx++) 
                         {
-                            // A channel is processed when its status or step result changed since
-                            // the last update, or when it is in any state other than Off or Error;
-                            // so one final update is recorded on entering Off or Error, and the
-                            // last update with all channels idle also brings the step result of a
-                            // channel that ended earlier from On to Off.
-                            if (m_MonitorInfo[ChannelIdx].TestStatus != DeviceStatusInfo[ChannelIdx].TestStatus || m_MonitorInfo[ChannelIdx].StepResult != DeviceStatusInfo[ChannelIdx].StepResult || ((int)DeviceStatusInfo[ChannelIdx].TestStatus != (int)Public.TestStatus.Off &&
+                            // A channel is processed when its status changed since the last
+                            // update, or when it is in any state other than Off or Error; so one
+                            // final update is recorded on entering Off or Error, and later updates
+                            // in those states are skipped.
+                            if (m_MonitorInfo[ChannelIdx].TestStatus != DeviceStatusInfo[ChannelIdx].TestStatus || ((int)DeviceStatusInfo[ChannelIdx].TestStatus != (int)Public.TestStatus.Off &&
                                 DeviceStatusInfo[ChannelIdx].TestStatus != Public.TestStatus.Error))
                             {
                                 if (m_MonitorInfo[ChannelIdx].ChartInfo == null)
