@@ -444,8 +444,13 @@ namespace OBTEVO
             {
                 // 현재 DATAGRID에 로우(Row)와 컬럼(Column)이 있으면 비우기
                 // A Pattern cell still in edit is left first, as at the end of its edit (its choice is
-                // already taken); the grid can't be cleared under it.
-                if (dataGridViewTestMonitor.IsCurrentCellInEditMode && dataGridViewTestMonitor.CancelEdit()) dataGridViewTest_CellEndEdit(dataGridViewTestMonitor, null);
+                // already taken), from the focused grid; the grid can't be cleared under it.
+                if (dataGridViewTestMonitor.IsCurrentCellInEditMode)
+                {
+                    dataGridViewTestMonitor.Focus();
+                    dataGridViewTestMonitor.CancelEdit();
+                    dataGridViewTest_CellEndEdit(dataGridViewTestMonitor, null);
+                }
                 dataGridViewTestMonitor.Rows.Clear();
                 // Rows and columns are rebuilt from scratch on each call, so the pattern combo
                 // lists m_CsvPatternInfo as it stands at this call.
