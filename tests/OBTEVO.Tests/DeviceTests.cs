@@ -70,8 +70,8 @@ namespace OBTEVO.Tests
 			return form;
 		}
 
-		// Each series preselects its first model, fills the other lists and sets the limits to the
-		// model's maxima; the power limit is hidden for PS-A, PDS-A, PU and PU2U.
+		// Every series is listed (12 supplies to PSB1K, 6 loads), preselects its first model, fills the other
+		// lists and sets the limits to the model's maxima; the power limit is hidden for PS-A, PDS-A, PU and PU2U.
 		[Fact]
 		public void SeriesShowTheirListsAndLimits()
 		{
@@ -80,6 +80,7 @@ namespace OBTEVO.Tests
 				foreach (string device in new[] { "PowerSupply", "ElectronicLoad" })
 				{
 					var series = Get<ComboBox>(form, "comboBoxDevice" + device + "Series");
+					Assert.Equal(device == "PowerSupply" ? 12 : 6, series.Items.Count);
 					var limits = (device == "PowerSupply" ? new[] { "Voltage", "Current" } : new[] { "Voltage", "Current", "Power", "Resistance" })
 						.Select(l => Get<NumericUpDown>(form, "numericUpDownDevice" + device + "Limit" + l)).ToList();
 					for (int s = 1; s < series.Items.Count; s++)
