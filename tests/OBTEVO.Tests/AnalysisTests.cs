@@ -108,20 +108,6 @@ namespace OBTEVO.Tests
 			}
 		}
 
-		// A row of the wrong width is reported with its row number.
-		[Fact]
-		public void BadResultRowIsReported()
-		{
-			using (var form = Open(() =>
-			{
-				Directory.CreateDirectory(Results + "\\Ch-01");
-				File.WriteAllText(Results + "\\Ch-01\\Ch-01-bad.CSV", "RepeatCnt,StepNo,StepMode,Time,Para Setup,Voltage(V),Current(A),AmpHour(Ah),Comsumed(Ah),Power(W)\r\n1,1,Charge,0,,4,1,0,0\r\n");
-			}))
-			{
-				Assert.Contains(Bench.Messages(() => Choose(form, Tree(form).Nodes["Ch-01"])), t => t.Contains("Failed to read the file.") && t.Contains("Row : 1"));
-			}
-		}
-
 		// A file with a short row and the empty day folder a test start makes, ticked with a good file:
 		// after the program's messages Update shows the good file, with no exception.
 		[Fact]

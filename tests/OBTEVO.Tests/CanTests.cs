@@ -12,10 +12,11 @@ namespace OBTEVO.Tests
 	{
 		static void Click(FormMain form, string handler) { Bench.Call(form, handler, null, EventArgs.Empty); }
 
-		// Opens the main window on the CAN tab, connected (batch list read from canCMD.xml) and started.
-		static FormMain Connected()
+		// Opens the main window on the CAN tab, connected (batch list read from canCMD.xml, or none when fresh) and started.
+		static FormMain Connected(bool fresh = false)
 		{
 			Bench.Settings();
+			if (fresh) File.Delete(Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\canCMD.xml");
 			var form = new FormMain();
 			form.Show();
 			Bench.Get<TabControl>(form, "tabControl1").SelectedTab = Bench.Get<TabPage>(form, "tabPage3");
@@ -41,9 +42,7 @@ namespace OBTEVO.Tests
 		[Fact]
 		public void SentFramesReachTheTxAndRxLogsAndTheReceiveCsvAndTheBatchListIsKept()
 		{
-			Bench.Settings();
-			File.Delete(Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\canCMD.xml");
-			var form = Connected();
+			var form = Connected(true);
 			Batch(form, 0x123, "11 22 33");
 			Batch(form, 0x456, "AA BB");
 			Bench.Get<NumericUpDown>(form, "numericUpDownCycleCounts").Value = 1;
@@ -91,9 +90,7 @@ namespace OBTEVO.Tests
 		[Fact]
 		public void BadInputShowsTheMessageAndSendKeepsOnlyGoodEnabledRows()
 		{
-			Bench.Settings();
-			File.Delete(Public.XmlSystemInfo.SystemInfo.PatternFileFolder + "\\canCMD.xml");
-			var form = Connected();
+			var form = Connected(true);
 			var data = Bench.Get<TextBox>(form, "textBox_Data");
 			data.Text = "ZZ";
 			Assert.Single(Bench.Messages(() => Bench.Call(form, "textBox_Data_Leave", data, EventArgs.Empty)));
@@ -134,9 +131,7 @@ namespace OBTEVO.Tests
 		[Fact]
 		public void LoopCountTwoSendsTheListTwice()
 		{
-			Bench.Settings();
-			File.Delete(Path.Combine(Public.XmlSystemInfo.SystemInfo.PatternFileFolder, "canCMD.xml"));
-			var form = Connected();
+			var form = Connected(true);
 			Batch(form, 0x100, "01");
 			Batch(form, 0x200, "02");
 			Bench.Get<NumericUpDown>(form, "numericUpDownCycleCounts").Value = 2;

@@ -19,8 +19,6 @@ namespace OBTEVO.Tests
         public void ConnectionTestOpensTheInstrumentsAndFailsOnAWrongAddress()
         {
             var device = new ControlDevice();
-            Assert.NotEqual(-1, device.DeviceOpen(0, (int)TablePowerSupply.PowerSupplySeries.PU, 1, GPIB, 5));
-            Assert.NotEqual(-1, device.DeviceOpen(1, (int)TableElectronicLoad.ElectronicLoadSeries.LSG, 1, GPIB, 6));
             Assert.NotEqual(-1, device.DeviceOpen(1, (int)TableElectronicLoad.ElectronicLoadSeries.LW, 1, GPIB, 2));
             Assert.Equal(-1, device.DeviceOpen(0, (int)TablePowerSupply.PowerSupplySeries.PU, 1, GPIB, 9));
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -9,10 +8,6 @@ namespace OBTEVO.Tests
 	public class OptionTests
 	{
 		static string ConfigFile { get { return Public.gstrSystemFolderName + "\\OBTEVO.Config"; } }
-
-		static void Answering(Action<Form> answer, Action action) { Bench.Messages(action, answer); }
-
-		static void Click(Form form, string text) { Bench.Click(form, text); }
 
 		// Every option of the Option screen is written to OBTEVO.Config and shown again after a restart.
 		[Fact]
@@ -82,11 +77,11 @@ namespace OBTEVO.Tests
 			try
 			{
 				FormMain form = null;
-				Answering(f => Click(f, "OK"), () => form = new FormMain());
+				Bench.Messages(() => form = new FormMain(), f => Bench.Click(f, "OK"));
 				using (form)
 				{
 					string[] before = Directory.Exists(temp) ? Directory.GetDirectories(temp) : new string[0];
-					Answering(f => Click(f, "OK"), () => Bench.Call(form, "buttonOption_Click", Bench.Get<Button>(form, "buttonOptionImportExportExport"), EventArgs.Empty));
+					Bench.Messages(() => Bench.Call(form, "buttonOption_Click", Bench.Get<Button>(form, "buttonOptionImportExportExport"), EventArgs.Empty), f => Bench.Click(f, "OK"));
 					export = Assert.Single(System.Linq.Enumerable.Except(Directory.GetDirectories(temp), before));
 					Assert.Matches(@"\d{8}-\d{6}$", export);
 
@@ -95,10 +90,10 @@ namespace OBTEVO.Tests
 					Public.XmlSystemInfo.PowerSupplyInfo.PowerLimit.Voltage = 0;
 				}
 				// A fresh install: no Pattern folder until the program starts.
-				Answering(f => Click(f, "OK"), () => form = new FormMain());
+				Bench.Messages(() => form = new FormMain(), f => Bench.Click(f, "OK"));
 				using (form)
 				{
-					Answering(f => Click(f, "OK"), () => Bench.Call(form, "buttonOption_Click", Bench.Get<Button>(form, "buttonOptionImportExportImport"), EventArgs.Empty));
+					Bench.Messages(() => Bench.Call(form, "buttonOption_Click", Bench.Get<Button>(form, "buttonOptionImportExportImport"), EventArgs.Empty), f => Bench.Click(f, "OK"));
 					foreach (string file in new[] { "Channel.CSV", "canCMD.xml", "001.CSV", "100.CSV" })
 						Assert.Equal(File.ReadAllText(patterns + "\\" + file), File.ReadAllText(fresh + "\\" + file));
 					Assert.Equal(12f, Public.XmlSystemInfo.PowerSupplyInfo.PowerLimit.Voltage);
@@ -142,18 +137,18 @@ namespace OBTEVO.Tests
 					int tries = 0; bool stayedOpen = false;
 					Action<Form, string> login = (f, last) =>
 					{
-						if (!(f is FormPassword)) { Click(f, "OK"); return; }
+						if (!(f is FormPassword)) { Bench.Click(f, "OK"); return; }
 						if (tries++ > 0) stayedOpen = true;
 						Bench.Get<TextBox>(f, "textBoxPassword").Text = tries == 1 ? "bad" : last;
 						Bench.Get<Button>(f, tries == 1 || last == "pw" ? "buttonOK" : "buttonCancel").PerformClick();
 					};
-					Answering(f => login(f, "x"), () => Bench.Call(form, "toolStripMenuItem_Click", admin, EventArgs.Empty));
+					Bench.Messages(() => Bench.Call(form, "toolStripMenuItem_Click", admin, EventArgs.Empty), f => login(f, "x"));
 					Assert.True(stayedOpen);
 					Assert.Equal(0, Public.XmlSystemInfo.UserInfo.UserLevel);
 					Assert.False(edit.Available);
 
 					tries = 0; stayedOpen = false;
-					Answering(f => login(f, "pw"), () => Bench.Call(form, "toolStripMenuItem_Click", admin, EventArgs.Empty));
+					Bench.Messages(() => Bench.Call(form, "toolStripMenuItem_Click", admin, EventArgs.Empty), f => login(f, "pw"));
 					Assert.True(stayedOpen);
 					Assert.Equal(1, Public.XmlSystemInfo.UserInfo.UserLevel);
 					Assert.True(edit.Available);
