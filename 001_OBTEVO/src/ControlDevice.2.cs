@@ -1424,11 +1424,9 @@ namespace OBTEVO
 								{
 									// Judgment of step change
 									blnStepChange = false;
-									// A step change within the first pass of a pattern at step 1
-									// skips the comparison. In that case oldStepInfo and
-									// newStepInfo keep whatever values they had from an earlier
-									// channel or pass.
-									if (m_DeviceStatusInfo[i].StepNo > 1 || m_DeviceStatusInfo[i].RepeatCnt > 1)
+									// The comparison runs whenever the previous pass recorded a
+									// step, including a restart to step 1.
+									if (ptDeviceStatus[i].StepNo > 0)
 									{
 										// If you move to the step of start of more than a start step
 										oldStepInfo = ptDeviceStatus[i].CsvPatternInfo.StepInfo[ptDeviceStatus[i].StepNo - 1];
@@ -1717,9 +1715,9 @@ namespace OBTEVO
 							}
 							//End of step change block
 
-							if (blnChange)
+							if (blnChange || !m_blnStartFlg)
 							{
-								// At change of value
+								// At change of value, or after the first pass with no channel On
 								if (!m_blnStartFlg)
 								{
 									// At start, acquisition cycle time begins monitoring
