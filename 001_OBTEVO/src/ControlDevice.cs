@@ -2469,24 +2469,27 @@ namespace OBTEVO
                                 befStep = buffDeviceStatusInfo[i].CsvPatternInfo.StepInfo[buffDeviceStatusInfo[i].StepNo - 1];
                                 stepData = m_DeviceStatusInfo[i].CsvPatternInfo.StepInfo[m_DeviceStatusInfo[i].StepNo - 1];
                                 // エラー時は前ステップの出力を停止
-                                if (m_DeviceStatusInfo[i].TestStatus == Public.TestStatus.Error)
+                                if (m_DeviceStatusInfo[i].TestStatus == Public.TestStatus.Error || m_DeviceStatusInfo[i].TestStatus == Public.TestStatus.Off)
                                 {
-                                    // A change to Error switches off the output the previous step
-                                    // used: the supply after charging, the load after discharging.
+                                    // A change to Error or Off switches off the output the previous
+                                    // step used: the supply after charging, the load after
+                                    // discharging. After a rest step both outputs are already off.
                                     if (befStep.StepMode == 1)
                                     {
                                         // 充電
                                         dvHandle = m_DeviceStatusInfo[i].PowerSupplyDeviceHandle;
                                         chn = m_DeviceStatusInfo[i].CsvChannelInfo.PowerSupplyChannel;
+                                        // 出力処理
+                                        m_ControlRegulation.DeviceSetOnOff(dvHandle, chn, 0);
                                     }
                                     else if (befStep.StepMode == 2)
                                     {
                                         // 放電
                                         dvHandle = m_DeviceStatusInfo[i].ElectronicLoadDeviceHandle;
                                         chn = m_DeviceStatusInfo[i].CsvChannelInfo.ElectronicLoadChannel;
+                                        // 出力処理
+                                        m_ControlRegulation.DeviceSetOnOff(dvHandle, chn, 0);
                                     }
-                                    // 出力処理
-                                    m_ControlRegulation.DeviceSetOnOff(dvHandle, chn, 0);
                                 }
 
                                 // On or Failed reprograms the present step from scratch, as in the
@@ -3013,10 +3016,10 @@ namespace OBTEVO
                                     (m_DeviceStatusInfo[i].StepNo != 0))
                             {
                                 // stpchg decides whether the previous step's output is switched
-                                // off before the new step is programmed. It is worked out only
-                                // when the channel is not at step 1 of pass 1.
+                                // off before the new step is programmed. It is worked out whenever
+                                // the previous pass recorded a step, including a restart to step 1.
                                 bool stpchg = false;
-                                if (m_DeviceStatusInfo[i].StepNo > 1 || m_DeviceStatusInfo[i].RepeatCnt > 1)
+                                if (buffDeviceStatusInfo[i].StepNo > 0)
                                 {
                                     befStep = buffDeviceStatusInfo[i].CsvPatternInfo.StepInfo[buffDeviceStatusInfo[i].StepNo - 1];
                                     stepData = m_DeviceStatusInfo[i].CsvPatternInfo.StepInfo[m_DeviceStatusInfo[i].StepNo - 1];
