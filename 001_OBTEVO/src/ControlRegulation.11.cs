@@ -391,6 +391,7 @@ namespace OBTEVO
                                 {
                                     DeviceClose(DeviceID);
                                     m_DeviceHandle[DeviceID].Type = -1;
+                                    iRet = -1;
                                 }
                             }
                             else if (Interface == Convert.ToInt32(Public.Interface.LAN))
@@ -472,6 +473,7 @@ namespace OBTEVO
                                 {
                                     DeviceClose(DeviceID);
                                     m_DeviceHandle[DeviceID].Type = -1;
+                                    iRet = -1;
                                 }
                             }
                             else if (Interface == Convert.ToInt32(Public.Interface.LAN))
@@ -483,8 +485,12 @@ namespace OBTEVO
                         {
                             if (Interface == Convert.ToInt32(Public.Interface.RS232C))
                             {
-                                // In this branch an existing Serial on a reused slot is not closed
-                                // before the new port is created, unlike series 1 to 3.
+                                // A reused slot may still hold an open port, so it is closed
+                                // before the new port is created, as in series 1 to 3.
+                                if (m_DeviceHandle[DeviceID].Serial != null)
+                                {
+                                    m_DeviceHandle[DeviceID].Serial.Close();
+                                }
                                 m_DeviceHandle[DeviceID].Serial = new SerialPort();
 
                                 m_DeviceHandle[DeviceID].Serial.PortName = "COM" + m_DeviceHandle[DeviceID].PcAddress;
@@ -548,6 +554,7 @@ namespace OBTEVO
                                 {
                                     DeviceClose(DeviceID);
                                     m_DeviceHandle[DeviceID].Type = -1;
+                                    iRet = -1;
                                 }
                             }
                             else if (Interface == Convert.ToInt32(Public.Interface.LAN))
@@ -712,6 +719,7 @@ namespace OBTEVO
                                 {
                                     DeviceClose(DeviceID);
                                     m_DeviceHandle[DeviceID].Type = -1;
+                                    iRet = -1;
                                 }
                             }
                             else if (Interface == Convert.ToInt32(Public.Interface.LAN))
@@ -1292,7 +1300,7 @@ namespace OBTEVO
                         // "##0.00" always gives two decimals and at least one integer digit. For
                         // example, 5 gives "5.00", 12.345 gives "12.35", and 0.004 gives "0.00",
                         // so anything smaller than 0.005 is sent as zero.
-                        WriteData += SetValue.ToString("##0.00");
+                        WriteData += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 
                         iRet = mDeviceWrite(DeviceID, WriteData);
                         Thread.Sleep(50);
@@ -1353,7 +1361,7 @@ namespace OBTEVO
                         {
                             return -1;
                         }
-                        WriteData += SetValue.ToString("##0.00");
+                        WriteData += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 
                         iRet = mDeviceWrite(DeviceID, WriteData);
                     }
@@ -1374,7 +1382,7 @@ namespace OBTEVO
                         {
                             return -1;
                         }
-                        WriteData += SetValue.ToString("##0.00");
+                        WriteData += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
                         iRet = mDeviceWrite(DeviceID, WriteData);
                     }
                     else if (m_DeviceHandle[DeviceID].Series == 4)
@@ -1392,7 +1400,7 @@ namespace OBTEVO
                         {
                             return -1;
                         }
-                        WriteData += SetValue.ToString("##0.00");
+                        WriteData += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
                         iRet = mDeviceWrite(DeviceID, WriteData);
                     }
                 }
@@ -1536,7 +1544,7 @@ namespace OBTEVO
                         // the value appended with two decimals.
                         if (ValueType != 4)
                         {
-                            WriteData += SetValue.ToString("##0.00");
+                            WriteData += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
                         }
                         iRet = mDeviceWrite(DeviceID, WriteData);
                     }
