@@ -45,7 +45,7 @@ namespace OBTEVO
 
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.00");
+							str += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 							// The same command is written twice, 50 ms apart. num keeps only the
 							// second write's result.
 							num = mDeviceWrite(DeviceID, str);
@@ -98,7 +98,7 @@ namespace OBTEVO
 								return -1;
 							// "##0.00" keeps two decimals, so 3.14159 is sent as "3.14". Series 1,
 							// 5, 8 and 11 use three decimals instead.
-							str += SetValue.ToString("##0.00");
+							str += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 							System.Threading.Thread.Sleep(50);
 						}
@@ -110,7 +110,7 @@ namespace OBTEVO
 								str = "AMP ";
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.00");
+							str += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 						else if (m_DeviceHandle[DeviceID].Series == 4)
@@ -121,7 +121,7 @@ namespace OBTEVO
 								str = "AMP ";
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.00");
+							str += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 						else if ((m_DeviceHandle[DeviceID].Series == 1) | (m_DeviceHandle[DeviceID].Series == 11))
@@ -132,7 +132,7 @@ namespace OBTEVO
 								str = ":CURR ";
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.000");
+							str += SetValue.ToString("##0.000", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 						else if (m_DeviceHandle[DeviceID].Series == 8)
@@ -143,7 +143,7 @@ namespace OBTEVO
 								str = ":CURR ";
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.000");
+							str += SetValue.ToString("##0.000", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 						else if (m_DeviceHandle[DeviceID].Series == 9)
@@ -186,7 +186,7 @@ namespace OBTEVO
 
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.00");
+							str += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 						else if (m_DeviceHandle[DeviceID].Series == 5)
@@ -197,7 +197,7 @@ namespace OBTEVO
 								str = ":CURR ";
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.000");
+							str += SetValue.ToString("##0.000", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 						else if (m_DeviceHandle[DeviceID].Series == 10)
@@ -208,7 +208,7 @@ namespace OBTEVO
 								str = ":CURR ";
 							if (str == "")
 								return -1;
-							str += SetValue.ToString("##0.00");
+							str += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 					}
@@ -306,7 +306,7 @@ namespace OBTEVO
 							if (str == "")
 								return -1;
 							if (ValueType != 4)
-								str += SetValue.ToString("##0.00");
+								str += SetValue.ToString("##0.00", System.Globalization.CultureInfo.InvariantCulture);
 							num = mDeviceWrite(DeviceID, str);
 						}
 						else if (m_DeviceHandle[DeviceID].Series == 3)
@@ -340,7 +340,7 @@ namespace OBTEVO
 							if (ValueType != 4)
 							{
 								// Loads get four decimals, so 0.12345 is sent as "0.1235".
-								str += SetValue.ToString("##0.0000");
+								str += SetValue.ToString("##0.0000", System.Globalization.CultureInfo.InvariantCulture);
 							}
 							num = mDeviceWrite(DeviceID, str);
 						}
@@ -376,7 +376,7 @@ namespace OBTEVO
 								return -1;
 							if (ValueType != 4)
 							{
-								str += SetValue.ToString("##0.0000");
+								str += SetValue.ToString("##0.0000", System.Globalization.CultureInfo.InvariantCulture);
 							}
 							num = mDeviceWrite(DeviceID, str);
 						}
@@ -444,7 +444,7 @@ namespace OBTEVO
 
 				if (ValueType != 4)
 				{
-					str += SetValue.ToString("##0.0000");
+					str += SetValue.ToString("##0.0000", System.Globalization.CultureInfo.InvariantCulture);
 				}
 				num = mDeviceWrite(DeviceID, ch_str + str);
 				
