@@ -99,9 +99,9 @@ namespace OBTEVO
 							switch (ControlRegulation.m_DeviceHandle[DeviceID].Series)
 							{
 							case 1:
-								// RS232C is matched here first, so the USB-or-RS232C branch below
-								// is only reached for USB.
-								if (ControlRegulation.m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.RS232C)
+								// LAN has no off command for this series and returns -1 without a
+								// driver call.
+								if (ControlRegulation.m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.LAN)
 								{
 									num = -1;
 								}
@@ -137,8 +137,8 @@ namespace OBTEVO
 								{
 									num = -1;
 								}
-								// This log entry is written for every interface, including RS232C
-								// and LAN, where nothing was sent.
+								// This log entry is written for every interface, including LAN, where
+								// nothing was sent.
 								this.mWriteLog("Write Device", string.Concat(new string[]
 								{
 									"Device\tID:",
