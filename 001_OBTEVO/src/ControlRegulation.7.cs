@@ -140,6 +140,7 @@ namespace OBTEVO
                                     else if (m_DeviceHandle[nDeviceNo].InterfaceType == Public.Interface.USB)
                                     {
                                         DeviceValue = Public.FuncResultFail;
+                                        continue;
                                     }
                                     else if (m_DeviceHandle[nDeviceNo].InterfaceType == Public.Interface.LAN)
                                     {
@@ -406,7 +407,7 @@ namespace OBTEVO
 
                             if (m_DeviceHandle[nDeviceNo].Type == (int)OBTEVO.INST_TYPE.PSY)
                             {
-                                if (m_DeviceHandle[nDeviceNo].Series == (int)SERIES.PLZ_XD || m_DeviceHandle[nDeviceNo].Series == (int)SERIES.PLZ_XH)
+                                if ((m_DeviceHandle[nDeviceNo].Series == (int)SERIES.PLZ_XD || m_DeviceHandle[nDeviceNo].Series == (int)SERIES.PLZ_XH) && m_DeviceHandle[nDeviceNo].InterfaceType != Public.Interface.USB)
                                 {//get Current
                                     DeviceValue = mDeviceRead(nDeviceNo, ref sCommand);
                                     if (DeviceValue > 0)
