@@ -57,7 +57,9 @@ namespace OBTEVO
                                 nRet = -1;
                             }
 
-                            nRet = mDeviceWrite(DeviceID, szCmd);
+                            if ((m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.RS232C) ||
+                                (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.GP_IB))
+                                nRet = mDeviceWrite(DeviceID, szCmd);
                         }
                         else if (m_DeviceHandle[DeviceID].Series == 2)
                         {
@@ -198,7 +200,9 @@ namespace OBTEVO
                             (m_DeviceHandle[DeviceID].Series == 7))
                         {
                             // After this read, szCmd holds the reply instead of the command.
-                            nRet = mDeviceRead(DeviceID, ref szCmd);
+                            if ((m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.RS232C) ||
+                                (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.GP_IB))
+                                nRet = mDeviceRead(DeviceID, ref szCmd);
                             // Only a positive read result is parsed; zero or a negative result
                             // leaves GetStatus at 0.
                             if (nRet > 0)
@@ -354,11 +358,10 @@ namespace OBTEVO
             {
                 int nRet = -1;
                 string szCmd = "";
-                // DEVICE_GROUP has to be a value type, because the five elements are never
-                // constructed and their fields are used directly. Five groups let one device be
-                // listed at most five times. A sixth entry for the same device finds no group,
-                // gets no query, and its GetStatus slot is not reset.
-                DEVICE_GROUP[] DeviceGroup = new DEVICE_GROUP[5];
+                // DEVICE_GROUP has to be a value type, because the elements are never
+                // constructed and their fields are used directly. There is a group for each
+                // entry, so every entry finds one, however often its device is listed.
+                DEVICE_GROUP[] DeviceGroup = new DEVICE_GROUP[DeviceID.Length];
                 bool New = false;
 
                 lock (m_DeviceLock)
@@ -463,7 +466,9 @@ namespace OBTEVO
                                                 nRet = -1;
                                             }
 
-                                            nRet = mDeviceWrite(did, szCmd);
+                                            if ((m_DeviceHandle[did].InterfaceType == Public.Interface.RS232C) ||
+                                                (m_DeviceHandle[did].InterfaceType == Public.Interface.GP_IB))
+                                                nRet = mDeviceWrite(did, szCmd);
                                         }
                                         else if (m_DeviceHandle[did].Series == 2)
                                         {
@@ -608,7 +613,11 @@ namespace OBTEVO
                                         if ((m_DeviceHandle[did].Series == 6) ||
                                             (m_DeviceHandle[did].Series == 7))
                                         {
-                                            nRet = mDeviceRead(did, ref szCmd);
+                                            if ((m_DeviceHandle[did].InterfaceType == Public.Interface.RS232C) ||
+                                                (m_DeviceHandle[did].InterfaceType == Public.Interface.GP_IB))
+                                                nRet = mDeviceRead(did, ref szCmd);
+                                            else
+                                                nRet = -1;
                                             if (nRet > 0)
                                             {
                                                 if (Convert.ToInt32(szCmd) != 0) GetStatus[DeviceGroup[i].DataNo[j]] = -1;
@@ -722,7 +731,7 @@ namespace OBTEVO
                                             if (nRet > 0)
                                             {
                                                 Int16 i16 = Convert.ToInt16(szCmd);
-                                                if ((i16 & (2172)) != 0) GetStatus[DeviceGroup[i].DataNo[j]] = -1;
+                                                if ((i16 & (2175)) != 0) GetStatus[DeviceGroup[i].DataNo[j]] = -1;
                                             }
                                         }
                                     }
