@@ -23,11 +23,9 @@ namespace OBTEVO
                 int ID = 0;
                 String str = "";
                 String[] sp;
-                // Up to five passes. A pass holds each device at most once, so a device listed
-                // twice has its second entry moved to the next pass. A device listed more than
-                // five times has its extra entries dropped, and their GetStatus slots are never
-                // written.
-                DEVICE_GROUP[] tGroup = new DEVICE_GROUP[5] ;
+                // One pass per entry at most. A pass holds each device at most once, so a device
+                // listed twice has its second entry moved to the next pass.
+                DEVICE_GROUP[] tGroup = new DEVICE_GROUP[DeviceID.Length] ;
                 bool flag = false;
 
                 // The lock spans every write and read of all passes, so commands from other
@@ -124,7 +122,8 @@ namespace OBTEVO
                                     else if (m_DeviceHandle[ID].InterfaceType == Public.Interface.LAN)
                                         result = -1;
 
-                                    result = mDeviceWrite(ID, str);
+                                    if ((m_DeviceHandle[ID].InterfaceType == Public.Interface.RS232C) || (m_DeviceHandle[ID].InterfaceType == Public.Interface.GP_IB))
+                                        result = mDeviceWrite(ID, str);
                                 }
                                 else if (m_DeviceHandle[ID].Series == 2) // PEL-500
                                 {
@@ -269,7 +268,7 @@ namespace OBTEVO
                             ID = tGroup[n].DeviceHandle[i];
                             if (m_DeviceHandle[ID].Type == 0)
                             {
-                                if ((m_DeviceHandle[ID].Series == 6) || (m_DeviceHandle[ID].Series == 7))
+                                if (((m_DeviceHandle[ID].Series == 6) || (m_DeviceHandle[ID].Series == 7)) && ((m_DeviceHandle[ID].InterfaceType == Public.Interface.RS232C) || (m_DeviceHandle[ID].InterfaceType == Public.Interface.GP_IB)))
                                 {
                                     result = mDeviceRead(ID, ref str);
                                     if (result > 0)
@@ -466,7 +465,8 @@ namespace OBTEVO
                             else if (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.LAN)
                                 result = -1;
 
-                            result = mDeviceWrite(DeviceID, str);
+                            if ((m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.RS232C) || (m_DeviceHandle[DeviceID].InterfaceType == Public.Interface.GP_IB))
+                                result = mDeviceWrite(DeviceID, str);
                         }
                         else if ((m_DeviceHandle[DeviceID].Series == 2)) // PEL-500
                         {
