@@ -32,7 +32,7 @@ namespace OBTEVO
                 //デバイスハンドル(ID)を保存するのに使用
                 Int32 idx = 0;
                 //デバイスの情報をまとめている構造体の配列を作成
-                DEVICE_GROUP[] group = new DEVICE_GROUP[5];
+                DEVICE_GROUP[] group = new DEVICE_GROUP[DeviceID.Length];
                 //配列group内の要素に追加するかを判定する
                 bool flg = false;
                 //電圧値の比較に使用する値
@@ -105,10 +105,8 @@ namespace OBTEVO
                             // Each entry goes into the first group that does not yet hold its
                             // device ID, and the break below ends the search there. Example:
                             // DeviceID {0, 0, 1} with ch {1, 2, 1} gives group 0 = devices {0, 1}
-                            // with DataNo {0, 2}, and group 1 = device {0} with DataNo {1}. With
-                            // five groups a device can appear at most five times. A sixth entry
-                            // for the same device fits no group, is never queried, and keeps the
-                            // zeros and Status 0 set above.
+                            // with DataNo {0, 2}, and group 1 = device {0} with DataNo {1}. There
+                            // is a group for each entry, so every entry finds one.
                             if (flg)
                             {
                                 //新しく要素を作成する
@@ -204,12 +202,16 @@ namespace OBTEVO
                                                 {
                                                     //USBに対応していないのでエラー値を設定
                                                     iErr = -1;
+                                                    Status[group[i].DataNo[j]] = -1;
+                                                    break;
                                                 }
                                                 //もし、配列m_DeviceHandleのInterfaceTypeがLAN(3)だったら
                                                 else if (m_DeviceHandle[idx].InterfaceType == Public.Interface.LAN)
                                                 {
                                                     //LANに対応していないのでエラー値を設定
                                                     iErr = -1;
+                                                    Status[group[i].DataNo[j]] = -1;
+                                                    break;
                                                 }
 
                                                 //機器にコマンドを送信する
@@ -584,6 +586,11 @@ namespace OBTEVO
                                             {
                                                 //Statusを失敗(-1)にしておく
                                                 Status[group[i].DataNo[j]] = -1;
+                                                //USB、LANは対応していないので受信しない
+                                                if (m_DeviceHandle[idx].InterfaceType == Public.Interface.USB || m_DeviceHandle[idx].InterfaceType == Public.Interface.LAN)
+                                                {
+                                                    break;
+                                                }
                                                 //機器から応答を受信する
                                                 iErr = mDeviceRead(idx, ref sCommand);
                                                 // An iErr above 0 means characters were received.
