@@ -298,6 +298,7 @@ namespace OBTEVO
                                     // æ©Ÿç¨®åæƒ…å ±å–å¾—å¤±æ•—
                                     DeviceClose(DeviceNo);
                                     m_DeviceHandle[DeviceNo].Type = -1;     // ãƒ‡ãƒã‚¤ã‚¹IDé–‹æ”¾
+                                    ResultDeviceNo = -1;
                                 }
                             }
                             else if (Interface == (int)CommonConst.DEVICE_SERIAL_INTERFACE.LAN)
@@ -468,6 +469,7 @@ namespace OBTEVO
                                     // æ©Ÿç¨®åæƒ…å ±å–å¾—å¤±æ•—
                                     DeviceClose(DeviceNo);
                                     m_DeviceHandle[DeviceNo].Type = -1;     // ãƒ‡ãƒã‚¤ã‚¹IDé–‹æ”¾
+                                    ResultDeviceNo = -1;
                                 }
                             }
                             else if (Interface == (int)CommonConst.DEVICE_SERIAL_INTERFACE.LAN)
@@ -550,6 +552,7 @@ namespace OBTEVO
                                     // æ©Ÿç¨®åæƒ…å ±å–å¾—å¤±æ•—
                                     DeviceClose(DeviceNo);
                                     m_DeviceHandle[DeviceNo].Type = -1;     // ãƒ‡ãƒã‚¤ã‚¹IDé–‹æ”¾
+                                    ResultDeviceNo = -1;
                                 }
                             }
                             else if (Interface == (int)CommonConst.DEVICE_SERIAL_INTERFACE.LAN)
@@ -1132,6 +1135,7 @@ namespace OBTEVO
                                 {
                                     DeviceClose(DeviceNo);
                                     m_DeviceHandle[DeviceNo].Type = -1;
+                                    ResultDeviceNo = -1;
                                 }
                             }
                             else if (Interface == (int)CommonConst.DEVICE_SERIAL_INTERFACE.LAN)
