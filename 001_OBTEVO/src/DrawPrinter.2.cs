@@ -459,7 +459,7 @@ namespace OBTEVO
                         m_DrawControl[i].DrawToBitmap(bmp, new Rectangle(0, 0, m_DrawControl[i].Size.Width, m_DrawControl[i].Size.Height));
                         if (m_DrawControlPosition[i].Width == 0)
                         {
-                            if (intWorkLeft2 < Convert.ToInt32(rect.Width * m_DrawControl[i].Size.Width / 100))
+                            if (intWorkLeft2 < m_DrawControl[i].Size.Width)
                             {
                                 intWorkW = intWorkLeft2;
                             }
@@ -474,7 +474,7 @@ namespace OBTEVO
                         }
                         if (m_DrawControlPosition[i].Height == 0)
                         {
-                            if (intWorkTop2 < Convert.ToInt32(rect.Width * m_DrawControl[i].Size.Height / 100))
+                            if (intWorkTop2 < m_DrawControl[i].Size.Height)
                             {
                                 intWorkH = intWorkTop2;
                             }
@@ -565,7 +565,7 @@ namespace OBTEVO
                             intWorkTop3 += (int)m_DrawStringFont[i].GetHeight(e.Graphics);
                         }
                     }
-                    else if (intWorkTop3 > rect.Bottom)
+                    else if (intWorkTop3 > rect.Height)
                     {
                         blnNext = true;
                     }
@@ -576,7 +576,7 @@ namespace OBTEVO
                 int intWorkY = rect.Top + Convert.ToInt32(rect.Height * m_DrawChartPosition.StartY / 100) - rect.Height * m_intPageCount;
                 // Rows are one unit taller than the font height, and the text is drawn one unit
                 // below the row's top.
-                int intWorkH2 = (int)m_DrawChartFont.GetHeight(e.Graphics) + 1;
+                int intWorkH2 = m_DrawChartFont == null ? 0 : (int)m_DrawChartFont.GetHeight(e.Graphics) + 1;
                 Pen pPen = new Pen(Color.Black, 1f);
                 Rectangle rWork = new Rectangle();
                 //Chart描画
