@@ -403,7 +403,7 @@ namespace OBTEVO
                         // is a percentage of the area.
                         if (m_DrawControlPosition[intLoopCnt].Width == 0)
                         {
-                            if (intPictRestW < Convert.ToInt32(pr.Width * m_DrawControl[intLoopCnt].Size.Width / 100))
+                            if (intPictRestW < m_DrawControl[intLoopCnt].Size.Width)
                             {
                                 fltWidth = intPictRestW;
                             }
@@ -418,7 +418,7 @@ namespace OBTEVO
                         }
                         if (m_DrawControlPosition[intLoopCnt].Height == 0)
                         {
-                            if (intPictRestH < Convert.ToInt32(pr.Height * m_DrawControl[intLoopCnt].Size.Height / 100))
+                            if (intPictRestH < m_DrawControl[intLoopCnt].Size.Height)
                             {
                                 fltHeight = intPictRestH;
                             }
@@ -497,7 +497,7 @@ namespace OBTEVO
                             intStringStartY += (int)m_DrawStringFont[intLoopCnt].GetHeight(e.Graphics);
                         }
                     }
-                    else if (intStringStartY > pr.Bottom)
+                    else if (intStringStartY > pr.Height)
                     {
                         blnPrintEndFlg = true;
                     }
@@ -508,7 +508,7 @@ namespace OBTEVO
                 int intChartStartY = pr.Top + Convert.ToInt32(pr.Height * m_DrawChartPosition.StartY / 100) - pr.Height * m_intPageCount;
                 // One unit is added to the font height so that text drawn 1 below the row's top
                 // stays inside its border.
-                int intChartHeight = (int)m_DrawChartFont.GetHeight(e.Graphics) + 1;
+                int intChartHeight = m_DrawChartFont == null ? 0 : (int)m_DrawChartFont.GetHeight(e.Graphics) + 1;
                 Pen drawPen = new Pen(System.Drawing.Color.Black,1f);
                 Rectangle drawRect = new Rectangle();
 
@@ -618,6 +618,8 @@ namespace OBTEVO
             }
             catch
             {
+                e.HasMorePages = false;
+                m_intPageCount = 0;
             }
             finally
             {
