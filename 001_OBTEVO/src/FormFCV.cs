@@ -71,6 +71,7 @@ namespace OBTEVO
 		{
 			try
 			{
+				this.Dispose();
 			}
 			catch (System.Exception e)
 			{
