@@ -568,7 +568,7 @@ namespace OBTEVO
                                                 parameter.RangeCurrent,
                                                 parameter.RangeVoltage);
 
-                                            dataGridViewTestMonitor["Parameter", i].Value = string.Format("{0}{1:#0.000}Ω", dataGridViewTestMonitor["parameter", i].Value, parameter.Current);
+                                            dataGridViewTestMonitor["Parameter", i].Value = string.Format("{0}{1:#0.000}Ω", dataGridViewTestMonitor["parameter", i].Value, parameter.Resistance);
                                         }
                                     }
                                     else if (MonitorInfoTemp.DischargeMode == Public.DischargeMode.DischargeCRx10) // module
@@ -661,6 +661,10 @@ namespace OBTEVO
                                                 Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadModel,
                                                 parameter.RangeCurrent,
                                                 parameter.RangeVoltage);
+                                        }
+                                        else
+                                        {
+                                            dataGridViewTestMonitor["Parameter", i].Value = "";
                                         }
 
                                         // The voltage setpoint is appended to whatever prefix is
@@ -778,7 +782,9 @@ namespace OBTEVO
                                         // The load series values are distinct, so at most one of
                                         // this block and the series 2 block above writes the
                                         // prefix.
-                                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 3)
+                                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 3 || 
+                                            Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 4 || 
+                                            Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 5)
                                         {
                                             dataGridViewTestMonitor["parameter", i].Value = composeELoadSetup(
                                                 MonitorInfoTemp.DischargeMode,
@@ -847,6 +853,7 @@ namespace OBTEVO
                                         {
                                             if (m_CsvPatternInfo[MonitorInfoTemp.PatternNo - 1].StepInfo[MonitorInfoTemp.StepNo - 1].ParameterInfo.RangeCurrent == 0) // Auto
                                             {
+                                                dataGridViewTestMonitor["Parameter", i].Value = "-, ";
                                             }
                                             else if (m_CsvPatternInfo[MonitorInfoTemp.PatternNo - 1].StepInfo[MonitorInfoTemp.StepNo - 1].ParameterInfo.RangeCurrent == 1)
                                             {
