@@ -428,8 +428,8 @@ namespace OBTEVO
                                     else if (MonitorInfo[a].DischargeMode == Public.DischargeMode.DischargeCV)
                                     {
                                         // For CV, only load series 1 adds a current-range prefix.
-                                        // On other loads the voltage is added to whatever the cell
-                                        // already holds.
+                                        // On other loads the voltage is shown on its own.
+                                        dataGridViewTestMonitor["Parameter", a].Value = "";
                                         if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 1)
                                         {
                                             if (m_CsvPatternInfo[MonitorInfo[a].PatternNo - 1].StepInfo[MonitorInfo[a].StepNo - 1].ParameterInfo.RangeCurrent == 0)
