@@ -640,6 +640,10 @@ namespace OBTEVO
                                                                                                                    Step.RangeCurrent,
                                                                                                                    Step.RangeVoltage);
                                         }
+                                        else
+                                        {
+                                            dataGridViewTestMonitor["Parameter", i].Value = "";
+                                        }
 
                                         dataGridViewTestMonitor["Parameter", i].Value = dataGridViewTestMonitor["Parameter", i].Value + m_CsvPatternInfo[MonitorInfo[i].PatternNo - 1].StepInfo[MonitorInfo[i].StepNo - 1].ParameterInfo.Voltage.ToString("0.000") + "V";
                                     }
@@ -753,9 +757,11 @@ namespace OBTEVO
                                                 dataGridViewTestMonitor["Parameter", i].Value = dataGridViewTestMonitor["Parameter", i].Value + "150V, ";
                                             }
                                         }
-                                        // Series 3 takes its range part from composeELoadSetup
+                                        // Series 3 to 5 take their range part from composeELoadSetup
                                         // instead, through the same cell.
-                                        if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 3)
+                                        if ((Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 3) ||
+                                            (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 4) ||
+                                            (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries == 5))
                                         {
                                             // Mode & Range
                                             dataGridViewTestMonitor["parameter", i].Value = this.composeELoadSetup(MonitorInfo[i].DischargeMode,
@@ -827,6 +833,7 @@ namespace OBTEVO
                                         {
                                             if (m_CsvPatternInfo[MonitorInfo[i].PatternNo - 1].StepInfo[MonitorInfo[i].StepNo - 1].ParameterInfo.RangeCurrent == 0)
                                             {
+                                                dataGridViewTestMonitor["Parameter", i].Value = "-, ";
                                             }
                                             else if (m_CsvPatternInfo[MonitorInfo[i].PatternNo - 1].StepInfo[MonitorInfo[i].StepNo - 1].ParameterInfo.RangeCurrent == 1)
                                             {
