@@ -253,12 +253,13 @@ namespace OBTEVO
                         string PathFileName = Public.XmlSystemInfo.SystemInfo.TestResultFileFolder + "\\" + strChannelNo[i] + "\\" + strFileName[i] + ".CSV";
                         CsvResult.CSV_RESULT_INFO[] CsvResultInfo = null;
                         bool bRet = CsvResult.ReadCsvResultFile(PathFileName, ref CsvResultInfo);
-                        // A failed read only shows a message; execution continues to the next
-                        // lines, which use CsvResultInfo.
+                        // A failed read shows a message and that file is left out; the next files
+                        // are still read.
                         if (!bRet)
                         {
                             Public.MessageBoxShow(Localize.GetResourceString("Msg Text 0002"), Localize.GetResourceString("Ctr Text TestResultFile"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            continue;
                         }
                         AnalysisInfo[i].ChartInfo = new CHART_INFO[CsvResultInfo.Length];
                         // Relies on the parent node name built in mDisplayDataAnalysisChannelFile,
@@ -283,6 +284,7 @@ namespace OBTEVO
                             AnalysisInfo[i].ChartInfo[j].Current = CsvResultInfo[j].Current;
                         }
                     }
+                    AnalysisInfo = Array.FindAll(AnalysisInfo, a => a.ChartInfo != null);
                 }
             }
             catch (Exception ex)
