@@ -81,7 +81,7 @@ namespace OBTEVO
 					} else {
 						m_EditCsvPatternInfo.StepInfo [StepNo - 1].ParameterInfo.RangeCurrent = 0;
 					}
-					if (comboBoxEditStepEditModeDischargeRangeCurrent.Visible == true) {
+					if (comboBoxEditStepEditModeDischargeRangeVoltage.Visible == true) {
 						m_EditCsvPatternInfo.StepInfo [StepNo - 1].ParameterInfo.RangeVoltage = comboBoxEditStepEditModeDischargeRangeVoltage.SelectedIndex;
 					} else {
 						m_EditCsvPatternInfo.StepInfo [StepNo - 1].ParameterInfo.RangeVoltage = 0;
