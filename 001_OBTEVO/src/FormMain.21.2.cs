@@ -598,7 +598,7 @@ namespace OBTEVO {
                 | System.Windows.Forms.AnchorStyles.Right)));
             splitContainerTest.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             splitContainerTest.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
-            splitContainerTest.Location = new System.Drawing.Point(1154, 66);
+            splitContainerTest.Location = new System.Drawing.Point(0, 66);
             splitContainerTest.Name = "splitContainerTest";
             splitContainerTest.Orientation = System.Windows.Forms.Orientation.Horizontal;
             splitContainerTest.Panel1.Controls.Add(buttonTestMonitorStop);
