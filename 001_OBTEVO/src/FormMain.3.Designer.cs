@@ -1070,6 +1070,11 @@ namespace OBTEVO
             0,
             65536});
             this.numUpDownCANTxDelay.Location = new System.Drawing.Point(321, 103);
+            this.numUpDownCANTxDelay.Maximum = new decimal(new int[] {
+            99999,
+            0,
+            0,
+            0});
             this.numUpDownCANTxDelay.Minimum = new decimal(new int[] {
             100,
             0,
