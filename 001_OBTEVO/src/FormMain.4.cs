@@ -577,11 +577,12 @@ namespace OBTEVO
                             }
                         }
 
-                        // Only the resistance control has its Increment replaced, so its arrows
-                        // step by the resolution of the selected range. The LSG code below reads
-                        // the step back from Increment. The other controls keep the Increment they
-                        // already have and are snapped by floor instead.
-                        numericUpDown.Increment = mod;
+                        // Only the resistance control has its Increment replaced, when a resolution
+                        // is found, so its arrows step by the resolution of the selected range. The
+                        // LSG code below reads the step back from Increment. The other controls keep
+                        // the Increment they already have and are snapped by floor instead.
+                        if (mod > 0m)
+                            numericUpDown.Increment = mod;
                     }
 
                     if (sender == numericUpDownEditStepEditModeDischargeParameterResistance)
@@ -640,9 +641,12 @@ namespace OBTEVO
                                     // gives newValue 10.01, count 10, stepped to 9, so the result
                                     // is 1/(9*0.01) = 11.11. A down arrow gives newValue 9.99,
                                     // count 10, stepped to 11, so the result is 1/0.11 = 9.09. A
-                                    // count below 1 skips this conversion, and the count itself is
-                                    // then clamped as a resistance.
+                                    // count below 1 skips this conversion and gives the Maximum.
                                     stepValue = 1 / (stepValue * numericUpDown.Increment);
+                                }
+                                else
+                                {
+                                    stepValue = numericUpDown.Maximum;
                                 }
                                 // Setting Value outside Minimum..Maximum throws
                                 // ArgumentOutOfRangeException, so the result is clamped before it
