@@ -205,16 +205,10 @@ namespace OBTEVO
                                     }
                                     else if (j == AnalysisInfo[i].ChartInfo.Length - 1)
                                     {
-                                        m_ChkStep = AnalysisInfo[i].ChartInfo[j].StepNo;
-                                        m_Voltage = AnalysisInfo[i].ChartInfo[j].Voltage;
-                                        m_Current = AnalysisInfo[i].ChartInfo[j].Current;
-                                        if (AnalysisInfo[i].ChartInfo[j].Current > 0 && j != 0)
-                                        {
-                                            Stepgopower = ((AnalysisInfo[i].ChartInfo[j].Time - AnalysisInfo[i].ChartInfo[j - 1].Time) / 3600) * AnalysisInfo[i].ChartInfo[j].Current;
-                                            m_Power += Stepgopower;
-                                        }
-                                        m_Time = AnalysisInfo[i].ChartInfo[j].Time - m_Time;
                                         Draw_LastData = true;
+                                        m_Time = AnalysisInfo[i].ChartInfo[j - 1].Time - m_Time;
+                                        m_Voltage = m_Voltage / m_ChkOk;
+                                        m_Current = m_Current / m_ChkOk;
                                     }
                                     else
                                     {
@@ -223,7 +217,7 @@ namespace OBTEVO
                                         m_Voltage = m_Voltage / m_ChkOk;
                                         m_Current = m_Current / m_ChkOk;
                                     }
-                                    if (Draw_LastData)
+                                    while (Draw_LastData)
                                     {
                                         Draw_LastData = false;
                                         dataGridViewAnalysisResult.Rows.Add();
@@ -252,7 +246,7 @@ namespace OBTEVO
                                         dataGridViewAnalysisResult["Power", NumofRow].ValueType = Type.GetType("System.String");
                                         dataGridViewAnalysisResult["Power", NumofRow].Style.Format = "0.000";
                                         dataGridViewAnalysisResult["Power", NumofRow].Value = m_Power;
-                                        if (j != AnalysisInfo[i].ChartInfo.Length - 1)
+                                        if (j != AnalysisInfo[i].ChartInfo.Length - 1 || m_ChkStep != AnalysisInfo[i].ChartInfo[j].StepNo)
                                         {
                                             m_ChkStep = AnalysisInfo[i].ChartInfo[j].StepNo;
                                             // A block's duration is measured from the last sample
@@ -269,6 +263,11 @@ namespace OBTEVO
                                             {
                                                 Stepgopower = ((AnalysisInfo[i].ChartInfo[j].Time - AnalysisInfo[i].ChartInfo[j - 1].Time) / 3600) * AnalysisInfo[i].ChartInfo[j].Current;
                                                 m_Power = Stepgopower;
+                                            }
+                                            if (j == AnalysisInfo[i].ChartInfo.Length - 1)
+                                            {
+                                                Draw_LastData = true;
+                                                m_Time = AnalysisInfo[i].ChartInfo[j].Time - m_Time;
                                             }
                                         }
                                     }
