@@ -741,8 +741,8 @@ namespace OBTEVO
                     // テスターの負荷機種設定
                     int intTmpElectronicLoadTesterInterface = System.Convert.ToInt32(this.comboBoxDeviceElectronicLoadInterface.SelectedIndex);
                     // Load interface passed to DeviceOpen: for series 1, list index 2 is sent as
-                    // 3. For series 3, model 15, list index 2 is also sent as 3, which is the same
-                    // mapping the update branch stores for that model. All other cases pass the
+                    // 3. For series 3, models 15 and 16, list index 2 is also sent as 3, which is the same
+                    // mapping the update branch stores for those models. All other cases pass the
                     // list index unchanged.
                     switch (this.comboBoxDeviceElectronicLoadSeries.SelectedIndex)
                     {
@@ -762,6 +762,7 @@ namespace OBTEVO
                             switch (this.comboBoxDeviceElectronicLoadModel.SelectedIndex)
                             {
                                 case 15:
+                                case 16:
                                     if (this.comboBoxDeviceElectronicLoadInterface.SelectedIndex == 2)
                                     {
 										intTmpElectronicLoadTesterInterface = 3;
