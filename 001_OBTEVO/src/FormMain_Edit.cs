@@ -198,6 +198,7 @@ namespace OBTEVO
                                                 // 12.500A".
                                                 switch (CsvPatternInfo.StepInfo[i].ParameterInfo.RangeVoltage)
                                                 {
+                                                    default: szTmp3 += ", "; break;
                                                     case 1: szTmp3 += ", L, "; break;
                                                     case 2: szTmp3 += ", H, "; break;
                                                 }
@@ -216,6 +217,7 @@ namespace OBTEVO
 
                                                 switch (CsvPatternInfo.StepInfo[i].ParameterInfo.RangeVoltage)
                                                 {
+                                                    default: szTmp3 += ", "; break;
                                                     case 1: szTmp3 += ", L, "; break;
                                                     case 2: szTmp3 += ", H, "; break;
                                                 }
@@ -238,6 +240,7 @@ namespace OBTEVO
 
                                                 switch (CsvPatternInfo.StepInfo[i].ParameterInfo.RangeVoltage)
                                                 {
+                                                    default: szTmp3 += ", "; break;
                                                     case 1: szTmp3 += ", L, "; break;
                                                     case 2: szTmp3 += ", H, "; break;
                                                 }
