@@ -61,6 +61,7 @@ namespace OBTEVO
 		{
 			try
 			{
+				base.Dispose();
 			}
 			catch (Exception e)
 			{
