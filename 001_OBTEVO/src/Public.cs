@@ -155,15 +155,14 @@ namespace OBTEVO
             }
             catch (Exception ex)
             {
-                // Any failure, including one while writing the log, is reported through this same
-                // method with the Hand icon, so that call also tries to write the log.
-                MessageBoxShow(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // Any failure, including one while writing the log, is shown in a plain box with
+                // the Hand icon, and that box writes no log.
+                MessageBox.Show(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                 return DialogResult.None;
             }
             finally
             {
-                // A nested call from the catch block has already cleared the flag by now, so it is
-                // false on every exit.
+                // The flag is false on every exit.
                 m_MessageBoxShow = false;
             }
         }
@@ -769,6 +768,8 @@ namespace OBTEVO
             // for -0.429 at 2 digits, -42.9 is raised to -42, giving -0.42. A negative iDigits
             // works on tens, hundreds and so on.
             double dCoef = System.Math.Pow(10, iDigits);
+            double dScaled = System.Math.Round(dValue * dCoef);
+            if (dScaled / dCoef == dValue) return dValue;
 
             return dValue > 0 ? System.Math.Floor(dValue * dCoef) / dCoef :
                                 System.Math.Ceiling(dValue * dCoef) / dCoef;
@@ -799,6 +800,8 @@ namespace OBTEVO
             // This rounds away from zero. For 0.571 at 2 digits, 57.1 is raised to 58, giving
             // 0.58; for -0.421, -42.1 is lowered to -43, giving -0.43.
             double dCoef = System.Math.Pow(10, iDigits);
+            double dScaled = System.Math.Round(dValue * dCoef);
+            if (dScaled / dCoef == dValue) return dValue;
 
             return dValue > 0 ? System.Math.Ceiling(dValue * dCoef) / dCoef :
                                 System.Math.Floor(dValue * dCoef) / dCoef;
