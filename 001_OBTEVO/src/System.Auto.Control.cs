@@ -59,14 +59,17 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                // BytesToRead is taken once. Bytes arriving after this stay in the
-                                // port buffer for the next call, so only the part of a reply
-                                // received so far is returned.
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
-                                // The result is the array length RcvNum, not Read's count. Slots
+                                // Pending bytes are read, then reading goes on every 50 ms while
+                                // more bytes keep arriving, so the whole reply is returned.
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
+                                // The result is the total of the array lengths, not Read's count. Slots
                                 // that Read leaves unfilled stay '\0' and are both kept in
                                 // ReturnData and counted in the returned length.
                                 ComError = ReturnData.Length;
@@ -104,10 +107,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -149,10 +156,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -191,10 +202,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -235,10 +250,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -263,10 +282,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -358,10 +381,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -425,10 +452,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -467,10 +498,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
@@ -524,10 +559,14 @@ namespace OBTEVO
                             }
                             if (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
                             {
-                                RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
-                                Char[] temp_buff = new Char[RcvNum];
-                                ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
-                                ReturnData = new string(temp_buff);
+                                while (m_DeviceHandle[DeviceID].Serial.BytesToRead != 0)
+                                {
+                                    RcvNum = m_DeviceHandle[DeviceID].Serial.BytesToRead;
+                                    Char[] temp_buff = new Char[RcvNum];
+                                    ComError = m_DeviceHandle[DeviceID].Serial.Read(temp_buff, 0, RcvNum);
+                                    ReturnData += new string(temp_buff);
+                                    System.Threading.Thread.Sleep(50);
+                                }
                                 ComError = ReturnData.Length;
                             }
                         }
