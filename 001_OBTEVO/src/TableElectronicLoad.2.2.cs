@@ -766,10 +766,10 @@ namespace OBTEVO
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.VoltageDecimal = 3;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.CurrentMax = 2.706f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.CurrentMin = 0.0f;
-                // L CurrentResolution here is 0.0008, the same as M, so CurrentDecimal is set to 4
-                // instead of the 5 used by the other L entries.
-                this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.CurrentResolution = 0.0008f;
-                this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.CurrentDecimal = 4;
+                // L CurrentResolution here is 0.00008, one tenth of M, so CurrentDecimal is 5
+                // like the other L entries.
+                this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.CurrentResolution = 0.00008f;
+                this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.CurrentDecimal = 5;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.PowerMax = 13.5304f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.PowerMin = 0.0f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[3].L.PowerResolution = 0.0008f;
@@ -930,9 +930,9 @@ namespace OBTEVO
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.PowerMin = 0.0f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.PowerResolution = 0.001f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.PowerDecimal = 3;
-                // L ResistanceMax equals L ResistanceX10Max (303030) in this range, unlike the
-                // tenfold gap elsewhere. The value is kept as written.
-                this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.ResistanceMax = 303030.0f;
+                // L ResistanceMax is one tenth of L ResistanceX10Max (303030) in this range, the
+                // same tenfold gap as elsewhere.
+                this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.ResistanceMax = 30303.0f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.ResistanceMin = 0.0f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.ResistanceResolution = 0.033f;
                 this.m_TableElectronicLoadLSAInfo[nIndex].Range[0].L.ResistanceDecimal = 3;
