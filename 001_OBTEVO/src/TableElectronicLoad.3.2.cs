@@ -501,7 +501,7 @@ namespace OBTEVO
 
                     // The upper check compares against the item count just built, so the range of
                     // a stored choice depends on the model's MasterSlave value.
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -529,7 +529,7 @@ namespace OBTEVO
                         comboxDispElectronicLoad.Items.Add(Localize.GetResourceString("Ctr Text Master") + " + " + Localize.GetResourceString("Ctr Text Slave") + Convert.ToString(i + 1));
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -557,7 +557,7 @@ namespace OBTEVO
                         comboxDispElectronicLoad.Items.Add(Localize.GetResourceString("Ctr Text Master") + " + " + Localize.GetResourceString("Ctr Text Slave") + Convert.ToString(i + 1));
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -810,7 +810,7 @@ namespace OBTEVO
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -842,7 +842,7 @@ namespace OBTEVO
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
@@ -874,7 +874,7 @@ namespace OBTEVO
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
@@ -928,7 +928,7 @@ namespace OBTEVO
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = 0;
                     }
@@ -970,7 +970,7 @@ namespace OBTEVO
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         // The highest range is the default, because it is always added last: H, or
                         // 150V.
@@ -1029,7 +1029,7 @@ namespace OBTEVO
                     {
                         comboxDispElectronicLoad.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispElectronicLoad.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispElectronicLoad.Items.Count)
                     {
                         comboxDispElectronicLoad.SelectedIndex = comboxDispElectronicLoad.Items.Count - 1;
                     }
