@@ -852,8 +852,8 @@ namespace OBTEVO
                 m_TableElectronicLoadLSAInfo[Model].Range[3].L.VoltageDecimal = 3;
                 m_TableElectronicLoadLSAInfo[Model].Range[3].L.CurrentMax = 2.706f;			//[A]
                 m_TableElectronicLoadLSAInfo[Model].Range[3].L.CurrentMin = 0;					//[A]
-                m_TableElectronicLoadLSAInfo[Model].Range[3].L.CurrentResolution = 0.0008f;	//[A]
-                m_TableElectronicLoadLSAInfo[Model].Range[3].L.CurrentDecimal = 4;
+                m_TableElectronicLoadLSAInfo[Model].Range[3].L.CurrentResolution = 0.00008f;	//[A]
+                m_TableElectronicLoadLSAInfo[Model].Range[3].L.CurrentDecimal = 5;
                 m_TableElectronicLoadLSAInfo[Model].Range[3].L.PowerMax = 13.5304f;			//[W]
                 m_TableElectronicLoadLSAInfo[Model].Range[3].L.PowerMin = 0;					//[W]
                 m_TableElectronicLoadLSAInfo[Model].Range[3].L.PowerResolution = 0.0008f;		//[W]
@@ -1040,7 +1040,7 @@ namespace OBTEVO
                 m_TableElectronicLoadLSAInfo[Model].Range[0].L.PowerMin = 0;					//[W]
                 m_TableElectronicLoadLSAInfo[Model].Range[0].L.PowerResolution = 0.001f;		//[W]
                 m_TableElectronicLoadLSAInfo[Model].Range[0].L.PowerDecimal = 3;
-                m_TableElectronicLoadLSAInfo[Model].Range[0].L.ResistanceMax = 303030f;		//[Ohm]
+                m_TableElectronicLoadLSAInfo[Model].Range[0].L.ResistanceMax = 30303f;		//[Ohm]
                 m_TableElectronicLoadLSAInfo[Model].Range[0].L.ResistanceMin = 0;				//[Ohm]		
                 m_TableElectronicLoadLSAInfo[Model].Range[0].L.ResistanceResolution = 0.033f;	//[Ohm]	
                 m_TableElectronicLoadLSAInfo[Model].Range[0].L.ResistanceDecimal = 3;
