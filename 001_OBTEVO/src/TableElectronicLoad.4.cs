@@ -1322,9 +1322,9 @@ namespace OBTEVO
                 m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.CurrentMin = 0;
                 m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.CurrentResolution = 0.00002f;
                 m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.CurrentDecimal = 5;
-                m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.PowerMax = 330.75f;
+                m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.PowerMax = 11.025f;
                 m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.PowerMin = 0;
-                m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.PowerResolution = 0.03f;
+                m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.PowerResolution = 0.001f;
                 m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.PowerDecimal = 3;
                 m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.ResistanceMax = 555555.56f;
                 m_TableElectronicLoadPEL3KInfo[iModel].Range[0].L.ResistanceMin = 9.0703f;
