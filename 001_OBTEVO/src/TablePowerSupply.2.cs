@@ -1152,7 +1152,7 @@ namespace OBTEVO
                 m_TablePowerSupplyPU2UInfo[Index].Range[2].VoltageMin = 0.0f;
                 m_TablePowerSupplyPU2UInfo[Index].Range[2].VoltageResolution = 0.01f;
                 m_TablePowerSupplyPU2UInfo[Index].Range[2].VoltageDecimal = 3;
-                m_TablePowerSupplyPU2UInfo[Index].Range[2].CurrentMax = 878.5f;
+                m_TablePowerSupplyPU2UInfo[Index].Range[2].CurrentMax = 787.5f;
                 m_TablePowerSupplyPU2UInfo[Index].Range[2].CurrentMin = 0.0f;
                 m_TablePowerSupplyPU2UInfo[Index].Range[2].CurrentResolution = 0.3f;
                 m_TablePowerSupplyPU2UInfo[Index].Range[2].CurrentDecimal = 3;
