@@ -217,10 +217,8 @@ namespace OBTEVO
                 m_TablePowerSupplyPSAInfo[nIndex].Range[0].VoltageDecimal = 3;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[0].CurrentMax = 82;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[0].CurrentMin = 0;
-                // CurrentResolution is zero in both ranges of this row, while CurrentDecimal is
-                // still 3. Code that divides by or steps with the resolution gets zero for this
-                // model.
-                m_TablePowerSupplyPSAInfo[nIndex].Range[0].CurrentResolution = 0;
+                // CurrentResolution is 0.01 in both ranges of this row, and CurrentDecimal is 3.
+                m_TablePowerSupplyPSAInfo[nIndex].Range[0].CurrentResolution = 1 * 0.01f;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[0].CurrentDecimal = 3;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[0].PowerMax = 0;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[0].PowerMin = 0;
@@ -234,7 +232,7 @@ namespace OBTEVO
                 m_TablePowerSupplyPSAInfo[nIndex].Range[1].VoltageDecimal = 3;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[1].CurrentMax = 246;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[1].CurrentMin = 0;
-                m_TablePowerSupplyPSAInfo[nIndex].Range[1].CurrentResolution = 0;
+                m_TablePowerSupplyPSAInfo[nIndex].Range[1].CurrentResolution = 1 * 0.01f;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[1].CurrentDecimal = 3;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[1].PowerMax = 0;
                 m_TablePowerSupplyPSAInfo[nIndex].Range[1].PowerMin = 0;
