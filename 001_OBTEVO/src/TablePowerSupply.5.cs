@@ -238,7 +238,7 @@ namespace OBTEVO
 				m_TablePowerSupplyPSWInfo[theModelID].Range[2].CurrentMin = 0.0F;
 				m_TablePowerSupplyPSWInfo[theModelID].Range[2].CurrentResolution = 0.003F;
 				m_TablePowerSupplyPSWInfo[theModelID].Range[2].CurrentDecimal = 4;
-				m_TablePowerSupplyPSWInfo[theModelID].Range[2].PowerMax = 3042.0F;
+				m_TablePowerSupplyPSWInfo[theModelID].Range[2].PowerMax = 3402.0F;
 				m_TablePowerSupplyPSWInfo[theModelID].Range[2].PowerMin = 0.0F;
 				m_TablePowerSupplyPSWInfo[theModelID].Range[2].PowerResolution = 0.0F;
 				//
