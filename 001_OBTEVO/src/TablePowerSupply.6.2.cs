@@ -228,8 +228,7 @@ namespace OBTEVO
                 }
 
                 // EndUpdate must match the BeginUpdate above. If an exception jumps to the catch
-                // in between, the box is left in update mode and disabled, because there is no
-                // finally block here to restore it.
+                // in between, the catch ends the update and enables the box again.
                 comboxDispPower.EndUpdate();
 
                 //ｺﾝﾎﾞﾎﾞｯｸｽを有効化ﾀﾞｲｱﾛｸ
@@ -239,6 +238,11 @@ namespace OBTEVO
             }
             catch (Exception a_oException)
             {
+                if (comboxDispPower != null)
+                {
+                    comboxDispPower.EndUpdate();
+                    comboxDispPower.Enabled = true;
+                }
                 Public.MessageBoxShow(a_oException.Message, System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
             }
@@ -451,8 +455,8 @@ namespace OBTEVO
                     }
 
                     // This compares against Items.Count, which already includes "-". Selectindex
-                    // equal to Count passes the test and throws in the setter.
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    // equal to or above Count falls back to 0.
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -477,7 +481,7 @@ namespace OBTEVO
                         comboxDispPower.Items.Add(Localize.GetResourceString("Ctr Text Master") + " + " + Localize.GetResourceString("Ctr Text Slave") + Convert.ToString(Count + 1));
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -502,7 +506,7 @@ namespace OBTEVO
                         comboxDispPower.Items.Add(Localize.GetResourceString("Ctr Text Master") + " + " + Localize.GetResourceString("Ctr Text Slave") + Convert.ToString(Count + 1));
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -527,7 +531,7 @@ namespace OBTEVO
                         comboxDispPower.Items.Add(Localize.GetResourceString("Ctr Text Master") + " + " + Localize.GetResourceString("Ctr Text Slave") + Convert.ToString(Count + 1));
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -552,7 +556,7 @@ namespace OBTEVO
                         comboxDispPower.Items.Add(Localize.GetResourceString("Ctr Text Master") + " + " + Localize.GetResourceString("Ctr Text Slave") + Convert.ToString(Count + 1));
                     }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -612,7 +616,7 @@ namespace OBTEVO
                     if (m_TablePowerSupplyNoneInfo[Model].InterfaceUSB == true) { comboxDispPower.Items.Add("USB"); }
                     if (m_TablePowerSupplyNoneInfo[Model].InterfaceLAN == true) { comboxDispPower.Items.Add("LAN"); }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -637,7 +641,7 @@ namespace OBTEVO
                     if (m_TablePowerSupplyPUInfo[Model].InterfaceUSB == true) { comboxDispPower.Items.Add("USB"); }
                     if (m_TablePowerSupplyPUInfo[Model].InterfaceLAN == true) { comboxDispPower.Items.Add("LAN"); }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -686,7 +690,7 @@ namespace OBTEVO
                     if (m_TablePowerSupplyPSFInfo[Model].InterfaceUSB == true) { comboxDispPower.Items.Add("USB"); }
                     if (m_TablePowerSupplyPSFInfo[Model].InterfaceLAN == true) { comboxDispPower.Items.Add("LAN"); }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -733,7 +737,7 @@ namespace OBTEVO
                     if (m_TablePowerSupplyPSAInfo[Model].InterfaceUSB == true) { comboxDispPower.Items.Add("USB"); }
                     if (m_TablePowerSupplyPSAInfo[Model].InterfaceLAN == true) { comboxDispPower.Items.Add("LAN"); }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -779,7 +783,7 @@ namespace OBTEVO
                     if (m_TablePowerSupplyPDSAInfo[Model].InterfaceUSB == true) { comboxDispPower.Items.Add("USB"); }
                     if (m_TablePowerSupplyPDSAInfo[Model].InterfaceLAN == true) { comboxDispPower.Items.Add("LAN"); }
 
-                    if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -867,7 +871,7 @@ namespace OBTEVO
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 0;
                     }
@@ -899,7 +903,7 @@ namespace OBTEVO
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         // The default here is the first channel, not "-". With a ChannelMax of 0
                         // the list holds only "-", so index 1 would be out of range and the
@@ -931,7 +935,7 @@ namespace OBTEVO
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
@@ -960,7 +964,7 @@ namespace OBTEVO
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
@@ -989,7 +993,7 @@ namespace OBTEVO
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
-                    else if (Selectindex == -1 || Selectindex > comboxDispPower.Items.Count)
+                    else if (Selectindex == -1 || Selectindex >= comboxDispPower.Items.Count)
                     {
                         comboxDispPower.SelectedIndex = 1;
                     }
