@@ -1863,7 +1863,7 @@ namespace OBTEVO
                 // 16.8 / 0.01 gives 1680 voltage steps.
                 m_TablePowerSupplyPUInfo[iINDEX].Range[0].VoltageResolution = 0.01f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[0].VoltageDecimal = 3;    // 小数点以下表示桁数
-                m_TablePowerSupplyPUInfo[iINDEX].Range[0].CurrentMax = 189f;
+                m_TablePowerSupplyPUInfo[iINDEX].Range[0].CurrentMax = 157.5f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[0].CurrentMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[0].CurrentResolution = 0.1f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[0].CurrentDecimal = 3;    // 小数点以下表示桁数
@@ -1874,7 +1874,7 @@ namespace OBTEVO
                 m_TablePowerSupplyPUInfo[iINDEX].Range[1].VoltageMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[1].VoltageResolution = 0.01f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[1].VoltageDecimal = 3;    // 小数点以下表示桁数
-                m_TablePowerSupplyPUInfo[iINDEX].Range[1].CurrentMax = 378f;
+                m_TablePowerSupplyPUInfo[iINDEX].Range[1].CurrentMax = 315f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[1].CurrentMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[1].CurrentResolution = 0.2f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[1].CurrentDecimal = 3;    // 小数点以下表示桁数
@@ -1885,7 +1885,7 @@ namespace OBTEVO
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].VoltageMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].VoltageResolution = 0.01f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].VoltageDecimal = 3;    // 小数点以下表示桁数
-                m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentMax = 567f;
+                m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentMax = 472.5f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentResolution = 0.3f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentDecimal = 3;    // 小数点以下表示桁数
@@ -1896,7 +1896,7 @@ namespace OBTEVO
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].VoltageMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].VoltageResolution = 0.01f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].VoltageDecimal = 3;    // 小数点以下表示桁数
-                m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentMax = 756f;
+                m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentMax = 630f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentResolution = 0.4f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentDecimal = 3;    // 小数点以下表示桁数
@@ -2147,7 +2147,7 @@ namespace OBTEVO
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].VoltageMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].VoltageResolution = 0.01f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].VoltageDecimal = 3;    // 小数点以下表示桁数
-                m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentMax = 168f;
+                m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentMax = 126f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentResolution = 0.03f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[2].CurrentDecimal = 3;    // 小数点以下表示桁数
@@ -2158,7 +2158,7 @@ namespace OBTEVO
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].VoltageMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].VoltageResolution = 0.01f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].VoltageDecimal = 3;    // 小数点以下表示桁数
-                m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentMax = 252f;
+                m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentMax = 168f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentMin = 0f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentResolution = 0.04f;
                 m_TablePowerSupplyPUInfo[iINDEX].Range[3].CurrentDecimal = 3;    // 小数点以下表示桁数
