@@ -255,26 +255,9 @@ namespace OBTEVO
                                         dbCurrentStep = dbCurrentStep / iStepPointCnt;
                                         dbPowerIVStep = dbVoltageStep * dbCurrentStep;
                                     }
-                                } else if( iChartInfoCnt == AnalysisInfo[ iArrayCnt ].ChartInfo.Length - 1 ) {
-                                    // The step changes on the very last sample. The row emitted
-                                    // here takes its voltage, current, maxima and power from that
-                                    // one sample.
-                                    iStepNoOld = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].StepNo;
-                                    dbVoltageStepMax = dbVoltageStep = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Voltage;
-                                    dbCurrentStepMax = dbCurrentStep = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Current;
-                                    dbPowerStepMax = dbPowerIVStep = dbVoltageStep * dbCurrentStep;
-                                    // 放衆滑時の演算
-                                    if( AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Current > 0.0f && iChartInfoCnt != 0 ) {
-                                        double dbPowerCalc;
-                                        // 積算ワット秒（ワット時）を計算、iChartInfoCntの時間 - iChartInfoCnt-1の時間
-                                        dbPowerCalc = ( ( AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Time - AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt -1 ].Time ) / 3600f ) * AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Current;
-                                        dbPowerStep += dbPowerCalc;
-                                    }
-                                    dbTimeStep = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Time - dbTimeStep;
-                                    bStepPointCheckFlg = true;
                                 } else {
-                                    // The step number changed mid-series, so the previous step
-                                    // ends at the previous sample. Its sums become averages over
+                                    // The step number changed, so the previous step ends at the
+                                    // previous sample. Its sums become averages over
                                     // the samples counted for it.
                                     bStepPointCheckFlg = true;
                                     dbTimeStep = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt - 1 ].Time - dbTimeStep;
@@ -284,7 +267,9 @@ namespace OBTEVO
                                     dbPowerIVStep = dbCurrentStep * dbVoltageStep;
                                 }
                                 // 値の表示
-                                if( bStepPointCheckFlg == true ) {
+                                // A step that begins on the last sample gets a second pass for its
+                                // own row.
+                                while( bStepPointCheckFlg == true ) {
                                     bStepPointCheckFlg = false;
                                     // ステップ結果表示作成
                                     dataGridViewAnalysisResult.Rows.Add();
@@ -294,10 +279,11 @@ namespace OBTEVO
                                     dataGridViewAnalysisResult[ "FileName", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                                     dataGridViewAnalysisResult[ "FileName", iReclutArry ].ValueType = Type.GetType( "System.String" );
                                     // The label comes from the sample before the current one,
-                                    // which belongs to the step being closed. In a single-sample
-                                    // file this index is -1 and throws; the catch reports it and
-                                    // the rows added so far stay.
-                                    dataGridViewAnalysisResult[ "FileName", iReclutArry ].Value = Enum.GetName( typeof( Public.StepMode ), AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt - 1 ].StepMode );
+                                    // which belongs to the step being closed, or from the current
+                                    // one when that alone is the step. In a single-sample file the
+                                    // index is -1 and throws; the catch reports it and the rows
+                                    // added so far stay.
+                                    dataGridViewAnalysisResult[ "FileName", iReclutArry ].Value = Enum.GetName( typeof( Public.StepMode ), AnalysisInfo[ iArrayCnt ].ChartInfo[ AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt - 1 ].StepNo == iStepNoOld ? iChartInfoCnt - 1 : iChartInfoCnt ].StepMode );
                                     // 時間
                                     dataGridViewAnalysisResult[ "Time", iReclutArry ].ReadOnly = true;
                                     dataGridViewAnalysisResult[ "Time", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -348,7 +334,7 @@ namespace OBTEVO
                                     dataGridViewAnalysisResult[ "PMax", iReclutArry ].Value = dbPowerStepMax;
 
                                     // 最終チェック
-                                    if( iChartInfoCnt != AnalysisInfo[ iArrayCnt ].ChartInfo.Length - 1 ) {
+                                    if( iChartInfoCnt != AnalysisInfo[ iArrayCnt ].ChartInfo.Length - 1 || iStepNoOld != AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].StepNo ) {
                                         iStepNoOld = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].StepNo;
                                         // The new step's start time is the old step's last sample,
                                         // so the gap between steps counts toward the new step. An
@@ -367,6 +353,10 @@ namespace OBTEVO
                                             dbPowerStep = dbPowerCalc;
                                         }
                                         dbPowerIVStep = dbCurrentStep * dbVoltageStep;
+                                        if( iChartInfoCnt == AnalysisInfo[ iArrayCnt ].ChartInfo.Length - 1 ) {
+                                            bStepPointCheckFlg = true;
+                                            dbTimeStep = AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt ].Time - dbTimeStep;
+                                        }
                                     }
                                     // 最終チェック用
                                     dbVoltageStepMax = dbVoltageStep;
