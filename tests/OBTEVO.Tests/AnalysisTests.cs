@@ -108,6 +108,21 @@ namespace OBTEVO.Tests
 			}
 		}
 
+		// A step that begins on the last sample gets its own row, after the row of the step before it.
+		[Fact]
+		public void StepOnTheLastSampleGetsItsOwnRow()
+		{
+			using (var form = Open(() => Write(1, "Ch-01-20240103-090000",
+				(1, Public.StepMode.Charge, 0, 4.0f, 1), (1, Public.StepMode.Charge, 600, 4.2f, 1), (2, Public.StepMode.Discharge, 1200, 3.9f, 2))))
+			{
+				Bench.Get<CheckBox>(form, "checkBoxAnalysisChartStep").Checked = true;
+				var grid = Choose(form, Tree(form).Nodes["Ch-01"]);
+				Assert.Equal(new object[] { "Charge", "Discharge" }, new[] { 1, 2 }.Select(r => grid["FileName", r].Value));
+				Assert.Equal(new object[] { "00:10:00", "00:10:00" }, new[] { 1, 2 }.Select(r => grid["Time", r].Value));
+				Assert.Equal(new[] { 0.167, 0.333 }, new[] { 1, 2 }.Select(r => Math.Round(Cell(grid, "Power", r), 3)));
+			}
+		}
+
 		// A file with a short row and the empty day folder a test start makes, ticked with a good file:
 		// after the program's messages Update shows the good file, with no exception.
 		[Fact]
