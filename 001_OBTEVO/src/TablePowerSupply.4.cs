@@ -217,7 +217,7 @@ namespace OBTEVO
 				m_TablePowerSupplyPSAInfo[tModel].Range[0].VoltageDecimal = 3;
 				m_TablePowerSupplyPSAInfo[tModel].Range[0].CurrentMax = 82f;
 				m_TablePowerSupplyPSAInfo[tModel].Range[0].CurrentMin = 0f;
-				m_TablePowerSupplyPSAInfo[tModel].Range[0].CurrentResolution = 0f;
+				m_TablePowerSupplyPSAInfo[tModel].Range[0].CurrentResolution = 0.01f;
 				m_TablePowerSupplyPSAInfo[tModel].Range[0].CurrentDecimal = 3;
 				m_TablePowerSupplyPSAInfo[tModel].Range[0].PowerMax = 0f;
 				m_TablePowerSupplyPSAInfo[tModel].Range[0].PowerMin = 0f;
@@ -229,7 +229,7 @@ namespace OBTEVO
 				m_TablePowerSupplyPSAInfo[tModel].Range[1].VoltageDecimal = 3;
 				m_TablePowerSupplyPSAInfo[tModel].Range[1].CurrentMax = 246f;
 				m_TablePowerSupplyPSAInfo[tModel].Range[1].CurrentMin = 0f;
-				m_TablePowerSupplyPSAInfo[tModel].Range[1].CurrentResolution = 0f;
+				m_TablePowerSupplyPSAInfo[tModel].Range[1].CurrentResolution = 0.01f;
 				m_TablePowerSupplyPSAInfo[tModel].Range[1].CurrentDecimal = 3;
 				m_TablePowerSupplyPSAInfo[tModel].Range[1].PowerMax = 0f;
 				m_TablePowerSupplyPSAInfo[tModel].Range[1].PowerMin = 0f;
