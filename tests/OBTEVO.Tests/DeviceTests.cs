@@ -122,6 +122,23 @@ namespace OBTEVO.Tests
 			}
 		}
 
+		// PU16-150 (16 V, 150 A): the current limit is 150 A × 1.05 in the first range and four times that in
+		// the last (the PU table is built afresh, not read from an export of an earlier build).
+		[Fact]
+		public void Pu16_150CurrentLimitFollowsItsRatedCurrent()
+		{
+			File.Delete("C:\\NORRIRIX\\OBTEVO2\\System\\PS_PU.xml");
+			using (var form = Open())
+			{
+				Get<ComboBox>(form, "comboBoxDevicePowerSupplySeries").SelectedIndex = (int)OBTEVO.TablePowerSupply.PowerSupplySeries.PU;
+				Get<ComboBox>(form, "comboBoxDevicePowerSupplyModel").SelectedIndex = (int)OBTEVO.TablePowerSupply.PUModel.PU16_150;
+				var current = Get<NumericUpDown>(form, "numericUpDownDevicePowerSupplyLimitCurrent");
+				Assert.Equal(157.5m, current.Maximum);
+				Get<ComboBox>(form, "comboBoxDevicePowerSupplyMasterSlave").SelectedIndex = 3;
+				Assert.Equal(630m, current.Maximum);
+			}
+		}
+
 		// PHX lists only RS232C: Update stores it as RS232C and it comes back after a restart.
 		[Fact]
 		public void PhxOnRs232cIsStoredAndComesBack()
