@@ -41,5 +41,23 @@ namespace OBTEVO.Tests
             Assert.Equal(new[] { 12.5, 2 }, new[] { v[0], i[0] });
             driver.DeviceClose(h);
         }
+
+        // The sampling loop passes every channel, an idle one with handle 0, so one device can be
+        // listed more than five times; the running entry after five idle ones is read too.
+        [Fact]
+        public void MonitorReadsAnEntryListedAfterFiveOfTheSameDevice()
+        {
+            var driver = new ControlRegulation();
+            int h = driver.DeviceOpen(0, (int)TablePowerSupply.PowerSupplySeries.PU, 1, GPIB, 5, "");
+            driver.DeviceSetValue(h, 1, 0, Public.DischargeMode.DischargeCC, 12.5);
+            driver.DeviceSetOnOff(h, 1, 1);
+            var testStatus = new Public.TestStatus[6];
+            testStatus[5] = Public.TestStatus.On;
+            double[] i = new double[6], v = new double[6], p = new double[6];
+            int[] status = new int[6];
+            driver.DeviceGetMonitorPlural(new[] { h, h, h, h, h, h }, new[] { 1, 1, 1, 1, 1, 1 }, testStatus, ref i, ref v, ref p, ref status);
+            Assert.Equal(new[] { 12.5, 0 }, new[] { v[5], status[5] });
+            driver.DeviceClose(h);
+        }
     }
 }
