@@ -143,6 +143,21 @@ namespace OBTEVO.Tests
 			Disconnect(form);
 		}
 
+		// A transmit delay typed other than 100 ms goes with the frame into the send list.
+		[Fact]
+		public void TypedTransmitDelayGoesIntoTheSendList()
+		{
+			var form = Connected(true);
+			var delay = Bench.Get<NumericUpDown>(form, "numUpDownCANTxDelay");
+			delay.Text = "250";
+			Bench.Call(delay, "ValidateEditText");
+			Batch(form, 0x100, "01");
+			Click(form, "btCAN_Send_Click");
+			Assert.Equal(new[] { 250m }, ZLGCAN.TxSeqList.Select(p => p.fDlySend));
+			Click(form, "btCAN_Send_Click");
+			Disconnect(form);
+		}
+
 		// Reset CAN stops a running send: no frame follows and the button reads Send again.
 		[Fact]
 		public void ResetCanStopsARunningSend()
