@@ -494,7 +494,7 @@ namespace OBTEVO
                                 }
                             }
                             // 負荷シリーズ 3～5（LSG/PEL3K・PEL2002・PEL2004）で上の分岐が文字を作らないモード（CC・CR・CRx10・CVCR）は、
-                            // 試験モニタ（FormMain.10.cs）と同じく composeELoadSetup のレンジ表示に設定値を付ける。例："CR H 10.000Ω"
+                            // 試験モニタ（FormMain.TestMonitor.cs）と同じく composeELoadSetup のレンジ表示に設定値を付ける。例："CR H 10.000Ω"
                             if (Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLoadSeries >= 3 && dataGridViewEditStepTable["Parameter", i].Value == null)
                             {
                                 CsvPattern.PARAMETER_INFO parameter = CsvPatternInfo.StepInfo[i].ParameterInfo;

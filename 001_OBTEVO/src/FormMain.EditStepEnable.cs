@@ -8,7 +8,7 @@ namespace OBTEVO
     {
         #region "Methods"
 
-        // 菊水のシリーズ名を、装置画面のシリーズ番号に、ドライバ（ControlDevice/ControlRegulation.3）が使うレンジ・設定で対応させる。
+        // 菊水のシリーズ名を、装置画面のシリーズ番号に、ドライバ（ControlDevice/ControlRegulation.SetValueMode）が使うレンジ・設定で対応させる。
         // 電源：PFX2500/KIT8700＝電力設定のある PSF/PSB2K。負荷：PLZ1004W2＝LW（CP だけ電圧レンジ、CR-SHORT）、PLZ4W＝LSA（CVCC/CVCR で電圧レンジ、CR-OPEN）、
         // PLZ6WA＝LSG/PEL3K（電流・電圧レンジ）、PLZ164W/PLZ664WA＝PEL2002/PEL2004（CVCC で電圧レンジ）。PLZ1004W は装置画面に無い番号なので、その分岐は通らない
         private enum KikusuiSeries { Kikusui_PFX2500_Series = (int)TablePowerSupply.PowerSupplySeries.PSF, Kikusui_KIT8700_Series = (int)TablePowerSupply.PowerSupplySeries.PSB2K, Kikusui_PLZ1004W_Series = -3, Kikusui_PLZ1004W2_Series = (int)TableElectronicLoad.ElectronicLoadSeries.LW, Kikusui_PLZ4W_Series = (int)TableElectronicLoad.ElectronicLoadSeries.LSA, Kikusui_PLZ6WA_Series = (int)TableElectronicLoad.ElectronicLoadSeries.LSG, Kikusui_PLZ164W_Series = (int)TableElectronicLoad.ElectronicLoadSeries.PEL2002, Kikusui_PLZ664WA_Series = (int)TableElectronicLoad.ElectronicLoadSeries.PEL2004 }

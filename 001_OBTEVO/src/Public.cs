@@ -897,7 +897,7 @@ namespace OBTEVO
                 MODEL_ELECTRONIC_2042_ELS61 = 4, MODEL_ELECTRONIC_2042_ELS62 = 5;
         }
 
-        // LW models (TableElectronicLoad.2) with one channel, whose switch-off also turns the main input off
+        // LW models (TableElectronicLoad.LW) with one channel, whose switch-off also turns the main input off
         public static class DeviceModel_IF_LOAD
         {
             public const int MODEL_IF_LOAD_IF5424 = 4, MODEL_IF_LOAD_IF5425 = 5;

@@ -41,7 +41,7 @@ namespace OBTEVO
         private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPDSAInfo;
 
         /// <summary>
-        /// PowerSupply のPU2U/PSW/PSU/PFR/PHX/PSB1Kシリーズ (PSB2K は TablePowerSupply.7.cs)
+        /// PowerSupply のPU2U/PSW/PSU/PFR/PHX/PSB1Kシリーズ (PSB2K は TablePowerSupply.PSB2K.cs)
         /// </summary>
         private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPU2UInfo;
         private TABLE_POWER_SUPPLY_INFO[] m_TablePowerSupplyPSWInfo;

@@ -14,7 +14,7 @@ namespace OBTEVO.Tests
 	{
 		static string Results => Public.XmlSystemInfo.SystemInfo.TestResultFileFolder;
 
-		// Rows of one result file, written as the Test screen's callback writes them (FormMain.20.2.cs).
+		// Rows of one result file, written as the Test screen's callback writes them (FormMain.DeviceStatusCallback.cs).
 		static void Write(int ch, string name, params (int step, Public.StepMode mode, float t, float v, float i)[] rows)
 		{
 			foreach (var r in rows)
