@@ -147,9 +147,9 @@ namespace OBTEVO
                                         }
                                         else
                                         {
-                                            if (m_DeviceHandle[iDeviceHandle].Type == (int)Public.DeviceType.DCPowerSupply)
+                                            if (m_DeviceHandle[iDeviceHandle].Type == Public.DeviceType.DCPowerSupply)
                                             {
-                                                if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.OurMeasure || m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.OurMeasureWithBreak)//当社測定器
+                                                if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.OurMeasure || m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.OurMeasureWithBreak)//当社測定器
                                                 {
                                                     if (m_DeviceHandle[iDeviceHandle].InterfaceType == Public.Interface.RS232C)
                                                     {
@@ -221,7 +221,7 @@ namespace OBTEVO
                                                     }
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.ThorlabsDigitalPowerMeter)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.ThorlabsDigitalPowerMeter)
                                                 {
                                                     // The single-channel model takes the plain query. A
                                                     // two-channel model takes the A or B form chosen by
@@ -247,17 +247,17 @@ namespace OBTEVO
                                                     }
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Zplus)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Zplus)
                                                 {
                                                     sData = "XSTATUS?";
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.ZR5)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.ZR5)
                                                 {
                                                     sData = "XSTATUS?";
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.None || m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Tdk1)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.None || m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Tdk1)
                                                 {
                                                     sData = ":MEAS:VOLT?;CURR?";
                                                     // Only the GPIB connection of these series gets the
@@ -268,12 +268,12 @@ namespace OBTEVO
                                                     }
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Lambda)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Lambda)
                                                 {
                                                     sData = ":MEAS:VOLT?;CURR?";
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Kikusui)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Kikusui)
                                                 {
                                                     if (m_DeviceHandle[iDeviceHandle].ChannelCount == 1)
                                                     {
@@ -296,12 +296,12 @@ namespace OBTEVO
                                                     }
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.AddTest1)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.AddTest1)
                                                 {
                                                     sData = ":MEAS:VOLT?;CURR?";
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Keysight)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Keysight)
                                                 {
                                                     // This follows the OurMeasure supply: voltage is
                                                     // read at once, with one retry on a zero reply. Only
@@ -341,9 +341,9 @@ namespace OBTEVO
                                                 {
                                                 }
                                             }
-                                            else if (m_DeviceHandle[iDeviceHandle].Type == (int)Public.DeviceType.ProgramableLoad)
+                                            else if (m_DeviceHandle[iDeviceHandle].Type == Public.DeviceType.ProgramableLoad)
                                             {
-                                                if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.OurMeasure)
+                                                if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.OurMeasure)
                                                 {
                                                     if (m_DeviceHandle[iDeviceHandle].InterfaceType == Public.Interface.GP_IB)
                                                     {
@@ -397,7 +397,7 @@ namespace OBTEVO
                                                         x = -1;
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Traystar)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Traystar)
                                                 {
                                                     // Voltage is read here without the zero retry used
                                                     // for the supplies. The current query is left
@@ -423,12 +423,12 @@ namespace OBTEVO
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
 
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Matsusada)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Matsusada)
                                                 {
                                                     sData = "MEAS:VOLT?;CURR?";
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Chroma)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Chroma)
                                                 {
 
                                                     // The "chan N;" prefix selects the load channel in
@@ -440,7 +440,7 @@ namespace OBTEVO
                                                     sData = "chan " + DeviceGroup[i].Channel[j].ToString() + ";:MEAS:VOLT?;:MEAS:CURR?";
                                                     x = mDeviceWrite(iDeviceHandle, sData);
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.KeysightDL)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.KeysightDL)
                                                 {
 
                                                     sData = "chan " + DeviceGroup[i].Channel[j].ToString() + ";:MEAS:VOLT?;:MEAS:CURR?";
@@ -475,9 +475,9 @@ namespace OBTEVO
                                         }
                                         else
                                         {
-                                            if (m_DeviceHandle[iDeviceHandle].Type == (int)Public.DeviceType.DCPowerSupply)
+                                            if (m_DeviceHandle[iDeviceHandle].Type == Public.DeviceType.DCPowerSupply)
                                             {
-                                                if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.OurMeasure || m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.OurMeasureWithBreak)//当社測定器
+                                                if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.OurMeasure || m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.OurMeasureWithBreak)//当社測定器
                                                 {
                                                     // 当社測定器
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
@@ -509,7 +509,7 @@ namespace OBTEVO
                                                         }
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.ThorlabsDigitalPowerMeter)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.ThorlabsDigitalPowerMeter)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -530,7 +530,7 @@ namespace OBTEVO
 
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Zplus)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Zplus)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -552,7 +552,7 @@ namespace OBTEVO
                                                     }
 
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.ZR5)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.ZR5)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -569,7 +569,7 @@ namespace OBTEVO
                                                     }
 
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.None || m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Tdk1)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.None || m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Tdk1)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -586,7 +586,7 @@ namespace OBTEVO
                                                         Status[DeviceGroup[i].DataNo[j]] = 0;
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Lambda)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Lambda)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -599,7 +599,7 @@ namespace OBTEVO
                                                         Status[DeviceGroup[i].DataNo[j]] = 0;
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Kikusui)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Kikusui)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -616,7 +616,7 @@ namespace OBTEVO
 
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.AddTest1)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.AddTest1)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -629,7 +629,7 @@ namespace OBTEVO
                                                         Status[DeviceGroup[i].DataNo[j]] = 0;
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Keysight)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Keysight)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -665,15 +665,15 @@ namespace OBTEVO
 
                                                 }
                                             }
-                                            else if (m_DeviceHandle[iDeviceHandle].Type == (int)Public.DeviceType.ProgramableLoad)
+                                            else if (m_DeviceHandle[iDeviceHandle].Type == Public.DeviceType.ProgramableLoad)
                                             {
                                                 // Nothing is read for this load here, because
                                                 // LW_GetMonitor already filled all three values in
                                                 // the first pass.
-                                                if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.OurMeasure)//当社測定器
+                                                if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.OurMeasure)//当社測定器
                                                 {
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Traystar)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Traystar)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -689,7 +689,7 @@ namespace OBTEVO
 
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Matsusada)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Matsusada)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -706,7 +706,7 @@ namespace OBTEVO
                                                         Status[DeviceGroup[i].DataNo[j]] = 0;
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.Chroma)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.Chroma)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);
@@ -723,7 +723,7 @@ namespace OBTEVO
                                                         Status[DeviceGroup[i].DataNo[j]] = 0;
                                                     }
                                                 }
-                                                else if (m_DeviceHandle[iDeviceHandle].Series == (int)Public.DeviceSeries.KeysightDL)
+                                                else if (m_DeviceHandle[iDeviceHandle].Series == Public.DeviceSeries.KeysightDL)
                                                 {
                                                     Status[DeviceGroup[i].DataNo[j]] = -1;
                                                     x = mDeviceRead(iDeviceHandle, ref sData);

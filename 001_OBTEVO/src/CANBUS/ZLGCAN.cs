@@ -629,7 +629,7 @@ namespace CANBUS
 			{
 				// A nonzero return is treated as success. On failure mCan_Open goes back to false
 				// through the ref.
-				if (VCI_OpenDevice(Xcfg.mCan_ap_model, Xcfg.mCan_resid, (int)0) != 0)
+				if (VCI_OpenDevice(Xcfg.mCan_ap_model, Xcfg.mCan_resid, 0) != 0)
 				{
 					VCI_InitCAN(Xcfg.mCan_ap_model, Xcfg.mCan_resid, Xcfg.mCan_port, ref config);
 					VCI_ResetCAN(Xcfg.mCan_ap_model, Xcfg.mCan_resid, Xcfg.mCan_port);
