@@ -573,13 +573,13 @@ namespace OBTEVO
                 // boxes.
                 if (Public.XmlSystemInfo.TestInfo.MinimumInterval != 0)
                 {
-                    mSetNumericUpDownValue(numericUpDownOptionTestDataSamplingInterval, Public.XmlSystemInfo.TestInfo.DataSamplingInterval, 1000, Public.XmlSystemInfo.TestInfo.MinimumInterval);
-                    mSetNumericUpDownValue(numericUpDownOptionTestChartUpdateInterval, Public.XmlSystemInfo.TestInfo.ChartUpdateInterval, 1000, Public.XmlSystemInfo.TestInfo.MinimumInterval);
+                    mSetNumericUpDownValue(numericUpDownOptionTestDataSamplingInterval, Public.XmlSystemInfo.TestInfo.DataSamplingInterval, XmlSystem.P_TAG_TEST_KEY_DATA_SAMPLING_INTERVAL_MAX, Public.XmlSystemInfo.TestInfo.MinimumInterval);
+                    mSetNumericUpDownValue(numericUpDownOptionTestChartUpdateInterval, Public.XmlSystemInfo.TestInfo.ChartUpdateInterval, XmlSystem.P_TAG_TEST_KEY_CHART_UPDATE_INTERVAL_MAX, Public.XmlSystemInfo.TestInfo.MinimumInterval);
                 }
                 else
                 {
-                    mSetNumericUpDownValue(numericUpDownOptionTestDataSamplingInterval, Public.XmlSystemInfo.TestInfo.DataSamplingInterval, 1000, 1);
-                    mSetNumericUpDownValue(numericUpDownOptionTestChartUpdateInterval, Public.XmlSystemInfo.TestInfo.ChartUpdateInterval, 1000, 1);
+                    mSetNumericUpDownValue(numericUpDownOptionTestDataSamplingInterval, Public.XmlSystemInfo.TestInfo.DataSamplingInterval, XmlSystem.P_TAG_TEST_KEY_DATA_SAMPLING_INTERVAL_MAX, XmlSystem.P_TAG_TEST_KEY_DATA_SAMPLING_INTERVAL_MIN);
+                    mSetNumericUpDownValue(numericUpDownOptionTestChartUpdateInterval, Public.XmlSystemInfo.TestInfo.ChartUpdateInterval, XmlSystem.P_TAG_TEST_KEY_CHART_UPDATE_INTERVAL_MAX, XmlSystem.P_TAG_TEST_KEY_CHART_UPDATE_INTERVAL_MIN);
                 }
 
                 // Any stored value other than 1 leaves the box unchecked.

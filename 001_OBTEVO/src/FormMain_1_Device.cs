@@ -671,8 +671,8 @@ namespace OBTEVO
                                     Public.XmlSystemInfo.TestInfo.ChartUpdateInterval = intSamplingTime;
 
                                     // 「動作設定 / テスト」の各コントロールに設定
-                                    this.mSetNumericUpDownValue(this.numericUpDownOptionTestDataSamplingInterval, Public.XmlSystemInfo.TestInfo.DataSamplingInterval, 1000, Public.XmlSystemInfo.TestInfo.MinimumInterval);
-                                    this.mSetNumericUpDownValue(this.numericUpDownOptionTestChartUpdateInterval, Public.XmlSystemInfo.TestInfo.ChartUpdateInterval, 1000, Public.XmlSystemInfo.TestInfo.MinimumInterval);
+                                    this.mSetNumericUpDownValue(this.numericUpDownOptionTestDataSamplingInterval, Public.XmlSystemInfo.TestInfo.DataSamplingInterval, XmlSystem.P_TAG_TEST_KEY_DATA_SAMPLING_INTERVAL_MAX, Public.XmlSystemInfo.TestInfo.MinimumInterval);
+                                    this.mSetNumericUpDownValue(this.numericUpDownOptionTestChartUpdateInterval, Public.XmlSystemInfo.TestInfo.ChartUpdateInterval, XmlSystem.P_TAG_TEST_KEY_CHART_UPDATE_INTERVAL_MAX, Public.XmlSystemInfo.TestInfo.MinimumInterval);
 
                                     // 確認メッセージ
                                     Public.MessageBoxShow(Localize.GetResourceString("Msg Text 0016") + " : " + System.Convert.ToString(intSamplingTime), Localize.GetResourceString("Msg Title 0006"), MessageBoxButtons.OK, MessageBoxIcon.Information);
