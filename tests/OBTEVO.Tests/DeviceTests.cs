@@ -127,7 +127,8 @@ namespace OBTEVO.Tests
 		[Fact]
 		public void Pu16_150CurrentLimitFollowsItsRatedCurrent()
 		{
-			File.Delete("C:\\NORRIRIX\\OBTEVO2\\System\\PS_PU.xml");
+			Bench.Settings(Instruments);
+			File.Delete(Public.XmlSystemInfo.SystemInfo.SystemFileFolder + "\\PS_PU.xml");
 			using (var form = Open())
 			{
 				Get<ComboBox>(form, "comboBoxDevicePowerSupplySeries").SelectedIndex = (int)OBTEVO.TablePowerSupply.PowerSupplySeries.PU;
