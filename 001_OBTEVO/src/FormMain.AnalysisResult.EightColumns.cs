@@ -298,22 +298,24 @@ namespace OBTEVO
                         AveAllVoltage = 0;
                         AveAllCurrent = 0;
                         AllCalcPower = 0;
-                        // Assumes every run has a non-empty ChartInfo; a null one throws here and
-                        // the catch shows the message.
+                        int NumofChartRun = 0;
                         for (int i = 0; i <= AnalysisInfo.Length - 1; i++)
                         {
+                            // Runs with null ChartInfo, skipped above, are left out of the average.
+                            if (AnalysisInfo[i].ChartInfo == null) continue;
+                            NumofChartRun = NumofChartRun + 1;
                             AveTime += AnalysisInfo[i].ChartInfo[AnalysisInfo[i].ChartInfo.Length - 1].Time;
                             AveAllVoltage += AveVoltage[i];
                             AveAllCurrent += AveCurrent[i];
                             AllCalcPower += CalcPower[i];
                         }
-                        // Each average is over runs, not samples, so every run weighs the same
-                        // however many samples it holds. Example: runs averaging 3.0 V and 4.0 V
-                        // give 3.500.
-                        AveTime = AveTime / AnalysisInfo.Length;
-                        AveAllVoltage = AveAllVoltage / AnalysisInfo.Length;
-                        AveAllCurrent = AveAllCurrent / AnalysisInfo.Length;
-                        AllCalcPower = AllCalcPower / AnalysisInfo.Length;
+                        // Each average is over the runs with chart data, not samples, so every run
+                        // weighs the same however many samples it holds. Example: runs averaging
+                        // 3.0 V and 4.0 V give 3.500.
+                        AveTime = AveTime / NumofChartRun;
+                        AveAllVoltage = AveAllVoltage / NumofChartRun;
+                        AveAllCurrent = AveAllCurrent / NumofChartRun;
+                        AllCalcPower = AllCalcPower / NumofChartRun;
                         dataGridViewAnalysisResult["Time", NumofRow].ReadOnly = true;
                         dataGridViewAnalysisResult["Time", NumofRow].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                         dataGridViewAnalysisResult["Time", NumofRow].ValueType = Type.GetType("System.String");

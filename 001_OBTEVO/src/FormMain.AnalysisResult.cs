@@ -390,20 +390,22 @@ namespace OBTEVO
                         double dbCurrentTotalTotal = 0;
                         double dbPowerTotalTotal = 0;
                         TimeSpan tSpan;
+                        int iChartFileCnt = 0;
                         for( int iArrayCnt = 0 ; iArrayCnt < AnalysisInfo.Length ; iArrayCnt++ ) {
-                            // Every file needs a ChartInfo with at least one sample here. A null
-                            // or empty one throws, after the per-file rows are already shown.
+                            // Files without chart data, skipped above, are left out of the average.
+                            if( AnalysisInfo[ iArrayCnt ].ChartInfo == null ) continue;
+                            iChartFileCnt++;
                             dbTimeTotal += AnalysisInfo[ iArrayCnt ].ChartInfo[ AnalysisInfo[ iArrayCnt ].ChartInfo.Length - 1 ].Time;
                             dbVoltageTotalTotal += dbVoltageTotal[ iArrayCnt ];
                             dbCurrentTotalTotal += dbCurrentTotal[ iArrayCnt ];
                             dbPowerTotalTotal += dbPowerTotal[ iArrayCnt ];
                         }
-                        // This is an unweighted mean over files. A 100-sample file averaging 4.0 V
-                        // and a 10-sample file averaging 3.0 V give 3.5 V.
-                        dbTimeTotal = dbTimeTotal / AnalysisInfo.Length;
-                        dbVoltageTotalTotal = dbVoltageTotalTotal / AnalysisInfo.Length;
-                        dbCurrentTotalTotal = dbCurrentTotalTotal / AnalysisInfo.Length;
-                        dbPowerTotalTotal = dbPowerTotalTotal / AnalysisInfo.Length;
+                        // This is an unweighted mean over the files with chart data. A 100-sample
+                        // file averaging 4.0 V and a 10-sample file averaging 3.0 V give 3.5 V.
+                        dbTimeTotal = dbTimeTotal / iChartFileCnt;
+                        dbVoltageTotalTotal = dbVoltageTotalTotal / iChartFileCnt;
+                        dbCurrentTotalTotal = dbCurrentTotalTotal / iChartFileCnt;
+                        dbPowerTotalTotal = dbPowerTotalTotal / iChartFileCnt;
                         // 時間
                         dataGridViewAnalysisResult[ "Time", iReclutArry ].ReadOnly = true;
                         dataGridViewAnalysisResult[ "Time", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
