@@ -144,6 +144,28 @@ namespace OBTEVO.Tests
 			}
 		}
 
+		// A file whose name gives no channel number, ticked between two good files, ends the reading
+		// and leaves the file after it without chart data: the grid still shows the average and
+		// maximum rows, with no exception.
+		[Fact]
+		public void AverageAndMaximumRowsSkipAFileWithoutChartData()
+		{
+			using (var form = Open(() =>
+			{
+				Write(1, "Ch-01-a", (1, Public.StepMode.Charge, 0, 4, 1), (1, Public.StepMode.Charge, 3600, 4, 1));
+				Write(2, "x", (1, Public.StepMode.Charge, 0, 3, 1));
+				Write(3, "Ch-03-a", (1, Public.StepMode.Charge, 0, 2, 1), (1, Public.StepMode.Charge, 3600, 2, 1));
+			}))
+			{
+				DataGridView grid = null;
+				var texts = Bench.Messages(() => grid = Choose(form, Tree(form).Nodes["Ch-01"], Tree(form).Nodes["Ch-02"], Tree(form).Nodes["Ch-03"]));
+				Assert.DoesNotContain(texts, t => t.Contains("Object reference"));
+				int last = grid.RowCount - 1;
+				Assert.Equal(new object[] { Localize.GetResourceString("Ctr Text Average"), Localize.GetResourceString("Ctr Text Maximum") }, new[] { last - 1, last }.Select(r => grid["ChannelNo", r].Value));
+				Assert.Equal(4.0, Cell(grid, "Voltage", last), 3);
+			}
+		}
+
 		// Rename (VB InputBox) refuses a name in use, then renames the file and its node (which keeps
 		// the path that choosing it reads); Delete removes a checked file, and a checked folder's files.
 		[Fact]
