@@ -459,10 +459,13 @@ namespace OBTEVO
                 Chartinfo = new DrawPrinter.Chart();
 
                 Chartinfo.column = 0;
+                // Table column n prints grid column GridColumn[n], so hidden columns leave no gap.
+                int[] GridColumn = new int[dataGridViewAnalysisResult.ColumnCount];
                 for (int Cnt_i = 0; Cnt_i <= dataGridViewAnalysisResult.ColumnCount - 1; Cnt_i++)
                 {
                     if (dataGridViewAnalysisResult.Columns[Cnt_i].Visible)
                     {
+                        GridColumn[Chartinfo.column] = Cnt_i;
                         Chartinfo.column += 1;
                     }
                 }
@@ -476,22 +479,20 @@ namespace OBTEVO
                 int[,] Max = new int[Chartinfo.row, Chartinfo.column];
 
                 string[,] strTable = new string[Chartinfo.row, Chartinfo.column];
-                // Indexes grid columns by the visible count, which matches only while hidden
-                // columns come after all visible ones.
                 for (int Cnt_i = 0; Cnt_i <= Chartinfo.column - 1; Cnt_i++)
                 {
-                    if (dataGridViewAnalysisResult.Columns[Cnt_i].Visible)
+                    if (dataGridViewAnalysisResult.Columns[GridColumn[Cnt_i]].Visible)
                     {
-                        strTable[0, Cnt_i] = dataGridViewAnalysisResult.Columns[Cnt_i].HeaderText;
-                        Chartinfo.Width[Cnt_i] = dataGridViewAnalysisResult.Columns[Cnt_i].Width;
-                        Allocation_width = Allocation_width + dataGridViewAnalysisResult.Columns[Cnt_i].Width;
+                        strTable[0, Cnt_i] = dataGridViewAnalysisResult.Columns[GridColumn[Cnt_i]].HeaderText;
+                        Chartinfo.Width[Cnt_i] = dataGridViewAnalysisResult.Columns[GridColumn[Cnt_i]].Width;
+                        Allocation_width = Allocation_width + dataGridViewAnalysisResult.Columns[GridColumn[Cnt_i]].Width;
                         Chartinfo.TextAlign[0, Cnt_i] = 0;
                     }
                 }
 
                 for (int Cnt_i = 0; Cnt_i <= Chartinfo.column - 1; Cnt_i++)
                 {
-                    if (dataGridViewAnalysisResult.Columns[Cnt_i].Visible)
+                    if (dataGridViewAnalysisResult.Columns[GridColumn[Cnt_i]].Visible)
                     {
                         // Widths become percentages of the sum of visible widths. Example: widths
                         // 50, 150 and 200 become 12.5, 37.5 and 50.
@@ -504,18 +505,18 @@ namespace OBTEVO
                 {
                     for (int Cnt_j = 0; Cnt_j <= Chartinfo.column - 1; Cnt_j++)
                     {
-                        if (dataGridViewAnalysisResult.Columns[Cnt_j].Visible)
+                        if (dataGridViewAnalysisResult.Columns[GridColumn[Cnt_j]].Visible)
                         {
                             // Cells with a display format print through string.Format so the page
                             // shows the same 0.000 or 00 text as the screen.
-                            if (dataGridViewAnalysisResult[Cnt_j, Cnt_i].Style.Format != "")
+                            if (dataGridViewAnalysisResult[GridColumn[Cnt_j], Cnt_i].Style.Format != "")
                             {
-                                strFormat = "{0:" + dataGridViewAnalysisResult[Cnt_j, Cnt_i].Style.Format + "}";
-                                strTable[Cnt_i + 1, Cnt_j] = string.Format(strFormat, dataGridViewAnalysisResult[Cnt_j, Cnt_i].Value);
+                                strFormat = "{0:" + dataGridViewAnalysisResult[GridColumn[Cnt_j], Cnt_i].Style.Format + "}";
+                                strTable[Cnt_i + 1, Cnt_j] = string.Format(strFormat, dataGridViewAnalysisResult[GridColumn[Cnt_j], Cnt_i].Value);
                             }
                             else
                             {
-                                strTable[Cnt_i + 1, Cnt_j] = Convert.ToString(dataGridViewAnalysisResult[Cnt_j, Cnt_i].Value);
+                                strTable[Cnt_i + 1, Cnt_j] = Convert.ToString(dataGridViewAnalysisResult[GridColumn[Cnt_j], Cnt_i].Value);
                             }
                             Chartinfo.TextAlign[Cnt_i + 1, Cnt_j] = 0;
                         }

@@ -547,8 +547,11 @@ namespace OBTEVO
                 DrawPrinter.Chart Chart = new DrawPrinter.Chart();
                 // 表示行列定義
                 Chart.column = 0; // 列の個数
+                // Table column n prints grid column iGridColumn[ n ], so hidden columns leave no gap.
+                int[] iGridColumn = new int[ dataGridViewAnalysisResult.ColumnCount ];
                 for( int iCnt = 0 ; iCnt < dataGridViewAnalysisResult.ColumnCount ; iCnt++ ) {
                     if( dataGridViewAnalysisResult.Columns[ iCnt ].Visible == true ) {
+                        iGridColumn[ Chart.column ] = iCnt;
                         Chart.column++;
                     }
                 }
@@ -562,15 +565,15 @@ namespace OBTEVO
                 string[,] cChart = new string[ Chart.row, Chart.column ];
                 // 初期値
                 for( int iCnt = 0 ; iCnt < Chart.column ; iCnt++ ) {
-                    if( dataGridViewAnalysisResult.Columns[ iCnt ].Visible == true ) {
-                        cChart[ 0, iCnt ] = dataGridViewAnalysisResult.Columns[ iCnt ].HeaderText;
-                        Chart.Width[ iCnt ] = dataGridViewAnalysisResult.Columns[ iCnt ].Width;
-                        iPrintWidth += dataGridViewAnalysisResult.Columns[ iCnt ].Width;
+                    if( dataGridViewAnalysisResult.Columns[ iGridColumn[ iCnt ] ].Visible == true ) {
+                        cChart[ 0, iCnt ] = dataGridViewAnalysisResult.Columns[ iGridColumn[ iCnt ] ].HeaderText;
+                        Chart.Width[ iCnt ] = dataGridViewAnalysisResult.Columns[ iGridColumn[ iCnt ] ].Width;
+                        iPrintWidth += dataGridViewAnalysisResult.Columns[ iGridColumn[ iCnt ] ].Width;
                         Chart.TextAlign[ 0, iCnt ] = 0;
                     }
                 }
                 for( int iCnt = 0 ; iCnt < Chart.column ; iCnt++ ) {
-                    if( dataGridViewAnalysisResult.Columns[ iCnt ].Visible == true ) {
+                    if( dataGridViewAnalysisResult.Columns[ iGridColumn[ iCnt ] ].Visible == true ) {
                         // Widths become percentages of the total visible width, so widths of 50
                         // and 150 become 25 and 75.
                         Chart.Width[ iCnt ] = ( Chart.Width[ iCnt ] / iPrintWidth ) * 100.0f;
@@ -581,13 +584,13 @@ namespace OBTEVO
                 string cParamFormat = "";
                 for( int iRow = 0 ; iRow < Chart.row - 1 ; iRow++ ) {
                     for( int iColumn = 0 ; iColumn < Chart.column ; iColumn++ ) {
-                        if( dataGridViewAnalysisResult.Columns[ iColumn ].Visible == true ) {
+                        if( dataGridViewAnalysisResult.Columns[ iGridColumn[ iColumn ] ].Visible == true ) {
                             // フォーマットチェック
-                            if( dataGridViewAnalysisResult[ iColumn, iRow ].Style.Format != "" ) {
-                                cParamFormat = "{0:" + dataGridViewAnalysisResult[ iColumn, iRow ].Style.Format + "}";
-                                cChart[ iRow + 1, iColumn ] = string.Format( cParamFormat, dataGridViewAnalysisResult[ iColumn, iRow ].Value );
+                            if( dataGridViewAnalysisResult[ iGridColumn[ iColumn ], iRow ].Style.Format != "" ) {
+                                cParamFormat = "{0:" + dataGridViewAnalysisResult[ iGridColumn[ iColumn ], iRow ].Style.Format + "}";
+                                cChart[ iRow + 1, iColumn ] = string.Format( cParamFormat, dataGridViewAnalysisResult[ iGridColumn[ iColumn ], iRow ].Value );
                             } else {
-                                cChart[ iRow + 1, iColumn ] = Convert.ToString( dataGridViewAnalysisResult[ iColumn, iRow ].Value );
+                                cChart[ iRow + 1, iColumn ] = Convert.ToString( dataGridViewAnalysisResult[ iGridColumn[ iColumn ], iRow ].Value );
                             }
                             Chart.TextAlign[ iRow + 1, iColumn ] = 0;
                         }
