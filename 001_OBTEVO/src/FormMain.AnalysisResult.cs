@@ -280,10 +280,8 @@ namespace OBTEVO
                                     dataGridViewAnalysisResult[ "FileName", iReclutArry ].ValueType = Type.GetType( "System.String" );
                                     // The label comes from the sample before the current one,
                                     // which belongs to the step being closed, or from the current
-                                    // one when that alone is the step. In a single-sample file the
-                                    // index is -1 and throws; the catch reports it and the rows
-                                    // added so far stay.
-                                    dataGridViewAnalysisResult[ "FileName", iReclutArry ].Value = Enum.GetName( typeof( Public.StepMode ), AnalysisInfo[ iArrayCnt ].ChartInfo[ AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt - 1 ].StepNo == iStepNoOld ? iChartInfoCnt - 1 : iChartInfoCnt ].StepMode );
+                                    // one when that alone is the step (as in a single-sample file).
+                                    dataGridViewAnalysisResult[ "FileName", iReclutArry ].Value = Enum.GetName( typeof( Public.StepMode ), AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt > 0 && AnalysisInfo[ iArrayCnt ].ChartInfo[ iChartInfoCnt - 1 ].StepNo == iStepNoOld ? iChartInfoCnt - 1 : iChartInfoCnt ].StepMode );
                                     // 時間
                                     dataGridViewAnalysisResult[ "Time", iReclutArry ].ReadOnly = true;
                                     dataGridViewAnalysisResult[ "Time", iReclutArry ].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
