@@ -123,6 +123,21 @@ namespace OBTEVO.Tests
 			}
 		}
 
+		// A run stopped after its first sample leaves a one-sample file: with Step ticked it gets its
+		// step row under its file row, with no error.
+		[Fact]
+		public void SingleSampleFileGetsItsStepRow()
+		{
+			using (var form = Open(() => Write(1, "Ch-01-20240104-090000", (1, Public.StepMode.Charge, 0, 4.0f, 1))))
+			{
+				Bench.Get<CheckBox>(form, "checkBoxAnalysisChartStep").Checked = true;
+				DataGridView grid = null;
+				Assert.Empty(Bench.Messages(() => grid = Choose(form, Tree(form).Nodes["Ch-01"])));
+				Assert.Equal(2, grid.RowCount);
+				Assert.Equal("Charge", grid["FileName", 1].Value);
+			}
+		}
+
 		// A file with a short row and the empty day folder a test start makes, ticked with a good file:
 		// after the program's messages Update shows the good file, with no exception.
 		[Fact]
