@@ -384,7 +384,7 @@ namespace CANBUS
 		public static decimal STimeFact = 10.0M;
 		/// <summary>
 		/// iTxIndex is the position in TxSeqList. iLatestIndex is the receive index noted at the
-		/// last Write.
+		/// last Write, -1 from CANStart, which empties RxRAW.
 		/// </summary>
 		static int iTxIndex = 0, iLatestIndex = 0;
 		public static object m_TX;
@@ -802,6 +802,7 @@ namespace CANBUS
 			TxPackages = 0;
 			RxPackages = 0;
 			packageId = 0;
+			iLatestIndex = -1;
 			activeStep = 0;
 
 			if (TRInterleaveLog != null) TRInterleaveLog.Close();
@@ -1296,10 +1297,10 @@ namespace CANBUS
 						// Last received record with this frame ID for this step. An ID match
 						// depends on receive records using the same unpadded hex format as FID.
 						int index = RxRAW.FindLastIndex(S => (S.FrameID == FID && S.AssoStep == AssoStep));
-						// A match at the index noted by the last Write is not a new reply. Setting
-						// -1 makes ElementAt throw, and the catch below turns that into a retry or
-						// a timeout.
-						if (index == iLatestIndex) index = -1;
+						// A match at or before the index noted by the last Write is not a new
+						// reply. Setting -1 makes ElementAt throw, and the catch below turns that
+						// into a retry or a timeout.
+						if (index <= iLatestIndex) index = -1;
 
 						WriteOut = RxRAW.ElementAt(index);
 						WriteOut.TPF = true; WriteOut.Direction = "R";
@@ -1312,7 +1313,7 @@ namespace CANBUS
 					case 2: //mask context input
 						byte result8 = 0;
 						index = RxRAW.FindLastIndex(S => (S.FrameID == FID && S.AssoStep == AssoStep));
-						if (index == iLatestIndex) index = -1;
+						if (index <= iLatestIndex) index = -1;
 
 						// Tx指定step的最后一帧以供比对
 						WriteOut = RxRAW.ElementAt(index);
