@@ -1396,7 +1396,6 @@ namespace CANBUS
 					WriteOut.AssoStep = (int)TxPack.iAssoStep;
 					WriteOut.FrameID = obj.ID.ToString("X3");
 					WriteOut.DateTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffff");
-					TestnR.Insert(0, WriteOut);
 					result = true;
 					TRLog(ref WriteOut);
 				}
