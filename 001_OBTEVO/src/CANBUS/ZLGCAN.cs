@@ -659,7 +659,7 @@ namespace CANBUS
 			if (Result == true)
 			{
 				VCI_CAN_OBJ obj = new VCI_CAN_OBJ();
-				int iSTime = 0;
+				int iSTime = sTime;
 				for (int i = 0; i < Xobject.Count; i++)
 				{
 					obj = Xobject.ElementAt(i);
