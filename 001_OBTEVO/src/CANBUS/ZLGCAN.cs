@@ -1016,6 +1016,10 @@ namespace CANBUS
 			}
 			catch (System.Exception ex)
 			{
+				// CANStop ends the thread by Abort. Any other exception ends sending, so it is
+				// shown as a failed transmit is.
+				if (!(ex is ThreadAbortException))
+					MessageBox.Show("发送失败: " + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			finally
 			{
@@ -1178,6 +1182,10 @@ namespace CANBUS
 			}
 			catch (System.Exception ex)
 			{
+				// CANStop ends the thread by Abort. Any other exception ends sending, so it is
+				// shown as a failed transmit is.
+				if (!(ex is ThreadAbortException))
+					MessageBox.Show("发送失败: " + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			finally
 			{
