@@ -183,6 +183,39 @@ namespace OBTEVO.Tests
 			Assert.Equal(DialogResult.No, Bench.Get<Button>(form, "btCAN_Send").DialogResult);
 		}
 
+		// A Read whose frame ID came back only before the last Write gets no fresh reply: it times out,
+		// and the timeout goes once into the Write/Read record.
+		[Fact]
+		public void ReadWithOnlyAnOlderReplyTimesOutOnce()
+		{
+			var form = Connected(true);
+			foreach (int id in new[] { 0x200, 0x300, 0x400, 0x200 }) Batch(form, id, "01");
+			var batch = Bench.Get<DataGridView>(form, "dgvTxBatch");
+			batch.Rows[3].Cells["CmdType"].Value = ((DataGridViewComboBoxColumn)batch.Columns["CmdType"]).Items[1];
+			Bench.Get<NumericUpDown>(form, "numericUpDownCycleCounts").Value = 1;
+			Click(form, "btCAN_Send_Click");
+			Wait(() => ZLGCAN.TestnR.Count >= 4);
+			System.Threading.Thread.Sleep(500);
+			Assert.Equal(new[] { "TimeOut 200", "W 400", "W 300", "W 200" }, ZLGCAN.TestnR.Select(r => r.Direction + " " + r.FrameID));
+			Click(form, "btCAN_Send_Click");
+			Disconnect(form);
+		}
+
+		// A frame delay of 0 typed in the batch list stops the send thread with a message, not silently.
+		[Fact]
+		public void SendThreadFailureShowsAMessage()
+		{
+			var form = Connected(true);
+			Batch(form, 0x100, "01");
+			var batch = Bench.Get<DataGridView>(form, "dgvTxBatch");
+			batch.Rows[0].Cells["dlySend"].Value = "0";
+			Bench.Call(form, "dgvTxBatch_CellEndEdit", batch, new DataGridViewCellEventArgs(batch.Columns["dlySend"].Index, 0));
+			var thread = (System.Threading.Thread)typeof(ZLGCAN).GetField("mThCANTransfer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+			Assert.Single(Bench.Messages(() => { Click(form, "btCAN_Send_Click"); Wait(() => !thread.IsAlive); }));
+			Click(form, "btCAN_Send_Click");
+			Disconnect(form);
+		}
+
 		// During a long send the log grids hold what they show while the send thread logs more frames.
 		[Fact]
 		public void LogGridsKeepShowingFramesDuringALongSend()
