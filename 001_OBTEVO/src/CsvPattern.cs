@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
     /// <summary>
@@ -238,7 +239,9 @@ using System.Windows.Forms;
                     if (1 <= line.Length)
                     {
                         //カンマで分割する
-                        string[] splf = line[0].Split(',');
+                        // Only the last five commas split: the five numbers hold none, so a comma
+                        // typed into the pattern name stays in the name.
+                        string[] splf = Regex.Split(line[0], ",(?=[^,]*(?:,[^,]*){0,4}$)");
 
                         //配列のサイズチェック
                         if (splf.Length == 6)
@@ -591,7 +594,9 @@ using System.Windows.Forms;
                     if (1 <= line.Length)
                     {
                         //カンマで分割する
-                        string[] splf = line[0].Split(',');
+                        // Only the last five commas split: the five numbers hold none, so a comma
+                        // typed into the pattern name stays in the name.
+                        string[] splf = Regex.Split(line[0], ",(?=[^,]*(?:,[^,]*){0,4}$)");
 
                         //配列のサイズチェック
                         if (splf.Length == 6)
