@@ -65,12 +65,14 @@ namespace OBTEVO.Tests
 		}
 
 		// Pattern 1 made anew: sleep 10 s, charge CC 4.2 V 1.5 A, discharge CR 10 ohm, saved.
-		static void MakePattern(FormMain f)
+		static void MakePattern(FormMain f) => MakePattern(f, "Cycle1");
+
+		static void MakePattern(FormMain f, string name)
 		{
 			Assert.Empty(Bench.Messages(() =>
 			{
 				Pattern(f, 1);
-				Name(f).Text = "Cycle1";
+				Name(f).Text = name;
 				Mode(f, "Sleep");
 				Type(Num(f, "SleepWatchTime"), "10");
 				Button(f, "StepInsert");
@@ -103,6 +105,20 @@ namespace OBTEVO.Tests
 				Step(f, 3);
 				Assert.True(Bench.Get<RadioButton>(f, "radioButtonEditStepEditModeDischargeModeCR").Checked);
 				Assert.Equal(10m, Num(f, "DischargeParameterResistance").Value);
+			});
+		}
+
+		// A comma in the name stays in the name: the pattern set still loads and the name reads back whole.
+		[Fact]
+		public void NameWithACommaIsReadBack()
+		{
+			With(f => MakePattern(f, "Cycle 1, 4.2 V"));
+			With(restart: true, body: f =>
+			{
+				Assert.Equal("Cycle 1, 4.2 V", Bench.Get<DataGridView>(f, "dataGridViewEditPatternTable")["PatternName", 0].Value);
+				Pattern(f, 1);
+				Assert.Equal("Cycle 1, 4.2 V", Name(f).Text);
+				Assert.Equal(3, Steps(f).RowCount);
 			});
 		}
 
