@@ -408,6 +408,12 @@ namespace OBTEVO
                 if (Convert.ToDecimal(MinValue) > SetCntrol.Maximum)
                     SetCntrol.Maximum = Convert.ToDecimal(MaxValue);
 
+                // Likewise, when the new maximum lies below the current minimum, the minimum is
+                // lowered first so that the value can be moved down below. Example: 20..50 to
+                // 0..10 gives Minimum 0, then Value 10, then Maximum 10.
+                if (Convert.ToDecimal(MaxValue) < SetCntrol.Minimum)
+                    SetCntrol.Minimum = Convert.ToDecimal(MinValue);
+
                 // A range of 0..0 pins the control at zero. Minimum is set first so that Value 0
                 // and then Maximum 0 are legal in that order.
                 if ((Convert.ToDecimal(MinValue) == 0) && (Convert.ToDecimal(MaxValue) == 0))
