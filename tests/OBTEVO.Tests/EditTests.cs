@@ -199,6 +199,30 @@ namespace OBTEVO.Tests
 				}, load: load.Item1, loadModel: load.Item2);
 		}
 
+		// A resistance limit lowered on the Device screen below the CR range's minimum (PEL-2020*, range H
+		// from 3.75 ohm) narrows the step editor's range to it.
+		[Fact]
+		public void LoweredResistanceLimitNarrowsTheDischargeRange()
+		{
+			With(f =>
+			{
+				Mode(f, "Discharge");
+				Mode(f, "DischargeModeCR");
+				Assert.Equal(3.75m, Num(f, "DischargeParameterResistance").Minimum);
+				Bench.Call(f, "toolStripButton_Click", Bench.Get<ToolStripButton>(f, "toolStripButtonDevice"), EventArgs.Empty);
+				Bench.Get<ComboBox>(f, "comboBoxDevicePowerSupplyInterface").SelectedIndex = 1;
+				Bench.Get<ComboBox>(f, "comboBoxDeviceElectronicLoadInterface").SelectedIndex = 1;
+				Type(Bench.Get<NumericUpDown>(f, "numericUpDownDeviceElectronicLoadLimitResistance"), "2");
+				Bench.Messages(() => Bench.Get<Button>(f, "buttonDeviceUpdate").PerformClick(), open => Bench.Click(open, "OK"));
+				Assert.Equal(2f, Public.XmlSystemInfo.ElectronicLoadInfo.ElectronicLimit.Resistance);
+				Bench.Call(f, "toolStripButton_Click", Bench.Get<ToolStripButton>(f, "toolStripButtonEdit"), EventArgs.Empty);
+				Mode(f, "Discharge");
+				Mode(f, "DischargeModeCR");
+				Type(Num(f, "DischargeParameterResistance"), "100");
+				Assert.Equal(2m, Num(f, "DischargeParameterResistance").Value);
+			}, load: 4, loadModel: 1);
+		}
+
 		// PEL2002 and PEL2004 round typed discharge values down to the step of the chosen range (H).
 		[Fact]
 		public void PelLoadsRoundToTheirRangeStep()
