@@ -862,20 +862,18 @@ namespace OBTEVO
                     // Hレンジ
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.VoltageMax =           157.5f;
                     // Shares interfaces, controls, ChannelMax and most limits with
-                    // LWModel.LW301_151S_B. The differences are H CurrentMax, 31.5 here against
-                    // 63.0, and the L ResistanceResolution below. Compare the two blocks field by
-                    // field before copying one over the other.
+                    // LWModel.LW301_151S_B. The difference is the L ResistanceResolution below.
+                    // Compare the two blocks field by field before copying one over the other.
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.VoltageMin =           0;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.VoltageResolution =    0.01f;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.VoltageDecimal =       3;
-                    // 31.5 A at the same 0.005 step as the B entry gives 6300 current steps.
-                    m_TableElectronicLoadLWInfo[_Max].Range[0].H.CurrentMax =           31.5f;
+                    // 63 A at the same 0.005 step as the B entry gives 12600 current steps.
+                    m_TableElectronicLoadLWInfo[_Max].Range[0].H.CurrentMax =           63.0f;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.CurrentMin =           0;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.CurrentResolution =    0.005f;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.CurrentDecimal =       3;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.PowerMax =             315.0f;
-                    // PowerMin 15.0 and PowerMax 315.0 are the same as the B entry even though
-                    // CurrentMax differs.
+                    // PowerMin 15.0 and PowerMax 315.0 are the same as the B entry.
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.PowerMin =             15.0f;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.PowerResolution =      0.05f;
                     m_TableElectronicLoadLWInfo[_Max].Range[0].H.PowerDecimal =         3;
