@@ -140,6 +140,21 @@ namespace OBTEVO.Tests
 			}
 		}
 
+		// LW301-151S*A (315 W, 10.5 A in L): the current limit is 63 A, six times L, as for the B variant
+		// of the same power and L range.
+		[Fact]
+		public void Lw301_151SACurrentLimitFollowsItsPowerAndLowRange()
+		{
+			Bench.Settings(Instruments);
+			File.Delete(Public.XmlSystemInfo.SystemInfo.SystemFileFolder + "\\EL_LW.xml");
+			using (var form = Open())
+			{
+				Get<ComboBox>(form, "comboBoxDeviceElectronicLoadSeries").SelectedIndex = (int)OBTEVO.TableElectronicLoad.ElectronicLoadSeries.LW;
+				Get<ComboBox>(form, "comboBoxDeviceElectronicLoadModel").SelectedIndex = (int)OBTEVO.TableElectronicLoad.LWModel.LW301_151S_A;
+				Assert.Equal(63m, Get<NumericUpDown>(form, "numericUpDownDeviceElectronicLoadLimitCurrent").Maximum);
+			}
+		}
+
 		// PHX lists only RS232C: Update stores it as RS232C and it comes back after a restart.
 		[Fact]
 		public void PhxOnRs232cIsStoredAndComesBack()
