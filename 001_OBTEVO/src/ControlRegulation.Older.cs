@@ -1127,6 +1127,8 @@ namespace OBTEVO
                     }
                     else if (m_DeviceHandle[DeviceID].Series == 2)
                     {
+                        WriteData = "*CLS";
+                        iRet = mDeviceWrite(DeviceID, WriteData);
                     }
                     else if (m_DeviceHandle[DeviceID].Series == 3)
                     {
